@@ -28,7 +28,7 @@ namespace ClassLibraryCommon
             for (int i = 0; i <= ChineseStr.Length - 1; i++)
             {
                 temp = ChineseStr.Substring(i, 1).ToString();
-                array = Encoding.Default.GetBytes(temp);
+                array = Encoding.GetEncoding(936).GetBytes(temp);
                 if (array.Length == 2)
                 {
                     int asc1 = (short)(array[0]);
@@ -1163,6 +1163,7 @@ namespace ClassLibraryCommon
         /// 获取计算机序列。
         /// </summary>
         /// <returns>计算机序列。</returns>
+        private static string computerSN = "";//计算机序列缓存
         public static string GetComputerSN()
         {
             if (ClassData.computerSN == "")

@@ -308,7 +308,7 @@ namespace ClassLibraryCommon
         public static string GetDatabaseConnectionString()
         {
             // The setting is read on every call, so a change to it applies to the next query.
-            string DatabaseConnectionString = Common.Properties.Settings.Default.DatabaseConnectionSetting.ToString();
+            string DatabaseConnectionString = Settings.Default.DatabaseConnectionSetting.ToString();
             return DatabaseConnectionString;
         }
 
@@ -317,7 +317,7 @@ namespace ClassLibraryCommon
         {
             // This is the backup connection setting. The local methods take their connection
             // string as an argument instead.
-            string BackupDatabaseConnectionString = Common.Properties.Settings.Default.BackupDatabaseConnection.ToString();
+            string BackupDatabaseConnectionString = Settings.Default.BackupDatabaseConnection.ToString();
             return BackupDatabaseConnectionString;
         }
 

@@ -41,6 +41,7 @@ using ClassLibraryOperation.MerchandiseBorrow;
 using ClassLibraryOperation.MerchandiseLoan;
 using ClassLibraryOperation.AlmightyTrading;
 using ClassLibraryOperation.CalneTraCapital;
+using ClassLibraryOperation.Report;
 using ClassLibraryData.ServiceUser;
 using ClassLibraryData.WebServiceUser;
 
@@ -526,7 +527,7 @@ namespace ClassLibraryData
             DateTime ServerDateTime = DateTime.Now;
             try
             {
-                ServiceUser ws = new ServiceUser();
+                ServiceUser.ServiceUser ws = new ServiceUser.ServiceUser();
                 string url = ws.Url;
                 // The proxy's default URL is rewritten to the configured server address before
                 // each call.
@@ -672,7 +673,7 @@ namespace ClassLibraryData
                 try
                 {
 
-                    WebServiceUser ws = new WebServiceUser();
+                    WebServiceUser.WebServiceUser ws = new WebServiceUser.WebServiceUser();
                     string url = ws.Url;
                     ClassData.SetUrl(ref url, ClassStaticData.SystemParameter.ServerAddress);
                     ws.Url = url;

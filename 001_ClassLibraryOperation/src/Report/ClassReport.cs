@@ -11,6 +11,20 @@ namespace ClassLibraryOperation.Report
   /// </summary>
   public class ClassReport
   {
+    private string ServerAddress = "";
+    private string UserInfoString = "";
+
+    public ClassReport(ClassSystemParameter SystemParameter)
+    {
+      ServerAddress = SystemParameter.ServerAddress;
+      UserInfoString = SystemParameter.UserInfoString;
+    }
+
+    public void SetUserInfoString(string UIS)
+    {
+      UserInfoString = UIS;
+    }
+
     /// <summary>
     /// Fetches stock detail rows for one vendor into DS. DS is cleared first, so a failed call
     /// leaves it empty rather than holding the previous report. Returns true only when the service

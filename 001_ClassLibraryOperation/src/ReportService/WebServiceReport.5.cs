@@ -8,6 +8,31 @@ namespace ClassLibraryOperation.ReportService {
     
     
     public partial class WebServiceReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        private GetSaleProfitSummaryCompletedEventHandler qy;
+        private GetSaleProfitDetailByWarehouseCompletedEventHandler qz;
+        private GetStorageChangeSumCompletedEventHandler ra;
+        private GetMemberIntegralSumCompletedEventHandler rb;
+        private GetMemberIntegralDetailCompletedEventHandler rc;
+        private GetMemberPrepaidSummaryCompletedEventHandler rd;
+        private GetMemberPrepaidDetailCompletedEventHandler re;
+        private GetMemberPresentDetailCompletedEventHandler rf;
+        private GetPOSDayBusinessSummaryCompletedEventHandler rg;
+        private GetPOSDayBusinessDetailCompletedEventHandler rh;
+        private GetSaleBillBYIDCompletedEventHandler ri;
+        private GetXSDDBYIDCompletedEventHandler rj;
+        private GetPOSSaleBillBYIDCompletedEventHandler rk;
+        private GetPresentBillBYIDCompletedEventHandler rl;
+        private GetPresentIntegralBillBYIDCompletedEventHandler rm;
+        private GetDeductIntegralBillBYIDCompletedEventHandler rn;
+        private GetYSKSKDInfoBYIDCompletedEventHandler ro;
+        private GetManageYSKSKDInfoBYIDCompletedEventHandler rp;
+        private GetJHDBYIDCompletedEventHandler rq;
+        private GetJHDDBYIDCompletedEventHandler rr;
+        private GetFKDBYIDCompletedEventHandler rs;
+        private GetMoneyJRHUJCHRDCompletedEventHandler rt;
+        private GetCustomerSaleAnalysisCompletedEventHandler ru;
+        private GetMerchandiseSaleAnalysisCompletedEventHandler rv;
+        private GetStaffAchievementSummayCompletedEventHandler rw;
         
         /// <summary>
         /// Lock-free add/remove for every event below: builds a new delegate from the current field

@@ -7,10 +7,6 @@ namespace ClassLibraryOperation.ReportService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceReportSoap", Namespace="http://tempuri.org/")]
     public partial class WebServiceReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

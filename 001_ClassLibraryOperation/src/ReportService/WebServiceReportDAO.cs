@@ -5,6 +5,34 @@ namespace ClassLibraryOperation.ReportService
 {
     public partial class WebServiceReport : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
+        private GetMemberCZBillPOSBYIDCompletedEventHandler mt;
+        private GetStockBargainerSummaryCompletedEventHandler mu;
+        private GetStockBargainerDetailCompletedEventHandler mv;
+        private GetStockStaffSummaryCompletedEventHandler mw;
+        private GetStockStaffDetailCompletedEventHandler mx;
+        private GetStockYearSummaryCompletedEventHandler my;
+        private GetSaleCustomerSummaryCompletedEventHandler mz;
+        private GetSaleCustomerDetailCompletedEventHandler na;
+        private GetSaleWarehouseSummaryCompletedEventHandler nb;
+        private GetSaleWarehouseDetailCompletedEventHandler nc;
+        private GetSaleYearSummaryCompletedEventHandler nd;
+        private GetSaleProfitDetailCompletedEventHandler ne;
+        private GetStorageSummaryCompletedEventHandler nf;
+        private GetStorageDetailCompletedEventHandler ng;
+        private GetRedeploySummaryCompletedEventHandler nh;
+        private GetRedeployDetailCompletedEventHandler ni;
+        private GetPALSummaryCompletedEventHandler nj;
+        private GetPALDetailCompletedEventHandler nk;
+        private GetUsageSummaryCompletedEventHandler nl;
+        private GetUsageDetailCompletedEventHandler nm;
+        private GetTransformSummaryCompletedEventHandler nn;
+        private GetTransformDetailCompletedEventHandler no;
+        private GetMoneyBadBillByIDCompletedEventHandler np;
+        private GetStockIndentReportCompletedEventHandler nq;
+        private GetSaleIndentReportCompletedEventHandler nr;
+        private GetWLDWSFKDetailCompletedEventHandler ns;
+        private GetPOSSaleDetailInfoPlusCompletedEventHandler nt;
+
         /// <summary>
         /// Each event keeps its handlers in its own backing field, here mt, so subscribing to one
         /// report's completion never fires for another report.

@@ -1,0 +1,36 @@
+using System;
+
+namespace ClassLibraryOperation.StockIndent
+{
+    /// <summary>
+    /// 进货订单操作类
+    /// </summary>
+    public class ClassStockIndent
+    {
+        #region 变量及属性
+
+        private string ServerAddress = "";
+        private string UserInfoString = "";
+
+        #endregion
+
+        #region 初始化
+
+        public ClassStockIndent(ClassSystemParameter SystemParameter)
+        {
+            ServerAddress = SystemParameter.ServerAddress;
+            UserInfoString = SystemParameter.UserInfoString;
+        }
+
+        #endregion
+
+        #region 设置用户信息
+
+        public void SetUserInfoString(string UIS)
+        {
+            UserInfoString = UIS;
+        }
+
+        #endregion
+    }
+}

@@ -276,9 +276,7 @@ namespace ClassLibraryOperation
             bool found = false;
             for (int i = 0; i < MerchandiseListRowCount; i++)
             {
-                // Only the stored value is upper-cased while MerchandiseID is compared as given,
-                // so an ID passed in lower case never matches here.
-                if (MerchandiseListDS.Tables[0].Rows[i]["商品内码"].ToString().ToUpper() == MerchandiseID)
+                if (MerchandiseListDS.Tables[0].Rows[i]["商品内码"].ToString().ToUpper() == MerchandiseID.ToUpper())
                 {
                     matchRow = i;
                     found = true;
@@ -965,10 +963,8 @@ namespace ClassLibraryOperation
                         }
                         else
                         {
-                            // match is still true from the earlier lookup, so the removal below
-                            // runs even when this second search finds nothing; matchRow then stays
-                            // 0 and the first row is removed.
                             int matchRow = 0;
+                            match = false;
                             for (i = 0; i < MerchandiseListRowCount; i++)
                             {
                                 // The search uses the new name and code, because the server has
@@ -1536,9 +1532,6 @@ namespace ClassLibraryOperation
                     if (WSMI.UpdateMerchandiseState(UserInfoString, ShortName, MerchandiseCode, "已淘汰商品", isZiMerchandise, "否", ref ErrorMessage))
                     {
                         MerchandiseListDS.Tables[0].Rows[i]["是否正在经营"] = "否";
-                        // MerchandiseNewCode is never assigned, so a retired product's code is
-                        // cleared in the main list.
-                        MerchandiseListDS.Tables[0].Rows[i]["商品编号"] = MerchandiseNewCode;
                         succeed = true;
                     }
                     else
@@ -2027,9 +2020,7 @@ namespace ClassLibraryOperation
                               "Message: " + e.Errors[i].Message + "\n" +
                               "Source: " + e.Errors[i].Source + "\n";
                     }
-                    // This branch resets MerchandiseListLoaded although the failed load was for
-                    // categories, so the next merchandise load also reruns.
-                    MerchandiseListLoaded = false;
+                    CategoryListLoaded = false;
                     ErrorMessage = ErrorMessage + "错误代码：0706261835。本地数据库操作失败。" + "\n";
                 }
             }

@@ -1676,7 +1676,7 @@ namespace ClassLibraryOperation
             {
                 errorMessage = errorMessage + errorMessagetemp;
                 errorMessage = errorMessage + "错误代码：201212131235。装载商品提醒天数设置失败。\n";
-                this.StorageCodeLength = 0;
+                this.MerchandiseDeadlineAlertDays = 0;
             }
             //装载不显示如何开始
             errorMessagetemp = "";
@@ -1875,6 +1875,7 @@ namespace ClassLibraryOperation
             if (loadMemberParameters)
             {
                 //装载会员参数
+                errorMessagetemp = "";
                 if (!GetMemberFunctionState(ref MemberFunctionState, ref MemberAutoGrade, ref MemberIntegralRate, ref errorMessagetemp))
                 {
                     errorMessage = errorMessage + errorMessagetemp;

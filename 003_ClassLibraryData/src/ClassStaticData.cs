@@ -491,10 +491,13 @@ namespace ClassLibraryData
             OtherIncome.SetUserInfoString(SystemParameter.UserInfoString);
             OtherPayout.SetUserInfoString(SystemParameter.UserInfoString);
             ReceivableIncome.SetUserInfoString(SystemParameter.UserInfoString);
+            BadReceivableIncome.SetUserInfoString(SystemParameter.UserInfoString);
             DuePayout.SetUserInfoString(SystemParameter.UserInfoString);
+            BadDuePayout.SetUserInfoString(SystemParameter.UserInfoString);
             LoanMoney.SetUserInfoString(SystemParameter.UserInfoString);
             ReturnLoanMoney.SetUserInfoString(SystemParameter.UserInfoString);
             BorrowMoney.SetUserInfoString(SystemParameter.UserInfoString);
+            BadBLMoney.SetUserInfoString(SystemParameter.UserInfoString);
             ReturnBorrowMoney.SetUserInfoString(SystemParameter.UserInfoString);
             CheckStorage.SetUserInfoString(SystemParameter.UserInfoString);
             InitStorageBalance.SetUserInfoString(SystemParameter.UserInfoString);

@@ -53,22 +53,21 @@ namespace Server
         private readonly MemoryStream output = new MemoryStream();
 
         public Request(HttpListenerContext context)
-            : base(Page(context), context.Request.Url.Query.TrimStart('?'), TextWriter.Null)
+            : base(FilePath(context).Substring(Host.Site.Length).TrimStart('/'), context.Request.Url.Query.TrimStart('?'), TextWriter.Null)
         {
             this.context = context;
             path = context.Request.Url.AbsolutePath;
-            int end = path.IndexOf(".asmx", StringComparison.OrdinalIgnoreCase);
-            filePath = end < 0 ? path : path.Substring(0, end + 5);
+            filePath = FilePath(context);
             pathInfo = path.Substring(filePath.Length);
             MemoryStream input = new MemoryStream();
             context.Request.InputStream.CopyTo(input);
             body = input.ToArray();
         }
 
-        // The file part of the path, relative to the site (ServiceUser.asmx).
-        private static string Page(HttpListenerContext context)
+        // The path up to the end of the .asmx name (/SCBE00V2008Service/ServiceUser.asmx); the rest is path info.
+        private static string FilePath(HttpListenerContext context)
         {
-            string path = context.Request.Url.AbsolutePath.Substring(Host.Site.Length + 1);
+            string path = context.Request.Url.AbsolutePath;
             int end = path.IndexOf(".asmx", StringComparison.OrdinalIgnoreCase);
             return end < 0 ? path : path.Substring(0, end + 5);
         }
@@ -78,7 +77,6 @@ namespace Server
         public override string GetPathInfo() { return pathInfo; }
         public override string GetRawUrl() { return context.Request.RawUrl; }
         public override string GetHttpVerbName() { return context.Request.HttpMethod; }
-        public override int GetLocalPort() { return context.Request.LocalEndPoint.Port; }
         public override byte[] GetPreloadedEntityBody() { return body; }
         public override bool IsEntireEntityBodyIsPreloaded() { return true; }
         public override string GetKnownRequestHeader(int index) { return context.Request.Headers[GetKnownRequestHeaderName(index)]; }

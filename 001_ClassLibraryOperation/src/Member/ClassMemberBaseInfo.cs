@@ -789,7 +789,7 @@ namespace ClassLibraryOperation.Member
                 }
                 catch (Exception ex)
                 {
-                    this.Loaded = false;
+                    this.MemberIntegralBookLoaded = false;
                     ErrorMessage += ex.Message;
                     ErrorMessage += "错误代码：0703241129。装载会员积分明细账失败。\n";
                 }

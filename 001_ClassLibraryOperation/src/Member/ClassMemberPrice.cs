@@ -277,6 +277,8 @@ namespace ClassLibraryOperation.Member
                     for (int i = 0; i < MerchandiseMemberPriceDS.Tables[0].Rows.Count; i++)
                     {
                         memberLevelValue = MerchandiseMemberPriceDS.Tables[0].Rows[i]["会员等级"].ToString();
+                        haveRecord = false;
+                        haveRecord1 = false;
                         // decimal.Parse uses the current culture. A value that is not a number
                         // throws here after the server has already accepted the update. The catch
                         // below then reports a connection failure, and the local lists keep only

@@ -459,10 +459,7 @@ namespace ClassLibraryOperation.MobileMessage
                 webServiceMobileMessage.Url = url;
                 ServicePointManager.Expect100Continue = false;
                 webServiceMobileMessage.Credentials = CredentialCache.DefaultCredentials;
-                // This clears messageAddressListDS, not loadDS. The POS data is merged into
-                // whatever loadDS already holds. The address-list cache flag stays true even
-                // though its data set is now empty.
-                this.messageAddressListDS.Clear();
+                loadDS.Clear();
                 ClassUserInfo info1 = new ClassUserInfo(UserInfoString);
                 loadDS.Merge(webServiceMobileMessage.getCertainUserPOSInfo(UserInfoString, info1.UserID, ref errorStr));
                 if (errorStr == "")

@@ -1066,7 +1066,6 @@ namespace ClassLibraryOperation.Staff
                 WebServiceStaff1.Url = url;
                 ServicePointManager.Expect100Continue = false;
                 flag = WebServiceStaff1.UpdateStaffPermissionList(UserInfoString, StaffName, LoginName, inputString, ref ErrorMessage);
-                flag = true;
             }
             catch (Exception ex)
             {

@@ -70,9 +70,21 @@ namespace ClassLibraryOperation.WebServiceMobileMessage {
         public event checkMessageCanSendMobileMessageServiceCompletedEventHandler checkMessageCanSendMobileMessageServiceCompleted;
 
         /// <summary>
-        /// This is the only event name starting with a capital letter. Subscribers must match that
+        /// This event name and some below start with a capital letter. Subscribers must match that
         /// casing exactly, since C# names are case-sensitive.
         /// </summary>
         public event InsertAddMoneyListCompletedEventHandler InsertAddMoneyListCompleted;
+
+        public event UpdateAddMoneyListCompletedEventHandler UpdateAddMoneyListCompleted;
+
+        public event DeleteAddMoneyListCompletedEventHandler DeleteAddMoneyListCompleted;
+
+        public event getNewAddMoneyIDCompletedEventHandler getNewAddMoneyIDCompleted;
+
+        public event getUserTerminateTimeCompletedEventHandler getUserTerminateTimeCompleted;
+
+        public event addMoneyIDExistCompletedEventHandler addMoneyIDExistCompleted;
+
+        public event ClearUserAccountMoneyCompletedEventHandler ClearUserAccountMoneyCompleted;
     }
 }

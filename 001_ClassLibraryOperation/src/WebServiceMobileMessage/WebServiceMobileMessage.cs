@@ -193,5 +193,18 @@ namespace ClassLibraryOperation.WebServiceMobileMessage {
         public event getUserMemberMessageHistoryListCompletedEventHandler getUserMemberMessageHistoryListCompleted;
         
         public event getAllAccountInfoCompletedEventHandler getAllAccountInfoCompleted;
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
 }

@@ -212,13 +212,13 @@ namespace ClassLibraryOperation.WebServicePOS {
             // The subscriber field is checked only here. When it is null, the result is dropped
             // and no event args are built, so a subscriber added after completion never sees this
             // call.
-            if ((this.kf != null)) {
+            if ((this.GetPOSListCompleted != null)) {
                 // The cast holds because InvokeAsync always passes InvokeCompletedEventArgs to
                 // this callback.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results may be null when Error is set or the call was cancelled. The event args
                 // receive them as they are.
-                this.kf(this, new GetPOSListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSListCompleted(this, new GetPOSListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -252,9 +252,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnPOSIDExistOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.kg != null)) {
+            if ((this.POSIDExistCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kg(this, new POSIDExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.POSIDExistCompleted(this, new POSIDExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -353,9 +353,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnUpdatePOSInfoOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.kh != null)) {
+            if ((this.UpdatePOSInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kh(this, new UpdatePOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdatePOSInfoCompleted(this, new UpdatePOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,9 +392,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnDataExistOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.ki != null)) {
+            if ((this.DataExistCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ki(this, new DataExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataExistCompleted(this, new DataExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -429,9 +429,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnGetDailyCollectListOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.kj != null)) {
+            if ((this.GetDailyCollectListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kj(this, new GetDailyCollectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDailyCollectListCompleted(this, new GetDailyCollectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,9 +511,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         private void OnGetDailyCollectDetailOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently, including all
             // twelve output values.
-            if ((this.kk != null)) {
+            if ((this.GetDailyCollectDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kk(this, new GetDailyCollectDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDailyCollectDetailCompleted(this, new GetDailyCollectDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +545,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnPOSUsedOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.kl != null)) {
+            if ((this.POSUsedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kl(this, new POSUsedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.POSUsedCompleted(this, new POSUsedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -582,9 +582,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnUpdatePOSIDOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.km != null)) {
+            if ((this.UpdatePOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.km(this, new UpdatePOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdatePOSIDCompleted(this, new UpdatePOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -616,9 +616,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnActivePOSOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.kn != null)) {
+            if ((this.ActivePOSCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kn(this, new ActivePOSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ActivePOSCompleted(this, new ActivePOSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -650,9 +650,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnGetUnaccountingDailyCollectIDOperationCompleted(object arg) {
             // When the checked field is null, the completion is discarded silently.
-            if ((this.ko != null)) {
+            if ((this.GetUnaccountingDailyCollectIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ko(this, new GetUnaccountingDailyCollectIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetUnaccountingDailyCollectIDCompleted(this, new GetUnaccountingDailyCollectIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -60,12 +60,12 @@ namespace ClassLibraryOperation.WebServicePOS {
         private void OnGetPOSSellAllDataListOperationCompleted(object arg) {
             // Nothing is raised when kp is null, so the result and any Error of a finished call
             // are dropped without notice.
-            if ((this.kp != null)) {
+            if ((this.GetPOSSellAllDataListCompleted != null)) {
                 // Results, Error, Cancelled and UserState are passed on unchanged. Reading results
                 // from the event arguments after a failed call is expected to raise the stored
                 // Error rather than return data.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kp(this, new GetPOSSellAllDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSSellAllDataListCompleted(this, new GetPOSSellAllDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -99,9 +99,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnBindingPOSIDOperationCompleted(object arg) {
             // Without a value in kq, a failed bind goes unreported on the async path.
-            if ((this.kq != null)) {
+            if ((this.BindingPOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kq(this, new BindingPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BindingPOSIDCompleted(this, new BindingPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private void OnGetPOSIDOperationCompleted(object arg) {
             // If kr is null, the settings returned by this call are discarded.
-            if ((this.kr != null)) {
+            if ((this.GetPOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kr(this, new GetPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSIDCompleted(this, new GetPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSComputerSNOperationCompleted(object arg) {
-            if ((this.ks != null)) {
+            if ((this.GetPOSComputerSNCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ks(this, new GetPOSComputerSNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSComputerSNCompleted(this, new GetPOSComputerSNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,9 +299,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSPrinterListOperationCompleted(object arg) {
-            if ((this.kt != null)) {
+            if ((this.GetPOSPrinterListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kt(this, new GetPOSPrinterListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSPrinterListCompleted(this, new GetPOSPrinterListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -339,9 +339,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSBillListOperationCompleted(object arg) {
-            if ((this.ku != null)) {
+            if ((this.GetPOSBillListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ku(this, new GetPOSBillListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSBillListCompleted(this, new GetPOSBillListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -388,9 +388,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSBillDetailInfoOperationCompleted(object arg) {
-            if ((this.kv != null)) {
+            if ((this.GetPOSBillDetailInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kv(this, new GetPOSBillDetailInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPOSBillDetailInfoCompleted(this, new GetPOSBillDetailInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,9 +425,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnInsertOpenMoneyBoxCommandOperationCompleted(object arg) {
-            if ((this.kw != null)) {
+            if ((this.InsertOpenMoneyBoxCommandCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kw(this, new InsertOpenMoneyBoxCommandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertOpenMoneyBoxCommandCompleted(this, new InsertOpenMoneyBoxCommandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,9 +462,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnPOSSellAccountingOperationCompleted(object arg) {
-            if ((this.kx != null)) {
+            if ((this.POSSellAccountingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kx(this, new POSSellAccountingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.POSSellAccountingCompleted(this, new POSSellAccountingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnPOSSellClearAccountingOperationCompleted(object arg) {
-            if ((this.ky != null)) {
+            if ((this.POSSellClearAccountingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ky(this, new POSSellClearAccountingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.POSSellClearAccountingCompleted(this, new POSSellClearAccountingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -1,9 +1,5 @@
 namespace ClassLibraryOperation.WebServicePOS
 {
-    [System.Web.Services.WebServiceBindingAttribute(Name = "WebServicePOSSoap", Namespace = "http://tempuri.org/")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class WebServicePOS : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertPOSInfo", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -96,10 +92,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnInsertPOSInfoOperationCompleted(object arg)
         {
-            if ((this.InsertPOSInfoCompleted != null))
+            if ((this.lb != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InsertPOSInfoCompleted(this, new InsertPOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lb(this, new InsertPOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -133,10 +129,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETscjkhxjyeOperationCompleted(object arg)
         {
-            if ((this.GETscjkhxjyeCompleted != null))
+            if ((this.lc != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETscjkhxjyeCompleted(this, new GETscjkhxjyeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lc(this, new GETscjkhxjyeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -172,10 +168,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETscjkhxjyeByHandOverIDOperationCompleted(object arg)
         {
-            if ((this.GETscjkhxjyeByHandOverIDCompleted != null))
+            if ((this.ld != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETscjkhxjyeByHandOverIDCompleted(this, new GETscjkhxjyeByHandOverIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ld(this, new GETscjkhxjyeByHandOverIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -213,10 +209,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETxsje_jeOperationCompleted(object arg)
         {
-            if ((this.GETxsje_jeCompleted != null))
+            if ((this.le != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETxsje_jeCompleted(this, new GETxsje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.le(this, new GETxsje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -250,10 +246,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGetLastHandOverCashDatetimeOperationCompleted(object arg)
         {
-            if ((this.GetLastHandOverCashDatetimeCompleted != null))
+            if ((this.lf != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLastHandOverCashDatetimeCompleted(this, new GetLastHandOverCashDatetimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lf(this, new GetLastHandOverCashDatetimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -291,10 +287,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETthje_jeOperationCompleted(object arg)
         {
-            if ((this.GETthje_jeCompleted != null))
+            if ((this.lg != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETthje_jeCompleted(this, new GETthje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lg(this, new GETthje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -332,10 +328,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGEThykczxf_jeOperationCompleted(object arg)
         {
-            if ((this.GEThykczxf_jeCompleted != null))
+            if ((this.lh != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GEThykczxf_jeCompleted(this, new GEThykczxf_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lh(this, new GEThykczxf_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -373,10 +369,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETwsshk_jeOperationCompleted(object arg)
         {
-            if ((this.GETwsshk_jeCompleted != null))
+            if ((this.li != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETwsshk_jeCompleted(this, new GETwsshk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.li(this, new GETwsshk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -414,10 +410,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETsysk_jeOperationCompleted(object arg)
         {
-            if ((this.GETsysk_jeCompleted != null))
+            if ((this.lj != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETsysk_jeCompleted(this, new GETsysk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lj(this, new GETsysk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -455,10 +451,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGEThyczje_jeOperationCompleted(object arg)
         {
-            if ((this.GEThyczje_jeCompleted != null))
+            if ((this.lk != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GEThyczje_jeCompleted(this, new GEThyczje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lk(this, new GEThyczje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -496,10 +492,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETgldzcje_jeOperationCompleted(object arg)
         {
-            if ((this.GETgldzcje_jeCompleted != null))
+            if ((this.ll != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETgldzcje_jeCompleted(this, new GETgldzcje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ll(this, new GETgldzcje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -537,10 +533,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETgldsrje_jeOperationCompleted(object arg)
         {
-            if ((this.GETgldsrje_jeCompleted != null))
+            if ((this.lm != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETgldsrje_jeCompleted(this, new GETgldsrje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lm(this, new GETgldsrje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -578,10 +574,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETxsje_xjjeOperationCompleted(object arg)
         {
-            if ((this.GETxsje_xjjeCompleted != null))
+            if ((this.ln != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GETxsje_xjjeCompleted(this, new GETxsje_xjjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ln(this, new GETxsje_xjjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

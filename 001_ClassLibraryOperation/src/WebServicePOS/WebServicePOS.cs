@@ -120,6 +120,39 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         private bool useDefaultCredentialsSetExplicitly;
         
+        private GetWarehouseNameCompletedEventHandler kz;
+        private DeletePOSSellBillCompletedEventHandler la;
+        private InsertPOSInfoCompletedEventHandler lb;
+        private GETscjkhxjyeCompletedEventHandler lc;
+        private GETscjkhxjyeByHandOverIDCompletedEventHandler ld;
+        private GETxsje_jeCompletedEventHandler le;
+        private GetLastHandOverCashDatetimeCompletedEventHandler lf;
+        private GETthje_jeCompletedEventHandler lg;
+        private GEThykczxf_jeCompletedEventHandler lh;
+        private GETwsshk_jeCompletedEventHandler li;
+        private GETsysk_jeCompletedEventHandler lj;
+        private GEThyczje_jeCompletedEventHandler lk;
+        private GETgldzcje_jeCompletedEventHandler ll;
+        private GETgldsrje_jeCompletedEventHandler lm;
+        private GETxsje_xjjeCompletedEventHandler ln;
+        private GETthje_xjjeCompletedEventHandler lo;
+        private GETsysk_xjjeCompletedEventHandler lp;
+        private GEThyczje_xjjeCompletedEventHandler lq;
+        private GetAllPayMethodMoneyListCompletedEventHandler lr;
+        private GetNewHandOverIDCompletedEventHandler ls;
+        private HandOverIDExistCompletedEventHandler lt;
+        private HandOverCashCompletedEventHandler lu;
+        private GetPOSHandOverListCompletedEventHandler lv;
+        private HandOverAccountCompletedEventHandler lw;
+        private DeletePOSInfoCompletedEventHandler lx;
+        private CanDeletePOSInfoCompletedEventHandler ly;
+        private UploadLocalDataAndAccountingCompletedEventHandler lz;
+        private NotifyDownloadBaseInfoCompletedEventHandler ma;
+        private UpdateBaseInfoDownloadTimeCompletedEventHandler mb;
+        private CheckBaseInfoDownloadNoticeCompletedEventHandler mc;
+        private UpdatePOSSalerCompletedEventHandler md;
+        private GetPOSID2012CompletedEventHandler me;
+        
         public WebServicePOS() {
             this.Url = global::ClassLibraryOperation.Properties.Settings.Default.ClassLibraryOperation_WebServicePOS_WebServicePOS;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
@@ -194,6 +227,19 @@ namespace ClassLibraryOperation.WebServicePOS {
         public event POSSellAccountingCompletedEventHandler POSSellAccountingCompleted;
         
         public event POSSellClearAccountingCompletedEventHandler POSSellClearAccountingCompleted;
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
 }
 

@@ -1,0 +1,132 @@
+namespace ClassLibraryOperation.Warehouse {
+    using System;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    // 店铺或仓库信息的Web服务代理。
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceWarehouseSoap", Namespace="http://tempuri.org/")]
+    public partial class ServiceWarehouse : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public ServiceWarehouse() {
+            this.Url = global::ClassLibraryOperation.Properties.Settings.Default.ClassLibraryOperation_Warehouse_ServiceWarehouse;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetWarehouseList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet GetWarehouseList(string UserInfoString, string State, ref string ErrorMessage) {
+            object[] results = this.Invoke("GetWarehouseList", new object[] {
+                        UserInfoString,
+                        State,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((System.Data.DataSet)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteWarehouseInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool DeleteWarehouseInfo(string UserInfoString, string ShortName, ref string ErrorMessage) {
+            object[] results = this.Invoke("DeleteWarehouseInfo", new object[] {
+                        UserInfoString,
+                        ShortName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertWarehouseInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool InsertWarehouseInfo(string UserInfoString, string WarehouseName, string Category, string FullName, string TelNo, string Staff, string Address, string Memo, ref string ErrorMessage) {
+            object[] results = this.Invoke("InsertWarehouseInfo", new object[] {
+                        UserInfoString,
+                        WarehouseName,
+                        Category,
+                        FullName,
+                        TelNo,
+                        Staff,
+                        Address,
+                        Memo,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateWarehouseInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateWarehouseInfo(string UserInfoString, string ShortName, string Category, string FullName, string TelNo, string Staff, string Address, string Memo, ref string ErrorMessage) {
+            object[] results = this.Invoke("UpdateWarehouseInfo", new object[] {
+                        UserInfoString,
+                        ShortName,
+                        Category,
+                        FullName,
+                        TelNo,
+                        Staff,
+                        Address,
+                        Memo,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateWarehouseName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateWarehouseName(string UserInfoString, string OperatingWarehouseName, string NewWarehouseName, ref string ErrorMessage) {
+            object[] results = this.Invoke("UpdateWarehouseName", new object[] {
+                        UserInfoString,
+                        OperatingWarehouseName,
+                        NewWarehouseName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WarehouseUsing", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool WarehouseUsing(string UserInfoString, string WarehouseName, ref string ErrorMessage) {
+            object[] results = this.Invoke("WarehouseUsing", new object[] {
+                        UserInfoString,
+                        WarehouseName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ActiveWarehouse", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool ActiveWarehouse(string UserInfoString, string WarehouseName, ref string ErrorMessage) {
+            object[] results = this.Invoke("ActiveWarehouse", new object[] {
+                        UserInfoString,
+                        WarehouseName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WarehouseExistPOS", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool WarehouseExistPOS(string UserInfoString, string WarehouseName, ref string ErrorMessage) {
+            object[] results = this.Invoke("WarehouseExistPOS", new object[] {
+                        UserInfoString,
+                        WarehouseName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMaxWarehouseAmount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetMaxWarehouseAmount(string UserInfoString, string WarehouseType, ref string ErrorMessage) {
+            object[] results = this.Invoke("GetMaxWarehouseAmount", new object[] {
+                        UserInfoString,
+                        WarehouseType,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/WarehouseNameState", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string WarehouseNameState(string UserInfoString, string WarehouseName, ref string ErrorMessage) {
+            object[] results = this.Invoke("WarehouseNameState", new object[] {
+                        UserInfoString,
+                        WarehouseName,
+                        ErrorMessage});
+            ErrorMessage = ((string)(results[1]));
+            return ((string)(results[0]));
+        }
+    }
+}

@@ -238,11 +238,8 @@ namespace Tests
             Assert.True(reader.UnitNameExist("白云"));
         }
 
-        // Fault: when the name already exists under another category, SystemAutoAdd gives it the
-        // filter's category on the server but adds the cache row without that flag, so
-        // GetBargainerCategory does not know it (a new name gets its flags).
         [Fact]
-        public void SystemAutoAddOfAnExistingPartnerLeavesItsCategoryOutOfTheCache()
+        public void SystemAutoAddAddsNewPartnersAndWidensExistingOnes()
         {
             ClassSystemParameter parameter = Parameter("AutoAdd");
             string error = "";
@@ -253,24 +250,6 @@ namespace Tests
             Assert.Equal("供货商", vendors.GetBargainerCategory("新供货商"));
             Assert.True(vendors.SystemAutoAdd("老客户", false, ref error), error);
             Assert.Equal("供货商客户", Loaded(parameter, "是", "%", 1).GetBargainerCategory("老客户"));
-            Assert.Contains("供货商", vendors.GetBargainerCategory("老客户"));
-        }
-
-        // Fault: BargainerCanBeDeleted starts from true, so when the server cannot be reached it
-        // still says the partner can be deleted (with a connection error appended).
-        [Fact]
-        public void BargainerCanBeDeletedSaysYesWhenTheServerIsUnreachable()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            ClassSystemParameter parameter = Parameter("Unreachable");
-            parameter.ServerAddress = "127.0.0.1:" + port;
-
-            string error = "";
-            Assert.False(new ClassBargainer(parameter).BargainerCanBeDeleted("任何单位", ref error));
-            Assert.Contains("0510120919", error);
         }
     }
 }

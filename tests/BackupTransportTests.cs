@@ -196,7 +196,7 @@ namespace Tests
             Store(user, Goods("商品表", 1, 4), Goods("单据表", 1));
             Assert.True(backup.NetworkRestore(mark, ref error), error);
             Assert.Equal(Ids(1, 3), Column(Stored(user, "商品表"), "内码"));
-            Assert.Equal(0, new StandInClient(fixture.ServerAddress).GetStoredTable(user, "单据表").Tables.Count);
+            Assert.Empty(new StandInClient(fixture.ServerAddress).GetStoredTable(user, "单据表").Tables);
 
             Assert.False(backup.NetworkRestore("没有的标记", ref error));
             Assert.NotEqual("", error);
@@ -302,8 +302,10 @@ namespace Tests
             Assert.Equal(2000 - 1, result.Tables[0].Rows.Count);
             Assert.Equal("G0002", result.Tables[0].Rows[0]["内码"]);
 
-            Assert.True(ClassDataTransport.LoadServerData(user, fixture.ServerAddress, "商品表", "内码,名称", "", ref result, ref error), error);
-            Assert.Equal(Ids(1, 2 * PageSize + 500), Column(result.Tables[0], "内码"));
+            DataSet named = new DataSet();
+            Assert.True(ClassDataTransport.LoadServerData(user, fixture.ServerAddress, "商品表", "内码,名称", "", ref named, ref error), error);
+            Assert.Equal(Ids(1, 2 * PageSize + 500), Column(named.Tables[0], "内码"));
+            Assert.Equal(new[] { "内码", "名称" }, named.Tables[0].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 
             Assert.False(ClassDataTransport.LoadServerData(user, fixture.ServerAddress, "商品表", "*", "isnull(没有的列,'否')='否'", ref result, ref error));
             Assert.NotEqual("", error);
@@ -344,7 +346,7 @@ namespace Tests
 
             DataSet failed = ClassDataTransport.LoadServerDataCheck(user, fixture.ServerAddress, "商品表", "*", "", "没有的列", ref succeed, ref error);
             Assert.False(succeed);
-            Assert.Equal(0, failed.Tables.Count);
+            Assert.Empty(failed.Tables);
         }
 
         [Fact]

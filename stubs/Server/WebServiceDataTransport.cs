@@ -36,7 +36,9 @@ namespace Server
         internal static DataTable Select(string userInfoString, string tableName, string columnsName, string whereString)
         {
             DataTable table = Stored(userInfoString, tableName);
-            DataTable rows = Store.Copy(table, table.Select(whereString ?? ""));
+            // In the table's own order (Mono's Select gives the order of whatever index it used).
+            HashSet<DataRow> selected = new HashSet<DataRow>(table.Select(whereString ?? ""));
+            DataTable rows = Store.Copy(table, table.Rows.Cast<DataRow>().Where(selected.Contains).ToArray());
             if (string.IsNullOrEmpty(columnsName) || columnsName.Trim() == "*")
             {
                 return rows;

@@ -8,7 +8,7 @@ using System.Web.Services;
 namespace Server
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class WebServiceMemberBaseInfo : WebService
+    public partial class WebServiceMemberBaseInfo : WebService
     {
         // 会员参数
         internal static DataTable IntegralRules(string userInfoString)

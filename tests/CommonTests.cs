@@ -35,6 +35,9 @@ namespace Tests
         public void ChineseCapGivesFirstLetters()
         {
             Assert.Equal("ZGAB", ClassData.ChineseCap("中国AB"));
+            Assert.Equal("XS", ClassData.ChineseCap("学生"));
+            Assert.Equal("XX", ClassData.ChineseCap("选雪"));
+            Assert.Equal("ZG", ClassData.ChineseCap("中，国"));
         }
 
         [Fact]
@@ -69,6 +72,8 @@ namespace Tests
             Assert.False(ClassData.IsValidEmail("shop.owner@"));
             Assert.True(ClassData.IsValidIP("192.168.0.1"));
             Assert.False(ClassData.IsValidIP("192.168.1"));
+            Assert.False(ClassData.IsValidIP("256.1.1.1"));
+            Assert.False(ClassData.IsValidIP("10.0.0.300"));
         }
 
         [Fact]
@@ -76,6 +81,7 @@ namespace Tests
         {
             Assert.Equal("12.5", ClassData.CutZero("0012.500"));
             Assert.Equal("-3", ClassData.CutZero("-003.00"));
+            Assert.Equal("0", ClassData.CutZero("000"));
             Assert.Equal("12.50", ClassData.MoneyFormat("12.5"));
             Assert.Equal("3.141593", ClassData.MoneyFormat("3.1415930"));
             Assert.Equal("", ClassData.MoneyFormat("abc"));
@@ -95,12 +101,16 @@ namespace Tests
             ArrayList list = ClassData.GetStringList("销售单\\\\进货单");
             Assert.Equal(new object[] { "销售单", "", "进货单" }, list.ToArray());
             Assert.Equal("销售单\\\\进货单", ClassData.GetListString(list));
+            Assert.Equal(new object[] { "a" }, ClassData.GetStringList("a\\").ToArray());
+            list = ClassData.GetStringList(ClassData.GetListString(new ArrayList { "a", "", "b", "" }));
+            Assert.Equal(new object[] { "a", "", "b" }, list.ToArray());
         }
 
         [Fact]
         public void ToDBCCaseAndStringCompare()
         {
             Assert.Equal("AB12,x", ClassData.ToDBCCase("ＡＢ１２，ｘ"));
+            Assert.Equal("￥100", ClassData.ToDBCCase("￥１００"));
             Assert.Equal(1, ClassData.StringCompare("abd", "abc"));
             Assert.Equal(-1, ClassData.StringCompare("ab", "abc"));
             Assert.Equal(0, ClassData.StringCompare("abc", "abc"));

@@ -533,6 +533,24 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdatesWithOrWithoutAFilteredViewKeepTheViewInStep()
+        {
+            ClassSystemParameter parameter = Parameter("FilteredView");
+            ClassMerchandiseInfo merchandise = WithTwoProducts(parameter);
+            string error = "";
+            // No filtered view has been built yet.
+            Assert.True(Update(merchandise, "红茶", "红茶", "000001", "000001", 5m, "正在销售", ref error), error);
+            Assert.True(Add(merchandise, "乌龙茶", "000003", "P0001", 6m, "WLC", "正在销售", ref error), error);
+            merchandise.GetMerchandiseListDSByCategory("%", "P0001");
+            // 红茶 moves from the viewed category P0001 to P0002 and leaves the view.
+            Assert.True(merchandise.MerchandiseListUpdate("红茶", "红茶", "000001", "000001", "P0001", "P0002", "瓶", "", "", "500ml", "", "", "", "否", "否", 0m, 3m, 5m, 4m,
+                "否", 0m, 0m, "690000001", "", "", "否", "否", "", "否", "", "", "正在销售", "否", ref error), error);
+            Assert.Equal(2, merchandise.MerchandiseListRowCountByFilter);
+            Assert.True(Add(merchandise, "黑茶", "000004", "P0001", 7m, "HC2", "正在销售", ref error), error);
+            Assert.Equal(Sorted("绿茶", "乌龙茶", "黑茶"), Names(merchandise.MerchandiseListDSByFilter));
+        }
+
+        [Fact]
         public void RetiringAProductKeepsItsCodeInTheList()
         {
             ClassSystemParameter parameter = Parameter("RetireCode");

@@ -875,7 +875,7 @@ namespace ClassLibraryOperation
                             SetMerchandiseSNState();
                             // Reusing i ends the main-list row index; from this point i refers to
                             // a row of the filtered list.
-                            for (i = 0; i < MerchandiseListDSByFilter.Tables[0].Rows.Count; i++)
+                            for (i = 0; MerchandiseListDSByFilter.Tables.Count > 0 && i < MerchandiseListDSByFilter.Tables[0].Rows.Count; i++)
                             {
                                 if (((MerchandiseListDSByFilter.Tables[0].Rows[i]["商品名称"].ToString().Trim().ToUpper()) == (OldShortName.Trim().ToUpper())) && (MerchandiseListDSByFilter.Tables[0].Rows[i]["商品编号"].ToString() == OldCode))
                                 {
@@ -955,6 +955,7 @@ namespace ClassLibraryOperation
                                     else
                                     {
                                         MerchandiseListDSByFilter.Tables[0].Rows.RemoveAt(i);
+                                        MerchandiseListRowCountByFilter = MerchandiseListDSByFilter.Tables[0].Rows.Count;
                                     }
                                     break;
                                 }

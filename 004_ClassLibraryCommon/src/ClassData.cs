@@ -34,6 +34,7 @@ namespace ClassLibraryCommon
                     int asc1 = (short)(array[0]);
                     int asc2 = (short)(array[1]);
                     asc = asc1 * 256 + asc2;
+                    ascstr = "";
                     if ((asc >= 45217) && (asc <= 45252))
                     {
                         ascstr = "A";
@@ -114,7 +115,7 @@ namespace ClassLibraryCommon
                     {
                         ascstr = "W";
                     }
-                    else if ((asc >= 52980) && (asc <= 53640))
+                    else if ((asc >= 52980) && (asc <= 53688))
                     {
                         ascstr = "X";
                     }
@@ -630,7 +631,7 @@ namespace ClassLibraryCommon
                     }
                 }
                 //若全为0，则去掉保留一个“0”：
-                if (r.Length == 0)
+                if (r.TrimStart('0').Length == 0)
                 {
                     r = "0";
                 }
@@ -801,21 +802,21 @@ namespace ClassLibraryCommon
                     {
                         NewItem = ListString.Substring(index1, index2 - index1);
                         returnValue.Add(NewItem);
+                        index1 = index2 + 1;
                         if (index2 + 1 >= ListString.Length)
                         {
                             break;
                         }
-                        index1 = index2 + 1;
                     }
                     else
                     {
                         NewItem = "";
                         returnValue.Add(NewItem);
+                        index1 = index2 + 1;
                         if (index2 + 1 >= ListString.Length)
                         {
                             break;
                         }
-                        index1 = index2 + 1;
                     }
                     index2 = ListString.IndexOf('\\', index1);
                 }
@@ -1072,7 +1073,7 @@ namespace ClassLibraryCommon
         /// <returns>判断结果。</returns>
         public static bool IsValidIP(string strIn)
         {
-            string patten = @"((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))" + @"\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))";
+            string patten = @"^((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))" + @"\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))\.((([01])?\d\d?)|(2[0-4]\d)|(25[0-5]))$";
             return Regex.IsMatch(strIn, patten);
         }
         /// <summary>
@@ -1131,7 +1132,7 @@ namespace ClassLibraryCommon
                 byte[] b = System.Text.Encoding.Unicode.GetBytes(c, i, 1);
                 if (b.Length == 2)
                 {
-                    if (b[1] == 255)
+                    if (b[1] == 255 && b[0] >= 1 && b[0] <= 0x5E)
                     {
                         b[0] = (byte)(b[0] + 32);
                         b[1] = 0;
@@ -1159,11 +1160,11 @@ namespace ClassLibraryCommon
             }
             return NetCardMACAddress;
         }
+        private static string computerSN = "";//计算机序列缓存
         /// <summary>
         /// 获取计算机序列。
         /// </summary>
         /// <returns>计算机序列。</returns>
-        private static string computerSN = "";//计算机序列缓存
         public static string GetComputerSN()
         {
             if (ClassData.computerSN == "")

@@ -108,11 +108,15 @@ namespace ClassLibraryOperation.MobileMessage
                 // 120000 * 15 ms = 1,800,000 ms, which is 30 minutes.
                 request.Timeout = 120000 * 15;
 
-                WebResponse wr = request.GetResponse();
-                Stream s = wr.GetResponseStream();
-                // Encoding.Default is the machine's ANSI code page, not UTF-8.
-                StreamReader sr = new StreamReader(s, Encoding.Default);
-                result = sr.ReadToEnd();  
+                using (WebResponse wr = request.GetResponse())
+                {
+                    Stream s = wr.GetResponseStream();
+                    // Encoding.Default is the machine's ANSI code page, not UTF-8.
+                    using (StreamReader sr = new StreamReader(s, Encoding.Default))
+                    {
+                        result = sr.ReadToEnd();
+                    }
+                }
             }
             catch (Exception e)
             {

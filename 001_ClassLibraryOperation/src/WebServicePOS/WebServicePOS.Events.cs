@@ -319,156 +319,37 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
     }
     
-    public delegate void GETthje_xjjeCompletedEventHandler(object sender, GETthje_xjjeCompletedEventArgs e);
+    public delegate void GETthje_xjjeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GETthje_xjjeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GETthje_xjjeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void GETsysk_xjjeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void GETsysk_xjjeCompletedEventHandler(object sender, GETsysk_xjjeCompletedEventArgs e);
+    public delegate void GEThyczje_xjjeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GETsysk_xjjeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GETsysk_xjjeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void GetAllPayMethodMoneyListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void GEThyczje_xjjeCompletedEventHandler(object sender, GEThyczje_xjjeCompletedEventArgs e);
+    public delegate void GetNewHandOverIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GEThyczje_xjjeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GEThyczje_xjjeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void HandOverIDExistCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void GetAllPayMethodMoneyListCompletedEventHandler(object sender, GetAllPayMethodMoneyListCompletedEventArgs e);
+    public delegate void HandOverCashCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GetAllPayMethodMoneyListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GetAllPayMethodMoneyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void GetPOSHandOverListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void GetNewHandOverIDCompletedEventHandler(object sender, GetNewHandOverIDCompletedEventArgs e);
+    public delegate void HandOverAccountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GetNewHandOverIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GetNewHandOverIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void DeletePOSInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void HandOverIDExistCompletedEventHandler(object sender, HandOverIDExistCompletedEventArgs e);
+    public delegate void CanDeletePOSInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class HandOverIDExistCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal HandOverIDExistCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void UploadLocalDataAndAccountingCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void HandOverCashCompletedEventHandler(object sender, HandOverCashCompletedEventArgs e);
+    public delegate void NotifyDownloadBaseInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class HandOverCashCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal HandOverCashCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void UpdateBaseInfoDownloadTimeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void GetPOSHandOverListCompletedEventHandler(object sender, GetPOSHandOverListCompletedEventArgs e);
+    public delegate void CheckBaseInfoDownloadNoticeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public partial class GetPOSHandOverListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GetPOSHandOverListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void UpdatePOSSalerCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     
-    public delegate void HandOverAccountCompletedEventHandler(object sender, HandOverAccountCompletedEventArgs e);
-    
-    public partial class HandOverAccountCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal HandOverAccountCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void DeletePOSInfoCompletedEventHandler(object sender, DeletePOSInfoCompletedEventArgs e);
-    
-    public partial class DeletePOSInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal DeletePOSInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void CanDeletePOSInfoCompletedEventHandler(object sender, CanDeletePOSInfoCompletedEventArgs e);
-    
-    public partial class CanDeletePOSInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal CanDeletePOSInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void UploadLocalDataAndAccountingCompletedEventHandler(object sender, UploadLocalDataAndAccountingCompletedEventArgs e);
-    
-    public partial class UploadLocalDataAndAccountingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal UploadLocalDataAndAccountingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void NotifyDownloadBaseInfoCompletedEventHandler(object sender, NotifyDownloadBaseInfoCompletedEventArgs e);
-    
-    public partial class NotifyDownloadBaseInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal NotifyDownloadBaseInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void UpdateBaseInfoDownloadTimeCompletedEventHandler(object sender, UpdateBaseInfoDownloadTimeCompletedEventArgs e);
-    
-    public partial class UpdateBaseInfoDownloadTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal UpdateBaseInfoDownloadTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void CheckBaseInfoDownloadNoticeCompletedEventHandler(object sender, CheckBaseInfoDownloadNoticeCompletedEventArgs e);
-    
-    public partial class CheckBaseInfoDownloadNoticeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal CheckBaseInfoDownloadNoticeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void UpdatePOSSalerCompletedEventHandler(object sender, UpdatePOSSalerCompletedEventArgs e);
-    
-    public partial class UpdatePOSSalerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal UpdatePOSSalerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
-    
-    public delegate void GetPOSID2012CompletedEventHandler(object sender, GetPOSID2012CompletedEventArgs e);
-    
-    public partial class GetPOSID2012CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        internal GetPOSID2012CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-        }
-    }
+    public delegate void GetPOSID2012CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 }

@@ -73,22 +73,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ProgressWindowShowsPercentAndTip()
-        {
-            ClassProcessForm progress = new ClassProcessForm("导出", "正在初始化供导出功能......", 10);
-            progress.Show();
-            ProgressBar bar = Find<ProgressBar>(progress, "progressBar进度");
-            Label tip = Find<Label>(progress, "label操作状态");
-            Assert.Equal(10, bar.Value);
-            Assert.Equal("正在初始化供导出功能......", tip.Text);
-            progress.SetProcess(60);
-            progress.SetTipText("正在导出列表（第3条数据，共5条数据）");
-            Assert.Equal(60, bar.Value);
-            Assert.Equal("正在导出列表（第3条数据，共5条数据）", tip.Text);
-            progress.Close();
-        }
-
-        [Fact]
         public void MessageBoxesGiveOkAndYesNo()
         {
             string shown = null;

@@ -268,7 +268,7 @@ namespace Tests
             Assert.Empty(member.MemberIntegralBookDS.Tables[0].Rows.Cast<DataRow>());
         }
 
-        // Issue 10 item 7: a failed points-book load resets the points-book flag, not the member list's.
+        // A failed points-book load resets the points-book flag, not the member list's.
         [Fact]
         public void FailedPointsBookLoadLeavesTheMemberListLoaded()
         {
@@ -397,7 +397,7 @@ namespace Tests
             Assert.False(price.MemberPriceExist("钻石卡", ref error));
         }
 
-        // Issue 10 item 8: after a level already cached, the levels not yet cached are added to both lists.
+        // After a level already cached, the levels not yet cached are added to both lists.
         [Fact]
         public void LevelPricesAfterACachedLevelAreAddedToTheLists()
         {

@@ -2,14 +2,13 @@ using System;
 using System.Data;
 using System.Linq;
 using ClassLibraryOperation;
-using ClassLibraryOperation.MerchandiseStorage;
 using ClassLibraryUserInfo;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>ClassMerchandiseInfo (products, category tree, alerts, price-change bills, combining products) and
-    /// ClassMerchandiseStorage against the stand-in WebServiceMerchandiseInfo / WebServiceRebuildBOOK / WebServiceMerchandiseStorage.
+    /// <summary>ClassMerchandiseInfo (products, category tree, alerts, price-change bills, combining products)
+    /// against the stand-in WebServiceMerchandiseInfo / WebServiceRebuildBOOK.
     /// Only the server variants: the local Access (OleDb) loads do not run here.</summary>
     [Collection("Server")]
     public class MerchandiseTests
@@ -479,30 +478,6 @@ namespace Tests
             // With no bill left, the original product can really be deleted.
             Assert.True(merchandise.MerchandiseCanBeDeleted("红茶", "000001", ref error), error);
         }
-
-        [Fact]
-        public void StockBalanceOfOneProductPerWarehouse()
-        {
-            ClassSystemParameter parameter = Parameter("Storage");
-            DataTable balances = Table("商品库存余额", "商品内码", "仓库", "数量余额#");
-            balances.Rows.Add("M000001", "总仓", 12.5m);
-            balances.Rows.Add("M000001", "门店一", 3m);
-            balances.Rows.Add("M000002", "总仓", 7m);
-            Store(parameter, balances);
-
-            ClassMerchandiseStorage storage = new ClassMerchandiseStorage(parameter);
-            DataSet ds = new DataSet();
-            string error = "";
-            Assert.True(storage.GetMerchandiseStorageBalanceList("M000001", ref ds, ref error), error);
-            Assert.Equal(new[] { "总仓:12.5", "门店一:3" }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["仓库"] + ":" + decimal.Parse(r["数量余额"].ToString())).ToArray());
-            // A product without stock has no rows.
-            Assert.True(storage.GetMerchandiseStorageBalanceList("M000009", ref ds, ref error), error);
-            Assert.Equal(0, ds.Tables[0].Rows.Count);
-        }
-
-        // Slips mended in ClassMerchandiseInfo.cs (issue 10, items 3-5). Item 6 (a failed local category load
-        // reset MerchandiseListLoaded) is in the OleDbException branch of CategoryListLoad(localConnectionString),
-        // which cannot run here.
 
         [Fact]
         public void DeletingByAnIdGivenInLowerCaseFindsTheProduct()

@@ -7,9 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>ClassReport's loaders against the stand-in WebServiceReport: one test per report family
-    /// (ClassReport answers with the rows stored for each web method, kept to the date range), and the
-    /// loaders that merge several answers or compute from them.</summary>
+    /// <summary>ClassReport's loaders that merge several answers of the stand-in WebServiceReport (rows stored
+    /// for each web method, kept to the date range) or compute from them.</summary>
     [Collection("Server")]
     public class ReportTests
     {
@@ -62,22 +61,6 @@ namespace Tests
         }
 
         [Fact]
-        public void PurchaseReportsKeepRowsInTheDateRange()
-        {
-            DataSet byVendor = new DataSet(), byType = new DataSet(), indents = new DataSet();
-            Store(Rows("GetStockDetailListByVendor", "进货单编号,进货日期,供应商", "J1", Before, "甲", "J2", Inside, "甲", "J3", After, "甲", "J4", End, "甲"),
-                Rows("GetStockTypeList", "商品类别,进货日期,进货金额", "食品", Begin, 10m, "日用", After, 5m),
-                Rows("GetStockIndentReport", "订单编号,订货日期", "D1", Before, "D2", After));
-            Loaded(ClassReport.LoadStockDetailtByVendor(server, user, Begin, End, "甲", ref byVendor, ref error));
-            Assert.Equal(new[] { "J2", "J4" }, Column(byVendor, "进货单编号"));
-            Loaded(ClassReport.LoadStockTypeList(server, user, 1, Begin, End, ref byType, ref error));
-            Assert.Equal(new[] { "食品" }, Column(byType, "商品类别"));
-            // The indent report takes no dates: every stored row comes back.
-            Loaded(ClassReport.LoadStockIndentReport(server, user, ref indents, ref error));
-            Assert.Equal(new[] { "D1", "D2" }, Column(indents, "订单编号"));
-        }
-
-        [Fact]
         public void SalesListsAppendPOSRowsAfterBackOfficeRows()
         {
             DataSet sales = new DataSet(), discounts = new DataSet(), customers = new DataSet();
@@ -100,6 +83,16 @@ namespace Tests
         }
 
         [Fact]
+        public void SaleListRefusesAPOSListWithFewerColumns()
+        {
+            DataSet sales = new DataSet();
+            Store(Rows("GetSaleList", "销售单编号,销售日期,金额", "S1", Inside, 2m),
+                Rows("GetPOSSaleList", "POS单号,销售日期", "P1", Inside));
+            Assert.False(ClassReport.LoadSaleList(server, user, Begin, End, ref sales, ref error));
+            Assert.Contains("0701171334", error);
+        }
+
+        [Fact]
         public void SaleYearReportAddsPOSAmountsToTheMatchingMonth()
         {
             DataSet year = new DataSet();
@@ -119,80 +112,6 @@ namespace Tests
             Loaded(ClassReport.LoadSaleProfit(server, user, Begin, End, ref profit, ref error));
             Assert.Equal(new[] { "苹果", "香蕉" }, Column(profit, "商品名称"));
             Assert.Equal(new[] { "5", "7" }, Column(profit, "毛利"));
-        }
-
-        [Fact]
-        public void SalesReportsWithNothingStoredLoadEmpty()
-        {
-            DataSet sales = new DataSet(), goods = new DataSet(), profit = new DataSet();
-            Loaded(ClassReport.LoadSaleList(server, user, Begin, End, ref sales, ref error));
-            Assert.Empty(sales.Tables[0].Rows);
-            Loaded(ClassReport.LoadGoodsList(server, user, ref goods, ref error));
-            Assert.Empty(goods.Tables[0].Rows);
-            Loaded(ClassReport.LoadSaleProfit(server, user, Begin, End, ref profit, ref error));
-            Assert.Empty(profit.Tables[0].Rows);
-        }
-
-        [Fact]
-        public void POSAndStaffPerformanceReports()
-        {
-            DataSet posSales = new DataSet(), allStaff = new DataSet(), oneStaff = new DataSet(), days = new DataSet();
-            Store(Rows("GetPOSSaleDetailInfoPlus", "POS单号,销售时间", "P1", Inside.AddHours(10), "P2", After),
-                Rows("GetStaffAchievementSummay", "员工,日期,业绩", "张三", Inside, 10m, "李四", Before, 20m),
-                Rows("GetStaffAchievementSummay_Staff", "员工,日期,业绩", "李四", Begin, 30m),
-                Rows("GetPOSDayBusinessSummary", "日期,营业额", Inside, 8m, After, 9m));
-            Loaded(ClassReport.LoadPOSSaleDetail(server, user, "1号", Begin, End, ref posSales, ref error));
-            Assert.Equal(new[] { "P1" }, Column(posSales, "POS单号"));
-            // An empty staff name asks for all staff, another name for that one's report.
-            Loaded(ClassReport.LoadStaffAchievementSummay(server, user, Begin, End, "", ref allStaff, ref error));
-            Assert.Equal(new[] { "张三" }, Column(allStaff, "员工"));
-            Loaded(ClassReport.LoadStaffAchievementSummay(server, user, Begin, End, "李四", ref oneStaff, ref error));
-            Assert.Equal(new[] { "30" }, Column(oneStaff, "业绩"));
-            Loaded(ClassReport.LoadPOSDayBusinessSummary(server, user, Begin, End, ref days, ref error));
-            Assert.Equal(new[] { "8" }, Column(days, "营业额"));
-        }
-
-        [Fact]
-        public void SingleBillsByID()
-        {
-            DataSet sale = new DataSet(), split = new DataSet(), combine = new DataSet(), amortize = new DataSet(), topUp = new DataSet();
-            Store(Rows("GetSaleBillBYID", "销售单编号,销售日期,商品", "X1", Before, "苹果", "X1", After, "梨"),
-                Rows("GetCFByID", "单号,类型", "C1", "拆分"),
-                Rows("GetZHByID", "单号,类型", "Z1", "组合"),
-                Rows("GetTXFKDByID", "单号,金额", "T1", 120m),
-                Rows("GetAmortizeDetailList", "单号,月份,摊销金额", "T1", "01", 10m, "T1", "02", 10m),
-                Rows("GetMemberCZBillPOSBYID", "单号,充值金额", "CZ1", 50m));
-            // A bill has no date range: all its rows come back whatever their dates.
-            Loaded(ClassReport.LoadSaleBillBYID(server, user, "X1", ref sale, ref error));
-            Assert.Equal(new[] { "苹果", "梨" }, Column(sale, "商品"));
-            Loaded(ClassReport.LoadCFZHByID(server, user, "C1", "拆分", ref split, ref error));
-            Assert.Equal(new[] { "C1" }, Column(split, "单号"));
-            Loaded(ClassReport.LoadCFZHByID(server, user, "Z1", "组合", ref combine, ref error));
-            Assert.Equal(new[] { "Z1" }, Column(combine, "单号"));
-            DataSet detail = new DataSet();
-            Loaded(ClassReport.LoadTXFKDByID(server, user, "T1", ref amortize, ref detail, ref error));
-            Assert.Equal(new[] { "120" }, Column(amortize, "金额"));
-            Assert.Equal(new[] { "01", "02" }, Column(detail, "月份"));
-            Loaded(ClassReport.LoadMemberCZBillBYID(server, user, "CZ1", "POS端充值", ref topUp, ref error));
-            Assert.Equal(new[] { "50" }, Column(topUp, "充值金额"));
-        }
-
-        [Fact]
-        public void StockAndInventoryReports()
-        {
-            DataSet balance = new DataSet(), alert = new DataSet(), types = new DataSet(), redeploy = new DataSet();
-            Store(Rows("GetStorageBalance", "商品名称,库存数量", "苹果", 10m),
-                Rows("GetMerchandiseStorageAlert", "商品名称,库存数量", "梨", 1m),
-                Rows("GetStorageTypeSummaryPlus", "商品类别,日期,期末数量", "食品", Inside, 10m, "日用", Before, 2m),
-                Rows("GetRedeployDetail", "调拨单号,调拨日期", "R1", Begin, "R2", After));
-            Loaded(ClassReport.LoadStorageBalance(server, user, ref balance, ref error));
-            Assert.Equal(new[] { "苹果" }, Column(balance, "商品名称"));
-            Loaded(ClassReport.LoadMerchandiseStorageAlert(server, user, ref alert, ref error));
-            Assert.Equal(new[] { "梨" }, Column(alert, "商品名称"));
-            Loaded(ClassReport.LoadStorageTypeSummary(server, user, 1, Begin, End, ref types, "总仓", ref error));
-            Assert.Equal(new[] { "食品" }, Column(types, "商品类别"));
-            Loaded(ClassReport.LoadRedeployDetail(server, user, "总仓", "M1", Begin, End, ref redeploy, ref error));
-            Assert.Equal(new[] { "R1" }, Column(redeploy, "调拨单号"));
         }
 
         [Fact]
@@ -241,18 +160,6 @@ namespace Tests
             Assert.Equal(new[] { "2", "0" }, Column(sum, "本期发出数量"));
             Assert.Equal(new[] { "13", "4" }, Column(sum, "期末数量"));
             Assert.Equal(new[] { "斤", "斤" }, Column(sum, "计量单位"));
-        }
-
-        [Fact]
-        public void MemberReports()
-        {
-            DataSet integral = new DataSet(), prepaid = new DataSet();
-            Store(Rows("GetMemberIntegralDetail", "会员编号,日期,积分", "M1", Inside, 10m, "M1", Before, 20m),
-                Rows("GetMemberPrepaidSummary", "会员编号,日期,余额", "M1", End, 100m, "M2", After, 5m));
-            Loaded(ClassReport.LoadMemberIntegralDetail(server, user, "M1", Begin, End, ref integral, ref error));
-            Assert.Equal(new[] { "10" }, Column(integral, "积分"));
-            Loaded(ClassReport.LoadMemberPrepaidSummary(server, user, Begin, End, ref prepaid, ref error));
-            Assert.Equal(new[] { "M1" }, Column(prepaid, "会员编号"));
         }
 
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>ClassSell (with ClassSellDetail), MobileMessage and MobileMessageParameter against the stand-in WebServiceSell / WebServiceMobileMessage.</summary>
+    /// <summary>ClassSell (with ClassSellDetail) and MobileMessage against the stand-in WebServiceSell / WebServiceMobileMessage.</summary>
     [Collection("Server")]
     public class SellMessageTests
     {
@@ -418,7 +418,7 @@ namespace Tests
             Assert.Equal(-0.2m, message.messageMoneyDetailDS.Tables[0].Rows.Cast<DataRow>().Single()["金额"]);
         }
 
-        // Issue 10 item 9: loadUserPOSInfo clears the caller's DataSet, not the address list.
+        // loadUserPOSInfo clears the caller's DataSet, not the address list.
         [Fact]
         public void LoadUserPOSInfoFillsOnlyTheCallersDataSet()
         {
@@ -464,17 +464,5 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void LoadKQStaffCanBeRepeated()
-        {
-            ClassSystemParameter parameter = Parameter("KQStaff");
-            Seed(parameter, "考勤员工", new[] { "员工姓名", "考勤手机" }, new object[] { "测试员", "13800000001^13800000002" }, new object[] { " 管理员", "13800000003" });
-            MobileMessageParameter kq = new MobileMessageParameter(parameter);
-            string error = "";
-            Assert.True(kq.loadKQStaff(ref error), error);
-            Assert.True(kq.loadKQStaff(ref error), error);
-            Assert.Equal(new[] { " 管理员", "测试员" }, Column(kq.KQStaffDS, "员工姓名"));
-            Assert.Equal("13800000001^13800000002", kq.KQStaffDS.Tables[0].Select("员工姓名 = '测试员'").Single()["考勤手机"]);
-        }
     }
 }

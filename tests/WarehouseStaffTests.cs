@@ -231,7 +231,7 @@ namespace Tests
         [Fact]
         public void UpdateStaffPermissionListReportsTheServersRefusal()
         {
-            // Issue 10 item 10: the server's answer used to be overwritten with true.
+            // The server's refusal comes back as false.
             ClassStaff staff = LoadedStaff(Parameter("StaffPermissionRefused"));
             string error = "";
             Assert.False(staff.UpdateStaffPermissionList("没有的人", "nobody", new ArrayList { "销售" }, ref error));

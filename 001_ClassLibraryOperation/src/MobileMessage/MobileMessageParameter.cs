@@ -118,13 +118,13 @@ namespace ClassLibraryOperation.MobileMessage
                 }
                 else
                 {
-                    errorMessage = errorMessage + "装载考勤员工信息失败。\n";
+                    errorMessage = errorMessage + "错误代码：2612141403。装载考勤员工信息失败。\n";
                 }
             }
             catch (Exception exception)
             {
                 errorMessage += exception.Message;
-                errorMessage = errorMessage + "连接服务器失败。\n";
+                errorMessage = errorMessage + "错误代码：2612141404。连接服务器失败。\n";
             }
             return flag;
         }

@@ -63,14 +63,14 @@ namespace ClassLibraryOperation.SCBHelp
                 }
                 else
                 {
-                    ErrorMessage = ErrorMessage + "装载视屏教学文件列表失败。\n";
+                    ErrorMessage = ErrorMessage + "错误代码：2612141401。装载视屏教学文件列表失败。\n";
                 }
             }
             catch (Exception e)
             {
                 ErrorMessage = ErrorMessage + e.Message;
 
-                ErrorMessage = ErrorMessage + "连接服务器失败。\n";
+                ErrorMessage = ErrorMessage + "错误代码：2612141402。连接服务器失败。\n";
             }
 
             return Succeed;

@@ -58,7 +58,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSSellAllDataListOperationCompleted(object arg) {
-            // Nothing is raised when kp is null, so the result and any Error of a finished call
+            // Nothing is raised when GetPOSSellAllDataListCompleted is null, so the result and any Error of a finished call
             // are dropped without notice.
             if ((this.GetPOSSellAllDataListCompleted != null)) {
                 // Results, Error, Cancelled and UserState are passed on unchanged. Reading results
@@ -98,7 +98,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnBindingPOSIDOperationCompleted(object arg) {
-            // Without a value in kq, a failed bind goes unreported on the async path.
+            // Without a handler on BindingPOSIDCompleted, a failed bind goes unreported on the async path.
             if ((this.BindingPOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.BindingPOSIDCompleted(this, new BindingPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -238,7 +238,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSIDOperationCompleted(object arg) {
-            // If kr is null, the settings returned by this call are discarded.
+            // If GetPOSIDCompleted is null, the settings returned by this call are discarded.
             if ((this.GetPOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetPOSIDCompleted(this, new GetPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

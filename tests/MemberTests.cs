@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using ClassLibraryOperation;
 using ClassLibraryOperation.DataTransport;
 using ClassLibraryOperation.Member;
@@ -128,6 +129,22 @@ namespace Tests
             ClassMemberBaseInfo reloaded = LoadedMembers(parameter);
             Assert.Equal(new[] { "20000002", "20000011" }, MemberIDs(reloaded.MemberBaseInfoListDS));
             Assert.Equal("银卡", reloaded.Decode("20000002")["当前等级"]);
+        }
+
+        [Fact]
+        public void MembersFillAComboBoxWithTheirNumberAndName()
+        {
+            ClassSystemParameter parameter = Parameter("ComboBox");
+            string error = "";
+            AddMember(new ClassMemberBaseInfo(parameter), "30000001", "张三", "", DateTime.Today.AddYears(1), ref error);
+            AddMember(new ClassMemberBaseInfo(parameter), "30000002", "李四", "", DateTime.Today.AddYears(1), ref error);
+            Assert.True(LoadedMembers(parameter).UpdateMemberID("30000001", "30000011", ref error), error);
+            ClassMemberBaseInfo member = LoadedMembers(parameter);
+            ComboBox box = new ComboBox();
+            member.FillComboBox(ref box);
+            Assert.Equal(new[] { "- 请选择 -", "30000002 - 李四", "30000011 - 张三" }, box.Items.Cast<string>().OrderBy(i => i, StringComparer.Ordinal));
+            member.FillComboBox(ref box, 0);
+            Assert.Equal(2, box.Items.Count);
         }
 
         [Fact]

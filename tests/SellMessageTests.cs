@@ -1,6 +1,11 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using ClassLibraryOperation;
 using ClassLibraryOperation.MobileMessage;
 using ClassLibraryOperation.Sell;
@@ -8,7 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>ClassSell (with ClassSellDetail) and MobileMessage against the stand-in WebServiceSell / WebServiceMobileMessage.</summary>
+    /// <summary>ClassSell (with ClassSellDetail) and MobileMessage against the stand-in WebServiceSell / WebServiceMobileMessage, and the SMS gateway stand-in.</summary>
     [Collection("Server")]
     public class SellMessageTests
     {
@@ -464,5 +469,70 @@ namespace Tests
             }
         }
 
+        // The SMS gateway stand-in (stubs/SmsGateway) on the port that tests/App.config's defaultProxy names.
+        private static Process StartGateway(params string[] accounts)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmsGateway.exe") + "\" 14380 " + string.Join(" ", accounts));
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            Process gateway = Process.Start(start);
+            Assert.StartsWith("listening", gateway.StandardOutput.ReadLine());
+            return gateway;
+        }
+
+        private static void Stop(Process gateway)
+        {
+            gateway.Kill();
+            gateway.WaitForExit();
+        }
+
+        private ClassSystemParameter LoginMessageUser(string test)
+        {
+            ClassSystemParameter parameter = Parameter(test);
+            SeedAccount(parameter, 1.00m, 0.10m);
+            Seed(parameter, "员工基本信息", new[] { "员工姓名", "电话" }, new object[] { "测试员", "13800000001" });
+            return parameter;
+        }
+
+        [Fact]
+        public void LoginMessagesAreSentThroughTheGatewayOneAfterAnother()
+        {
+            MobileMessage message = new MobileMessage(LoginMessageUser("LoginMessage"));
+            ClassHttpSendMessage http = new ClassHttpSendMessage("shop", "secret");
+            Process gateway = StartGateway("shop:secret:5");
+            try
+            {
+                string error = "";
+                // Each send gives its connection back; otherwise the third waits for the 30-minute timeout.
+                Task<bool> sends = Task.Run(() => message.SendLoginMobileMessage(http, "验证码 1", ref error)
+                    && message.SendLoginMobileMessage(http, "验证码 2", ref error)
+                    && message.SendLoginMobileMessage(http, "验证码 3", ref error));
+                Assert.True(sends.Wait(TimeSpan.FromSeconds(30)), "the third message was not sent");
+                Assert.True(sends.Result, error);
+                string sent = new WebClient { Encoding = Encoding.UTF8 }.DownloadString("http://127.0.0.1:14380/sent");
+                Assert.Equal(new[] { "13800000001\t验证码 1", "13800000001\t验证码 2", "13800000001\t验证码 3" }, sent.Split('\n'));
+            }
+            finally
+            {
+                Stop(gateway);
+            }
+        }
+
+        [Fact]
+        public void LoginMessageIsRefusedWhenTheGatewayAccountHasNoneLeft()
+        {
+            MobileMessage message = new MobileMessage(LoginMessageUser("LoginMessageNoneLeft"));
+            Process gateway = StartGateway("shop:secret:0");
+            try
+            {
+                string error = "";
+                Assert.False(message.SendLoginMobileMessage(new ClassHttpSendMessage("shop", "secret"), "验证码 1", ref error));
+                Assert.Equal("短信数量不足", error);
+            }
+            finally
+            {
+                Stop(gateway);
+            }
+        }
     }
 }

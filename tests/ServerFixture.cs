@@ -22,6 +22,9 @@ namespace Tests
 
         public ServerFixture()
         {
+            // Mono reads <system.net> from this assembly's .config only until the first SOAP call hands
+            // configuration to System.Web, so the default proxy (the SMS gateway stand-in) is read first.
+            WebRequest.DefaultWebProxy.GetProxy(new Uri("http://127.0.0.1/"));
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -24,12 +24,13 @@ namespace Server
 
         #region 表
 
-        // The partners' table with the member columns added.
+        // The partners' table with the member columns added; 会员基本信息, the text that FillComboBox shows,
+        // is a member row's number and name, set whenever either is written.
         private static DataTable Partners(string userInfoString)
         {
             return Store.Table(userInfoString, "往来单位基本信息", MemberColumns("用户编号", MemberKey, "姓名", "密码", "身份证号", "性别", "称谓", "入会日期:DateTime",
                 "生日:DateTime", "Email", "QQ", "MSN", "联系电话", "手机电话", "邮政编码", "邮政地址", "当前总积分:Decimal", "当前可用积分:Decimal",
-                "当前等级", "说明", "往来单位助记码", "有效", "有效期:DateTime", "是否为会员", "储值余额:Decimal"));
+                "当前等级", "说明", "往来单位助记码", "有效", "有效期:DateTime", "是否为会员", "储值余额:Decimal", "会员基本信息"));
         }
 
         // The member rows (是否为会员=是).
@@ -107,7 +108,7 @@ namespace Server
             ErrorMessage = Store.Insert(table, MemberKey, NewRow(table, "用户编号", new ClassUserInfo(UserInfoString).UserID, MemberKey, MID, "姓名", MemberName, "密码", Password,
                 "身份证号", ID, "性别", Sex, "称谓", Title, "入会日期", JoinDate, "生日", Birthday, "Email", Email, "QQ", QQ, "MSN", MSN, "联系电话", Tel,
                 "手机电话", MobTel, "邮政编码", PostCode, "邮政地址", Address, "当前总积分", TotalIntegral, "当前可用积分", UsageIntegral, "当前等级", MemberLevel,
-                "说明", Memo, "往来单位助记码", aidCode, "有效", Valid, "有效期", validDate, "是否为会员", "是"));
+                "说明", Memo, "往来单位助记码", aidCode, "有效", Valid, "有效期", validDate, "是否为会员", "是", "会员基本信息", MID + " - " + MemberName));
             return ErrorMessage == "";
         }
 
@@ -132,7 +133,7 @@ namespace Server
         {
             return Set(UserInfoString, MID, ref ErrorMessage, "姓名", MemberName, "密码", Password, "身份证号", ID, "性别", Sex, "称谓", Title, "入会日期", JoinDate,
                 "生日", Birthday, "Email", Email, "QQ", QQ, "MSN", MSN, "联系电话", Tel, "手机电话", MobTel, "邮政编码", PostCode, "邮政地址", Address,
-                "当前等级", MemberLevel, "说明", Memo, "往来单位助记码", aidCode, "有效期", validDate);
+                "当前等级", MemberLevel, "说明", Memo, "往来单位助记码", aidCode, "有效期", validDate, "会员基本信息", MID + " - " + MemberName);
         }
 
         // A member with 有效=是 whose 有效期 is not before today; else "…不存在" or "…已过期".
@@ -206,11 +207,12 @@ namespace Server
         [WebMethod]
         public bool UpdateMemberID(string UserInfoString, string OldMemberID, string NewMemberID, ref string ErrorMessage)
         {
-            if (Member(UserInfoString, OldMemberID, ref ErrorMessage) != null && NewMemberID != OldMemberID && Store.Find(Partners(UserInfoString), MemberKey, NewMemberID).Length > 0)
+            DataRow row = Member(UserInfoString, OldMemberID, ref ErrorMessage);
+            if (row != null && NewMemberID != OldMemberID && Store.Find(Partners(UserInfoString), MemberKey, NewMemberID).Length > 0)
             {
                 ErrorMessage = "往来单位基本信息中往来单位名称为" + NewMemberID + "的记录已存在";
             }
-            return ErrorMessage == "" && Set(UserInfoString, OldMemberID, ref ErrorMessage, MemberKey, NewMemberID);
+            return ErrorMessage == "" && Set(UserInfoString, OldMemberID, ref ErrorMessage, MemberKey, NewMemberID, "会员基本信息", NewMemberID + " - " + row["姓名"]);
         }
 
         // true when the points book or a points-deduction bill names the member.
@@ -328,6 +330,7 @@ namespace Server
                 }
                 row["用户编号"] = new ClassUserInfo(UserInfoString).UserID;
                 row["是否为会员"] = "是";
+                row["会员基本信息"] = row[MemberKey] + " - " + row["姓名"];
                 errorMessage = errorMessage == "" ? Store.Insert(table, MemberKey, row) : errorMessage;
             }
             return errorMessage == "";

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using ClassLibraryOperation;
 using ClassLibraryOperation.BargainerInfo;
+using ClassLibraryOperation.Sell;
 using Xunit;
 
 namespace Tests
@@ -127,6 +128,12 @@ namespace Tests
             Assert.Equal(Sorted("新名称", "第三家"), Names(Loaded(parameter, "是", "%", 1).BargainerListDS));
             Assert.True(bargainer.ActiveBargainer("另一家", ref error), error);
             Assert.Equal(3, Loaded(parameter, "是", "%", 1).RowCount);
+
+            // A partner that a sale order names can't be deleted.
+            ClassSell sell = new ClassSell(parameter);
+            Assert.True(sell.Load("全部", DateTime.Today, DateTime.Today.AddDays(1), ref error), error);
+            Assert.True(sell.Add("XS0001", DateTime.Today, "零售", "一号店", "第三家", 10m, 10m, "已结清", "现金", "收款员", "", 0m, ref error), error);
+            Assert.False(bargainer.BargainerCanBeDeleted("第三家", ref error));
         }
 
         [Fact]

@@ -339,8 +339,9 @@ namespace Tests
             Assert.Equal(3, book.Tables[0].Rows.Count);
         }
 
+        // The payout is the vendor's billing and the card its licence server: the stand-ins refuse both.
         [Fact]
-        public void ServicesArePaidForFromTheList()
+        public void ServicePayoutAnswersUnpaidAndACardIsRefused()
         {
             ClassSystemParameter parameter = Parameter("Payout");
             Seed(parameter, "生财宝服务", new[] { new DataColumn("服务编号"), new DataColumn("服务名称"), new DataColumn("价格", typeof(decimal)) },
@@ -351,32 +352,14 @@ namespace Tests
             string error = "", show = "";
             Assert.True(capital.LoadCalneTraServiceList(ref services, ref error), error);
             Assert.Equal(2, services.Tables[0].Rows.Count);
-            Assert.True(capital.ProcessPayoutMoney("S02", 50m, ref show, ref error), error);
-            Assert.False(capital.ProcessPayoutMoney("S99", 10m, ref show, ref error));
+            Assert.False(capital.ProcessPayoutMoney("S02", 50m, ref show, ref error));
             Assert.Contains("0807261044", error);
 
-            DataRow paid = Stored(parameter, "服务付款记录").Rows.Cast<DataRow>().Single();
-            Assert.Equal("S02", paid["服务编号"]);
-            Assert.Equal(50m, paid["付款金额"]);
-        }
-
-        [Fact]
-        public void DeadlineIsExtendedOnceWithAListedCard()
-        {
-            ClassSystemParameter parameter = Parameter("Card");
-            Seed(parameter, "充值卡", new[] { new DataColumn("卡号"), new DataColumn("密码") }, new object[] { "C001", "111" }, new object[] { "C002", "222" });
-
-            ClassCalneTraCapital capital = new ClassCalneTraCapital(parameter);
-            string error = "", show = "";
-            Assert.False(capital.ProcessExtendDeadlineWithCard("C001", "222", ref show, ref error));
+            error = "";
+            Assert.False(capital.ProcessExtendDeadlineWithCard("C001", "111", ref show, ref error));
             // Only the server's message: this method adds no error code of its own.
             Assert.NotEqual("", error);
             Assert.DoesNotContain("错误代码", error);
-            error = "";
-            Assert.True(capital.ProcessExtendDeadlineWithCard("C001", "111", ref show, ref error), error);
-            Assert.False(capital.ProcessExtendDeadlineWithCard("C001", "111", ref show, ref error));
-            error = "";
-            Assert.True(capital.ProcessExtendDeadlineWithCard("C002", "222", ref show, ref error), error);
         }
 
         [Fact]

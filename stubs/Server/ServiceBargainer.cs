@@ -3,9 +3,9 @@
 // sets 有效=否 as the client's cache does), the "other" partners in 其他往来单位基本信息, the online-query
 // accounts in 往来单位在线查询信息, and, as stored by a test (StandIn.StoreRows), the balances in
 // 往来单位余额, a customer's sales in 客户消费记录, gifts in 客户赠送商品, prices in 客户商品价格 and the
-// usable member-number count in 会员编号数量.
+// usable member-number count in 会员编号数量. GetBargainListIncremental is not served: its only caller
+// is never called.
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Web.Services;
@@ -223,11 +223,14 @@ namespace Server
             return Set(Bargainers(UserInfoString), BargainerName, ref ErrorMessage, "有效", "否");
         }
 
-        // The stand-in holds no business records that could refer to a partner: true when it exists.
+        // True when it exists and no other table of the user (the documents) names it in a column 顾客,
+        // 供应商 or 往来单位.
         [WebMethod]
         public bool BargainerCanBeDeleted(string UserInfoString, string BargainerName, ref string ErrorMessage)
         {
-            return Rows(Bargainers(UserInfoString), BargainerName, ref ErrorMessage).Length > 0;
+            DataTable own = Bargainers(UserInfoString);
+            return Rows(own, BargainerName, ref ErrorMessage).Length > 0 && !Store.Data(UserInfoString).Tables.Cast<DataTable>().Any(table => table != own
+                && new[] { "顾客", "供应商", "往来单位" }.Any(column => table.Columns.Contains(column) && Store.Find(table, column, BargainerName).Length > 0));
         }
 
         [WebMethod]
@@ -255,28 +258,6 @@ namespace Server
             ErrorMessage = "";
             DataTable table = Bargainers(UserInfoString);
             return Store.Result(Store.Copy(table, Store.Find(table, "是否为顾客,有效", "是", "是")));
-        }
-
-        // Non-members (是否为会员 empty or 否, the client's filter) whose row differs from the client's
-        // checksum list (内码 = 往来单位名称, 摘要 = ClassData.GetCheckSum), compressed; deleteCommand
-        // lists the client's names that are not here, separated by "\".
-        [WebMethod]
-        [return: System.Xml.Serialization.XmlElement(DataType = "base64Binary")]
-        public byte[] GetBargainListIncremental(string UserInfoString, [System.Xml.Serialization.XmlElement(DataType = "base64Binary")] byte[] localDataCheckSum, ref string deleteCommand, ref bool Succeed, ref string errorMessage)
-        {
-            DataTable table = Bargainers(UserInfoString);
-            Dictionary<string, uint> local = new Dictionary<string, uint>();
-            foreach (DataRow row in ClassData.DecompressDataSet(localDataCheckSum).Tables[0].Rows)
-            {
-                local[row["内码"].ToString()] = Convert.ToUInt32(row["摘要"]);
-            }
-            DataRow[] rows = table.Rows.Cast<DataRow>().Where(r => r["是否为会员"].ToString() != "是").ToArray();
-            uint sum;
-            DataTable changed = Store.Copy(table, rows.Where(r => !local.TryGetValue(r[Key].ToString(), out sum) || sum != ClassData.GetCheckSum(r)).ToArray());
-            deleteCommand = string.Join("\\", local.Keys.Where(name => !rows.Any(r => r[Key].ToString() == name)));
-            Succeed = true;
-            errorMessage = "";
-            return ClassData.CompressDataSet(Store.Result(changed));
         }
 
         #endregion

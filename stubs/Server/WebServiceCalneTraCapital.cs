@@ -2,14 +2,14 @@
 // the vendor account of ClassCalneTraCapital, in the user's tables
 //   资金账户 (账户名称, 余额): getAccountBanlance by 账户名称, getTotalAccountBanlance their sum;
 //   资金明细账 (账户名称, 日期, 摘要, 收入, 支出): getAccountMoneyBook, the account's rows in [StartDate, EndDate];
-//   生财宝服务 (服务编号, 服务名称, 价格): getCalneTraServiceList; ProcessPayoutMoney pays for a listed
-//     service and adds a row to 服务付款记录 (服务编号, 付款金额, 付款时间);
+//   生财宝服务 (服务编号, 服务名称, 价格): getCalneTraServiceList;
 //   生财宝提示信息 (信息名称, 信息内容): GetCalneTraMessage;
-//   充值卡 (卡号, 密码): ProcessExtendDeadlineWithCard takes a listed card (the row is removed);
 //   生财宝用户信息 (信息名称, 信息内容): rows 有效期, 会员卡, 活跃连接 for the check* methods;
 //   checkParameterInfo reads the setting paraName of WebServiceUser's 系统参数信息.
 // A missing row makes the call fail with a message. showMessage comes back "": the stand-in has
-// nothing to tell the user.
+// nothing to tell the user. ProcessPayoutMoney is the vendor's billing and ProcessExtendDeadlineWithCard
+// its licence server: neither is rebuilt, so a payout always answers unpaid and a card is always
+// refused, changing nothing.
 using System;
 using System.Data;
 using System.Linq;
@@ -83,22 +83,16 @@ namespace Server
         public bool ProcessPayoutMoney(string UserInfoString, string ServiceID, decimal FKMoney, ref string showMessage, ref string ErrorMessage)
         {
             showMessage = "";
-            ErrorMessage = Store.Find(Services(UserInfoString), "服务编号", ServiceID).Length == 0 ? "生财宝服务中服务编号为" + ServiceID + "的记录不存在" : "";
-            if (ErrorMessage == "")
-            {
-                DataTable paid = Store.Table(UserInfoString, "服务付款记录", new DataColumn("服务编号"), new DataColumn("付款金额", typeof(decimal)), new DataColumn("付款时间", typeof(DateTime)));
-                paid.Rows.Add(ServiceID, FKMoney, DateTime.Now);
-                paid.AcceptChanges();
-            }
-            return ErrorMessage == "";
+            ErrorMessage = "未付款：付款服务不可用。";
+            return false;
         }
 
         [WebMethod]
         public bool ProcessExtendDeadlineWithCard(string UserInfoString, string CardID, string CardPass, ref string showMessage, ref string ErrorMessage)
         {
             showMessage = "";
-            ErrorMessage = Store.Delete(Store.Table(UserInfoString, "充值卡", new DataColumn("卡号"), new DataColumn("密码")), "卡号,密码", CardID, CardPass);
-            return ErrorMessage == "";
+            ErrorMessage = "充值卡被拒绝：授权服务不可用。";
+            return false;
         }
 
         [WebMethod]

@@ -13,6 +13,7 @@
 // - 商品调价单 (用户编号, 调价单编号, 调价日期, 商品内码, 原价格, 新价格, 说明, 经手人, 操作员), key 调价单编号 and 商品内码.
 // - Units, colours, vendors, sizes, brands, models and specifications are the distinct values of the
 //   product columns of those names.
+// GetMerchandiseListIncremental is not served: its only caller is never called.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -402,18 +403,6 @@ namespace Server
         {
             ErrorMessage = "";
             return Rows(Products(UserInfoString), r => r["销售状态"].ToString() == "暂不销售");
-        }
-
-        // Every product whose 是否正在经营 matches merchandiseMode (a LIKE pattern, "%" for all), compressed; the
-        // client's checksums are not compared, so nothing is to be deleted.
-        [WebMethod]
-        public byte[] GetMerchandiseListIncremental(string UserInfoString, string merchandiseMode, byte[] compressedData, ref string deleteCommand, ref bool succeed, ref string errorMessage)
-        {
-            DataTable products = Products(UserInfoString);
-            deleteCommand = "";
-            succeed = true;
-            errorMessage = "";
-            return ClassData.CompressDataSet(Store.Result(Store.Copy(products, products.Select("是否正在经营 LIKE '" + merchandiseMode.Replace("'", "''") + "'"))));
         }
 
         [WebMethod]

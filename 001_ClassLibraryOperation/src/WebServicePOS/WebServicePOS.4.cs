@@ -58,8 +58,8 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetPOSSellAllDataListOperationCompleted(object arg) {
-            // Nothing is raised when GetPOSSellAllDataListCompleted is null, so the result and any Error of a finished call
-            // are dropped without notice.
+            // Nothing is raised when GetPOSSellAllDataListCompleted is null, so the result and any
+            // Error of a finished call are dropped without notice.
             if ((this.GetPOSSellAllDataListCompleted != null)) {
                 // Results, Error, Cancelled and UserState are passed on unchanged. Reading results
                 // from the event arguments after a failed call is expected to raise the stored
@@ -98,7 +98,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnBindingPOSIDOperationCompleted(object arg) {
-            // Without a handler on BindingPOSIDCompleted, a failed bind goes unreported on the async path.
+            // When BindingPOSIDCompleted is null, a failed bind goes unreported on the async path.
             if ((this.BindingPOSIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.BindingPOSIDCompleted(this, new BindingPOSIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

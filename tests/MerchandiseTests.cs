@@ -493,16 +493,29 @@ namespace Tests
         }
 
         [Fact]
-        public void TakingARenamedProductOffSaleLeavesTheOtherProductsInTheList()
+        public void PriceAndSaleStateChangesFollowTheStoredProductWithOrWithoutAView()
         {
             ClassSystemParameter parameter = Parameter("OffSaleRename");
             ClassMerchandiseInfo merchandise = WithTwoProducts(parameter);
+            string redTea = Id(merchandise, "红茶", "000001");
             string error = "";
-            // 绿茶 (the second row) is renamed and taken off sale in one update.
-            Assert.True(Update(merchandise, "绿茶", "绿茶王", "000002", "000002", 4m, "暂不销售", ref error), error);
-            Assert.True(merchandise.MerchandiseListShortNameExist("红茶"));
-            Assert.Equal("红茶", merchandise.MerchandiseListDecode("000001")["商品名称"]);
+            // A product stored without a cost gives 0, whatever the caller held.
+            Row(merchandise.MerchandiseListDS, "红茶")["参考进价"] = DBNull.Value;
+            decimal cost = 99m, price = 0, minPrice = 0;
+            merchandise.GetPrice(redTea, ref cost, ref price, ref minPrice);
+            Assert.Equal(new[] { 0m, 3m, 2.7m }, new[] { cost, price, minPrice });
+            // Off sale and back before any view is built.
+            Assert.True(merchandise.UpdateMerchandiseNotSale("绿茶", "000002", ref error), error);
             DataSet notOnSale = new DataSet();
+            Assert.True(merchandise.LoadNotSaleMerchandiseList(ref notOnSale, ref error), error);
+            Assert.True(merchandise.UpdateMerchandiseOnSale(notOnSale.Tables[0].Rows[0], ref error), error);
+
+            merchandise.GetMerchandiseListDSByCategory("%", "%");
+            // 绿茶 is renamed and taken off sale in one update.
+            Assert.True(Update(merchandise, "绿茶", "绿茶王", "000002", "000002", 4m, "暂不销售", ref error), error);
+            Assert.Equal(new[] { "红茶" }, Names(merchandise.MerchandiseListDS));
+            Assert.Equal(new[] { "红茶" }, Names(merchandise.MerchandiseListDSByFilter));
+            Assert.Equal("红茶", merchandise.MerchandiseListDecode("000001")["商品名称"]);
             Assert.True(merchandise.LoadNotSaleMerchandiseList(ref notOnSale, ref error), error);
             Assert.Equal(new[] { "绿茶王" }, Names(notOnSale));
         }
@@ -526,17 +539,23 @@ namespace Tests
         }
 
         [Fact]
-        public void RetiringAProductKeepsItsCodeInTheList()
+        public void RetiringAndReactivatingFindTheProductByNameAndCode()
         {
             ClassSystemParameter parameter = Parameter("RetireCode");
             ClassMerchandiseInfo merchandise = WithTwoProducts(parameter);
-            string id = Id(merchandise, "绿茶", "000002");
             string error = "";
-            Assert.True(merchandise.MerchandiseListDisable("绿茶", "000002", ref error), error);
-            DataRow row = Row(merchandise.MerchandiseListDS, "绿茶");
-            Assert.Equal("否", row["是否正在经营"]);
-            Assert.Equal("000002", row["商品编号"]);
-            Assert.Equal(id, Id(merchandise, "绿茶", "000002"));
+            Assert.True(Add(merchandise, "绿茶", "000005", "P0001", 5m, "LC5", "正在销售", ref error), error);
+            string id = Id(merchandise, "绿茶", "000005");
+            Assert.True(merchandise.MerchandiseListDisable("绿茶", "000005", ref error), error);
+            Assert.Equal(new[] { "是", "否" }, merchandise.MerchandiseListDS.Tables[0].Select("商品名称='绿茶'", "商品编号").Select(r => r["是否正在经营"].ToString()).ToArray());
+            Assert.Equal(id, Id(merchandise, "绿茶", "000005"));
+            // Reactivated before any view is built.
+            Assert.True(merchandise.MerchandiseListEnable("绿茶", "000005", "P0001", ref error), error);
+
+            Assert.True(merchandise.MerchandiseListDisable("红茶", "000001", ref error), error);
+            merchandise.GetMerchandiseListDSByCategory("是", "%");
+            Assert.True(merchandise.MerchandiseListEnable("红茶", "000001", "P0001", ref error), error);
+            Assert.Equal(Id(merchandise, "红茶", "000001"), Row(merchandise.MerchandiseListDSByFilter, "红茶")["商品内码"]);
         }
     }
 }

@@ -968,9 +968,7 @@ namespace ClassLibraryOperation
                             match = false;
                             for (i = 0; i < MerchandiseListRowCount; i++)
                             {
-                                // The search uses the new name and code, because the server has
-                                // already renamed the product.
-                                if (MerchandiseListDS.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == ShortName.ToUpper() && MerchandiseListDS.Tables[0].Rows[i]["商品编号"].ToString().ToUpper() == newCode.ToUpper())
+                                if (MerchandiseListDS.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == OldShortName.ToUpper() && MerchandiseListDS.Tables[0].Rows[i]["商品编号"].ToString().ToUpper() == OldCode.ToUpper())
                                 {
                                     matchRow = i;
                                     match = true;
@@ -986,7 +984,7 @@ namespace ClassLibraryOperation
                                 {
                                     for (i = 0; i < MerchandiseListDSByFilter.Tables[0].Rows.Count; i++)
                                     {
-                                        if (MerchandiseListDSByFilter.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == ShortName.ToUpper() && MerchandiseListDSByFilter.Tables[0].Rows[i]["商品编号"].ToString().ToUpper() == newCode.ToUpper())
+                                        if (MerchandiseListDSByFilter.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == OldShortName.ToUpper() && MerchandiseListDSByFilter.Tables[0].Rows[i]["商品编号"].ToString().ToUpper() == OldCode.ToUpper())
                                         {
                                             MerchandiseListDSByFilter.Tables[0].Rows.RemoveAt(i);
                                             MerchandiseListRowCountByFilter = MerchandiseListDSByFilter.Tables[0].Rows.Count;
@@ -1387,8 +1385,7 @@ namespace ClassLibraryOperation
         //装载对应的商品内码的价格
         public void GetPrice(string merchandiseID, ref decimal REFCost, ref decimal Price, ref decimal MinPrice)
         {
-            // REFCost is not reset here, so when the stored cost is not a valid number the
-            // caller's value is kept.
+            REFCost = new decimal(0);
             Price = new decimal(0);
             MinPrice = new decimal(0);
             DataRow[] tempDR;
@@ -1498,10 +1495,6 @@ namespace ClassLibraryOperation
 
 		}
 		
-		/// <summary>
-		/// Matches on name alone, ignoring MerchandiseCode, so the first product with that name is
-		/// retired.
-		/// </summary>
 		public bool MerchandiseListDisable(string ShortName, string MerchandiseCode, ref string ErrorMessage)
 		{
             bool succeed = false;
@@ -1510,7 +1503,7 @@ namespace ClassLibraryOperation
             int i = 0;
             for (i = 0; i < MerchandiseListRowCount; i++)
             {
-                if (MerchandiseListDS.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == ShortName.ToUpper())
+                if ((MerchandiseListDS.Tables[0].Rows[i]["商品名称"].ToString().ToUpper() == ShortName.ToUpper()) && (MerchandiseListDS.Tables[0].Rows[i]["商品编号"].ToString().ToUpper() == MerchandiseCode.ToUpper()))
                 {
                     if (MerchandiseListDS.Tables[0].Rows[i]["主子类别"].ToString() == "子")
                     {
@@ -1572,7 +1565,7 @@ namespace ClassLibraryOperation
             bool succeed = false;
             bool match = false;
             // isZiMerchandise is never set to true in this method, so the server always receives
-            // false and the product is always added to the filtered list.
+            // false and the product is always added to the filtered list once one is built.
             bool isZiMerchandise = false;
             int i = 0;
             for (i = 0; i < MerchandiseListRowCount; i++)
@@ -1597,12 +1590,10 @@ namespace ClassLibraryOperation
                         MerchandiseListDS.Tables[0].Rows[i]["是否正在经营"] = "是";
                         MerchandiseListDS.Tables[0].Rows[i]["商品编号"] = MerchandiseCode;
                         MerchandiseListDS.Tables[0].Rows[i]["商品类别"] = Category;
-                        if (!isZiMerchandise)
+                        if (!isZiMerchandise && MerchandiseListDSByFilter.Tables.Count > 0)
                         {
-                            // The new filtered row copies only the listed columns; "商品内码" is not
-                            // among them, so lookups by ID in the filtered list cannot find this
-                            // row.
                             DataRow tempDR = MerchandiseListDSByFilter.Tables[0].NewRow();
+                            tempDR["商品内码"] = MerchandiseListDS.Tables[0].Rows[i]["商品内码"];
                             tempDR["用户编号"] = MerchandiseListDS.Tables[0].Rows[i]["用户编号"];
                             tempDR["商品名称"] = MerchandiseListDS.Tables[0].Rows[i]["商品名称"];
                             tempDR["商品编号"] = MerchandiseListDS.Tables[0].Rows[i]["商品编号"];
@@ -3714,14 +3705,16 @@ namespace ClassLibraryOperation
                 string merchandiseID = MerchandiseRow["商品内码"].ToString();
                 if (WSMI.UpdateMerchandiseSaleSate(UserInfoString, merchandiseID, "正在销售", ref ErrorMessage))
                 {
-                    // The row is added at the end of both lists without sorting; the filtered list
-                    // is assumed to exist.
+                    // The row is added at the end of both lists without sorting.
                     MerchandiseListDS.Tables[0].ImportRow(MerchandiseRow);
                     MerchandiseListRowCount = MerchandiseListDS.Tables[0].Rows.Count;
 
                     SetMerchandiseSNState();
-                    MerchandiseListDSByFilter.Tables[0].ImportRow(MerchandiseRow);
-                    MerchandiseListRowCountByFilter = MerchandiseListDSByFilter.Tables[0].Rows.Count;
+                    if (MerchandiseListDSByFilter.Tables.Count > 0)
+                    {
+                        MerchandiseListDSByFilter.Tables[0].ImportRow(MerchandiseRow);
+                        MerchandiseListRowCountByFilter = MerchandiseListDSByFilter.Tables[0].Rows.Count;
+                    }
                     
                     succeed = true;
                 }

@@ -26,6 +26,9 @@ namespace Tests
             // The ideographic comma (GB 0xA1A2) has no reading: "?" when isConvertAll, dropped otherwise.
             Assert.Equal("Z?", ClassData.MakeSpellCode("中、", false, true, false));
             Assert.Equal("Z", ClassData.MakeSpellCode("中、", false, false, false));
+            // So has a GB 0xA6 character outside the two Greek ranges.
+            Assert.Equal("Z?", ClassData.MakeSpellCode("中︵", false, true, false));
+            Assert.Equal("Z", ClassData.MakeSpellCode("中︵", false, false, false));
             // Single-byte punctuation is dropped unless isIncludeAll; letters are upper-cased.
             Assert.Equal("ZAB", ClassData.MakeSpellCode("中a-b", false, false, false));
             Assert.Equal("ZA-B", ClassData.MakeSpellCode("中a-b", false, false, true));

@@ -189,10 +189,10 @@ namespace Tests
             view.Columns[1].Width = 100;
             form.Controls.Add(view);
             ClassInterface.ResizeDataGridView(ref view);
-            Assert.Equal(new[] { 202, 198 }, new[] { view.Columns[0].Width, view.Columns[1].Width });
+            Assert.Equal(new[] { 200, 200 }, new[] { view.Columns[0].Width, view.Columns[1].Width });
             ClassInterface.ResizeDataGridView(ref view, 200, 10);
             Assert.Equal(218, view.Width);
-            Assert.Equal(new[] { 103, 97 }, new[] { view.Columns[0].Width, view.Columns[1].Width });
+            Assert.Equal(new[] { 100, 100 }, new[] { view.Columns[0].Width, view.Columns[1].Width });
             ClassInterface.SetDatagridNotSortable(ref view);
             Assert.Equal(DataGridViewColumnSortMode.NotSortable, view.Columns[1].SortMode);
 

@@ -96,5 +96,16 @@ namespace Tests
             Assert.Equal("", client.getIP());
             Assert.Equal(0, client.getPort());
         }
+
+        [Fact]
+        public void AHostNameThatDoesNotResolveGivesNoAddress()
+        {
+            IPMonitorClient client = new IPMonitorClient();
+            client.connectServer("no-such-host.invalid", port);
+            Assert.Equal("", client.getIP());
+            // The client port is free again for the next query.
+            client.connectServer("127.0.0.1", port);
+            Assert.Equal("127.0.0.1", client.getIP());
+        }
     }
 }

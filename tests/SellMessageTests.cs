@@ -495,7 +495,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LoginMessagesAreSentThroughTheGatewayOneAfterAnother()
+        public void LoginAndTestMessagesAreSentThroughTheGatewayOneAfterAnother()
         {
             MobileMessage message = new MobileMessage(LoginMessageUser("LoginMessage"));
             ClassHttpSendMessage http = new ClassHttpSendMessage("shop", "secret");
@@ -506,11 +506,12 @@ namespace Tests
                 // Each send gives its connection back; otherwise the third waits for the 30-minute timeout.
                 Task<bool> sends = Task.Run(() => message.SendLoginMobileMessage(http, "验证码 1", ref error)
                     && message.SendLoginMobileMessage(http, "验证码 2", ref error)
-                    && message.SendLoginMobileMessage(http, "验证码 3", ref error));
+                    && message.SendLoginMobileMessage(http, "验证码 3", ref error)
+                    && message.SendLoginMobileTestMessage(http, "13900000002", "测试短信", ref error));
                 Assert.True(sends.Wait(TimeSpan.FromSeconds(30)), "the third message was not sent");
                 Assert.True(sends.Result, error);
                 string sent = new WebClient { Encoding = Encoding.UTF8 }.DownloadString("http://127.0.0.1:14380/sent");
-                Assert.Equal(new[] { "13800000001\t验证码 1", "13800000001\t验证码 2", "13800000001\t验证码 3" }, sent.Split('\n'));
+                Assert.Equal(new[] { "13800000001\t验证码 1", "13800000001\t验证码 2", "13800000001\t验证码 3", "13900000002\t测试短信" }, sent.Split('\n'));
             }
             finally
             {

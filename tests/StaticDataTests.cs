@@ -40,6 +40,9 @@ namespace Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            // On Mono the logout's quit message goes to the thread that first used Windows Forms; when
+            // that is this one, it is taken off here so this thread's next dialog stays open.
+            Application.DoEvents();
             return shown;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using ClassLibraryOperation;
 using ClassLibraryOperation.POS;
 using ClassLibraryOperation.Staff;
@@ -136,6 +137,24 @@ namespace Tests
             Assert.Equal("", error);
         }
 
+        [Fact]
+        public void ComboBoxOfAUserOfSomeWarehousesLosesOnlyTheAllEntry()
+        {
+            ClassWarehouse warehouse = LoadedWarehouse(Parameter("WarehouseCombo"), "是");
+            string error = "";
+            Assert.True(AddWarehouse(warehouse, "一号仓", "仓库", ref error), error);
+            Assert.True(AddWarehouse(warehouse, "二号仓", "仓库", ref error), error);
+            ComboBox box = new ComboBox();
+            Func<bool, bool, string[]> fill = (all, choose) =>
+            {
+                warehouse.FillComboBox(all, choose, ref box, "\\一号仓\\");
+                return box.Items.Cast<string>().ToArray();
+            };
+            Assert.Equal(new[] { "- 请选择 -", "一号仓" }, fill(true, true));
+            Assert.Equal(new[] { "- 请选择 -", "一号仓" }, fill(false, true));
+            Assert.Equal(new[] { "一号仓" }, fill(false, false));
+        }
+
         // ---- ClassStaff ----
 
         private static ClassStaff LoadedStaff(ClassSystemParameter parameter)
@@ -158,7 +177,9 @@ namespace Tests
             ClassStaff writer = LoadedStaff(parameter);
             string error = "";
             Assert.True(AddStaff(writer, "张三", "zhang", "111", ref error), error);
-            Assert.True(AddStaff(writer, "王五", "wang", "222", ref error), error);
+            // 王五 is not a POS clerk.
+            Assert.True(writer.Add("王五", "wang", "pwwang", "是", "否", "是", "否", "是", "店员", "IDwang", "男", new DateTime(1990, 3, 4), "住址王五", "222", "否", "备注王五", "否", "问题", "答案", ref error), error);
+            Assert.Equal(new[] { "是", "否" }, new[] { "张三", "王五" }.Select(n => Row(writer.StaffListDS, "员工姓名", n)["POS营业员"].ToString()).ToArray());
             Assert.Equal(2, writer.RowCount);
             // The same name twice: the server refuses and the cache is left alone.
             Assert.False(AddStaff(writer, "张三", "zhang2", "333", ref error));
@@ -173,7 +194,7 @@ namespace Tests
             DataRow renamed = Row(reader.StaffListDS, "员工姓名", "张四");
             Assert.Equal(new object[] { "zhang4", "999", "newpw", "经理", "女", "新备注", "答案2" }, new[] { renamed["登录名称"], renamed["电话"], renamed["登录密码"], renamed["岗位"], renamed["性别"], renamed["备注"], renamed["安全问题答案"] });
             Assert.Equal(new DateTime(1991, 5, 6), (DateTime)renamed["生日"]);
-            Assert.Equal("222", Row(reader.StaffListDS, "员工姓名", "王五")["电话"]);
+            Assert.Equal(new object[] { "222", "否" }, new[] { "电话", "POS营业员" }.Select(c => Row(reader.StaffListDS, "员工姓名", "王五")[c]).ToArray());
             Assert.True(reader.NameExist(" 王五 "));
             Assert.True(reader.LoginNameExist("ZHANG4"));
 

@@ -724,6 +724,17 @@ namespace ClassLibraryCommon
                             {
                                 tmpText = CharIndex2[st[i + 1] - 0xC0 - 1].ToUpper();
                             }
+                            else
+                            {
+                                if (isConvertAll)
+                                {
+                                    tmpText = "?";
+                                }
+                                else
+                                {
+                                    tmpText = "";
+                                }
+                            }
                             break;
                     }
                     if (st[i] != 0xA2 && st[i] != 0xA3 && st[i] != 0xA6)

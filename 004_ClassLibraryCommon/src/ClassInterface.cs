@@ -87,9 +87,9 @@ namespace ClassLibraryCommon
                 }
 
                 int totalWidth = _INT_DataGridView_WIDTH - _INT_DataGridView_ROWHEADERWIDTH - _INT_SCROLLBAR_WIDTH - 2;
-                // The 4 added here offsets the 2 pixels subtracted above. Example: width 500, row
-                // header 40 and columns summing to 446 give ratio 446 / 446 = 1.
-                decimal _DECIMAL_RATIO = (decimal)(totalWidth + 4) / (decimal)_INT_SUM_WIDTH;
+                // Example: width 500, row header 40 and columns summing to 442 give ratio
+                // 442 / 442 = 1.
+                decimal _DECIMAL_RATIO = (decimal)totalWidth / (decimal)_INT_SUM_WIDTH;
                 decimal _DECIMAL_RANGE = 0.01M;
                 // When the ratio is within 1% of 1, the columns are left unchanged. This avoids
                 // small repeated adjustments on each resize.

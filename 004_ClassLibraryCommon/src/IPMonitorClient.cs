@@ -109,6 +109,7 @@ namespace ClassLibraryCommon
 
             //创建线程监听服务器消息
             Thread serverListenThread = new Thread(new ThreadStart(startListen));
+            serverListenThread.IsBackground = true;
             serverListenThread.Start();
 
             for (int times = 0; times < MaxRetry && !isGetMSG; times++)
@@ -116,6 +117,9 @@ namespace ClassLibraryCommon
                 try
                 {   //向服务器发送请求
                     UDPSend.Send(sendBuf, sendBuf.Length, hostName, port);
+                }
+                catch
+                {
                 }
                 finally
                 {

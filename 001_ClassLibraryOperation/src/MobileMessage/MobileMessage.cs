@@ -828,13 +828,12 @@ namespace ClassLibraryOperation.MobileMessage
         }
 
         /// <summary>
-        /// Sends without any balance check or charge. It always returns false, whatever the send
-        /// result.
+        /// Sends without any balance check or charge and returns the send result.
         /// </summary>
         public bool SendLoginMobileTestMessage(ClassHttpSendMessage HttpSendMessage, string mobilePhone, string messageContent, ref string errorMessage)
         {
             bool flag = false;
-            HttpSendMessage.sendMessage(mobilePhone, messageContent, ref errorMessage);
+            flag = HttpSendMessage.sendMessage(mobilePhone, messageContent, ref errorMessage);
             return flag;
         }
 

@@ -715,11 +715,10 @@ namespace ClassLibraryOperation.Staff
                     StaffDataRow["生日"] = Birthday;
                     StaffDataRow["住址"] = Address;
                     StaffDataRow["电话"] = Tel;
-                    // New staff are cached as active and as POS clerks. IsPost is sent to the
-                    // server but is not used for the cached flag.
+                    // New staff are cached as active.
                     StaffDataRow["是否在职"] = "是";
                     StaffDataRow["备注"] = Memo;
-                    StaffDataRow["POS营业员"] = "是";
+                    StaffDataRow["POS营业员"] = IsPost;
                     StaffDataRow["是否短信认证"] = IsMessageConfirm;
                     StaffDataRow["安全问题"] = SecurityQuestion;
                     StaffDataRow["安全问题答案"] = SecurityAnswer;

@@ -544,10 +544,8 @@ namespace ClassLibraryOperation.WarehouseInfo
                 }
             }
 
-            // Index 0 is removed whatever it holds. With AllItemVisible it is the "所有" entry. With
-            // only ChooseItemVisible it is "请选择". With neither flag it is the first name in the
-            // list.
-            if (can == false)
+            // A user who does not cover every row loses the "所有" entry.
+            if (can == false && AllItemVisible)
             {
                 CB.Items.RemoveAt(0);
             }

@@ -403,7 +403,10 @@ namespace Tests
             // Server only: the loaded list keeps its price.
             Assert.True(price.UpdateMemberPrice("M001", "可乐", "银卡", 2.7m, ref error), error);
             Assert.Equal(new[] { "金卡=2.4", "银卡=2.8" }, Prices(price.MemberPriceListDS, "M001"));
+            // The full list as AllLoadIncremental's full download leaves it.
+            Assert.True(ClassDataTransport.LoadServerData(parameter.UserInfoString, parameter.ServerAddress, "商品会员价格信息", "*", "", ref price.AllMemberPriceListDS, ref error), error);
             Assert.True(price.Delete("M001", "金卡", ref error), error);
+            Assert.Equal(new[] { "银卡=2.7" }, Prices(price.AllMemberPriceListDS, "M001"));
             Assert.False(price.Delete("M001", "钻石卡", ref error));
             Assert.Contains("该商品会员价不存在", error);
             error = "";

@@ -509,6 +509,7 @@ namespace Tests
             DataSet notOnSale = new DataSet();
             Assert.True(merchandise.LoadNotSaleMerchandiseList(ref notOnSale, ref error), error);
             Assert.True(merchandise.UpdateMerchandiseOnSale(notOnSale.Tables[0].Rows[0], ref error), error);
+            Assert.Equal("正在销售", merchandise.MerchandiseListDecode("000002")["销售状态"]);
 
             merchandise.GetMerchandiseListDSByCategory("%", "%");
             // 绿茶 is renamed and taken off sale in one update.

@@ -3708,12 +3708,14 @@ namespace ClassLibraryOperation
                     // The row is added at the end of both lists without sorting.
                     MerchandiseListDS.Tables[0].ImportRow(MerchandiseRow);
                     MerchandiseListRowCount = MerchandiseListDS.Tables[0].Rows.Count;
+                    MerchandiseListDS.Tables[0].Rows[MerchandiseListRowCount - 1]["销售状态"] = "正在销售";
 
                     SetMerchandiseSNState();
                     if (MerchandiseListDSByFilter.Tables.Count > 0)
                     {
                         MerchandiseListDSByFilter.Tables[0].ImportRow(MerchandiseRow);
                         MerchandiseListRowCountByFilter = MerchandiseListDSByFilter.Tables[0].Rows.Count;
+                        MerchandiseListDSByFilter.Tables[0].Rows[MerchandiseListRowCountByFilter - 1]["销售状态"] = "正在销售";
                     }
                     
                     succeed = true;

@@ -170,10 +170,21 @@ namespace ClassLibraryOperation.Member
                     System.Net.ServicePointManager.Expect100Continue = false;
                     if (WebServiceMemberPriceObject.DeleteMemberPrice(UserInfoString, merchandiseID, MemberLevel, ref ErrorMessage))
                     {
-                        // Only the per-merchandise list is changed. The full list keeps the
-                        // deleted row.
                         MemberPriceListDS.Tables[0].Rows.RemoveAt(rowIndex);
                         RowCount = MemberPriceListDS.Tables[0].Rows.Count;
+                        // The full list is matched as Update matches it.
+                        if (AllMemberPriceListDS.Tables.Count > 0)
+                        {
+                            for (int i = 0; i < AllMemberPriceListDS.Tables[0].Rows.Count; i++)
+                            {
+                                if (AllMemberPriceListDS.Tables[0].Rows[i]["会员等级"].ToString().ToUpper() == MemberLevel.ToUpper() && AllMemberPriceListDS.Tables[0].Rows[i]["商品内码"].ToString().ToUpper() == merchandiseID.ToUpper())
+                                {
+                                    AllMemberPriceListDS.Tables[0].Rows.RemoveAt(i);
+                                    break;
+                                }
+                            }
+                            AllRowCount = AllMemberPriceListDS.Tables[0].Rows.Count;
+                        }
                         Succeed = true;
 
                     }

@@ -150,6 +150,13 @@ namespace Tests
             Assert.Equal(0.5m, parameter.MemberIntegralRate);
             Assert.True(parameter.dataLocked);
             Assert.Equal(new DateTime(2024, 1, 31), parameter.dataLockedDate);
+
+            // A whole-number setting stored as "12.5" reads as 0, and the settings after it still load.
+            Save(writer, "条形码位数", "12.5");
+            parameter.Loaded = false;
+            Assert.True(parameter.LoadAllParameters(false, ref error), error);
+            Assert.Equal(0, parameter.BarCodeLength);
+            Assert.Equal(5, parameter.StorageCodeLength);
         }
 
         [Fact]

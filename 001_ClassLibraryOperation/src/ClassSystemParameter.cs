@@ -887,8 +887,7 @@ namespace ClassLibraryOperation
         }
         /// <summary>
         /// Reads an integer setting. A missing row or a failed load gives 0. A stored value that is
-        /// not a whole number makes int.Parse throw, and nothing here catches it. For example, "12"
-        /// gives 12, while "12.5" throws.
+        /// not a whole number also gives 0. For example, "12" gives 12, while "12.5" gives 0.
         /// </summary>
         public int GetSystemParameter(string ParameterName, ref string ErrorMessage)
         {
@@ -904,7 +903,7 @@ namespace ClassLibraryOperation
                 {
                     if (ParameterDS.Tables[0].Rows[i]["参数名称"].ToString().Trim().ToUpper() == ParameterName.Trim().ToUpper())
                     {
-                        parValue = int.Parse(ParameterDS.Tables[0].Rows[i]["参数值"].ToString());
+                        int.TryParse(ParameterDS.Tables[0].Rows[i]["参数值"].ToString(), out parValue);
                         break;
                     }
                 }

@@ -184,6 +184,7 @@ namespace ClassLibraryOperation.Member
                     // Clear before Merge, otherwise rows from the previous date range would remain
                     // alongside the new ones.
                     MemberIntegralDeductListDS.Clear();
+                    RowCount = 0;
                     MemberIntegralDeductListDS.Merge(WSMemberIntegralDeduct.GetMemberIntegralDeductList(UserInfoString, FromDate, BeforeDate, ref ErrorMessage));
 
                     // Success is judged by ErrorMessage still being empty. A caller that passes in

@@ -41,6 +41,10 @@ namespace ClassLibraryOperation.MerchandiseInfo
         /// 商品信息主类
         /// </summary>
         private ClassMerchandiseInfo ParentObject;
+        /// <summary>
+        /// 余额加载序号
+        /// </summary>
+        private volatile int BalanceGeneration;
 
         /// <summary>
         /// X坐标
@@ -317,7 +321,8 @@ namespace ClassLibraryOperation.MerchandiseInfo
                 DS.Tables[0].Rows[i]["总库存数量"] = System.DBNull.Value;
             }
 
-            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(GetBalance));
+            int generation = ++this.BalanceGeneration;
+            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(() => GetBalance(generation)));
             // As a background thread, it does not keep the process alive after the dialog and
             // application close.
             t.IsBackground = true;
@@ -327,7 +332,7 @@ namespace ClassLibraryOperation.MerchandiseInfo
         /// <summary>
         /// 获取商品库存余额
         /// </summary>
-        private void GetBalance()
+        private void GetBalance(int generation)
         {
             string strMerchID = "";
 
@@ -338,13 +343,35 @@ namespace ClassLibraryOperation.MerchandiseInfo
             ClassLibraryOperation.MerchandiseStorage.ClassMerchandiseStorage myGoodsStorage = new ClassLibraryOperation.MerchandiseStorage.ClassMerchandiseStorage(CSP);
             for (int i = 0; i < this.DS.Tables[0].Rows.Count; i++)
             {
+                if (generation != this.BalanceGeneration)
+                {
+                    return;
+                }
                 strMerchID = DS.Tables[0].Rows[i]["商品内码"].ToString();
                 
                 DataSet tempDS = new DataSet();
                 string strErrCode = "";
                 if (myGoodsStorage.GetMerchandiseStorageBalanceList(strMerchID, ref tempDS, ref strErrCode) == true)
                 {
-                    DS.Tables[0].Rows[i]["总库存数量"] = ComputeBalance(this.Warehouse, tempDS);
+                    decimal decBalance = ComputeBalance(this.Warehouse, tempDS);
+                    try
+                    {
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            if (generation == this.BalanceGeneration)
+                            {
+                                DS.Tables[0].Rows[i]["总库存数量"] = decBalance;
+                            }
+                        }));
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        return;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        return;
+                    }
                 }
             }
         }

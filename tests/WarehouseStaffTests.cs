@@ -327,6 +327,11 @@ namespace Tests
             Assert.Equal(new object[] { "工行账户", "改过" }, new[] { card["收款账户"], card["说明"] });
             Assert.True(reader.PayMethodExist("CASH"));
             Assert.False(reader.PayMethodExist("购物券"));
+
+            // Removed elsewhere: the server refuses the update and this list keeps the old values.
+            Assert.True(reader.Delete("Cash", ref error), error);
+            Assert.False(writer.Update("Cash", "新账户", "新说明", ref error));
+            Assert.Equal("现金账户", Row(writer.POSCustomPayMethodListDS, "结算方式", "Cash")["收款账户"]);
         }
     }
 }

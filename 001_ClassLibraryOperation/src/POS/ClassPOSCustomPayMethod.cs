@@ -58,6 +58,7 @@ namespace ClassLibraryOperation.POS
                     // Clearing before Merge keeps a reload from duplicating rows. Clear keeps the
                     // schema and removes only the rows.
                     POSCustomPayMethodListDS.Clear();
+                    this.RowCount = 0;
                     POSCustomPayMethodListDS.Merge(ws.GetPOSPayMethodList(this.UserInfoString, ref errorMessage));
                     // Success is judged only by an empty errorMessage. Callers must pass "" in;
                     // any text already there makes this fail even when the server call succeeded.
@@ -225,16 +226,14 @@ namespace ClassLibraryOperation.POS
             bool ReturnValue = false;
 
             bool Found = false;
-            // The cached row is changed before the server is called. If the server refuses or
-            // cannot be reached, the local values stay changed while the server keeps the old
-            // ones.
+            int foundIndex = -1;
+            // The cached row is changed only after the server accepts the update.
             for (int i = 0; i < this.RowCount; i++)
             {
                 // Exact, case-sensitive comparison with no trimming.
                 if (POSCustomPayMethodListDS.Tables[0].Rows[i]["结算方式"].ToString() == PayMethodName)
                 {
-                    POSCustomPayMethodListDS.Tables[0].Rows[i]["收款账户"] = SummaryCategory;
-                    POSCustomPayMethodListDS.Tables[0].Rows[i]["说明"] = Memo;
+                    foundIndex = i;
                     Found = true;
                     break;
                 }
@@ -251,6 +250,8 @@ namespace ClassLibraryOperation.POS
 
                     if (ws.UpdatePOSPayMethodInfo(this.UserInfoString, PayMethodName, SummaryCategory, Memo, ref errorMessage))
                     {
+                        POSCustomPayMethodListDS.Tables[0].Rows[foundIndex]["收款账户"] = SummaryCategory;
+                        POSCustomPayMethodListDS.Tables[0].Rows[foundIndex]["说明"] = Memo;
                         ReturnValue = true;
                     }
                     else

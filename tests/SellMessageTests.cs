@@ -207,6 +207,13 @@ namespace Tests
             error = "";
             Assert.False(new ClassSell(parameter).SellIDExist("XS0002", ref error));
             Assert.Equal(new[] { "XS0001", "XS0003" }, Column(LoadedSell(parameter, Jan1, Dec31).SellListDS, "销售单编号"));
+
+            // A reload that the server fails (an order stored without a date) leaves an empty list to delete from.
+            Seed(parameter, "销售单基本信息", new[] { "销售单编号" }, new object[] { "XS0009" });
+            Assert.False(sell.Load("全部", Jan1, Jun30, ref error));
+            error = "";
+            Assert.False(sell.Delete("XS0001", ref error));
+            Assert.Contains("0508200415", error);
         }
 
         // The list and the server can disagree: an order changed or removed elsewhere is refused by

@@ -152,6 +152,8 @@ namespace ClassLibraryOperation.Sell
                         else
                         {
                             Loaded = false;
+                            RowCount = 0;
+                            SellDetail.Clear();
                             // The service's own message comes first and the coded message is
                             // appended, so callers see both.
                             ErrorMessage = ErrorMessage + "错误代码：201212012152。装载销售单基本信息失败。\n";
@@ -160,6 +162,8 @@ namespace ClassLibraryOperation.Sell
                     catch (Exception e)
                     {
                         Loaded = false;
+                        RowCount = 0;
+                        SellDetail.Clear();
                         ErrorMessage = ErrorMessage + e.Message;
                         ErrorMessage = ErrorMessage + "错误代码：201212012153。装载销售单基本信息失败。\n";
                     }

@@ -42,7 +42,7 @@ namespace ClassLibraryData
 
         private void FormMessageBoxWithQQ_Load(object sender, EventArgs e)
         { 
-            if (ClassStaticData.SystemParameter.ShowQQ)
+            if (showQQ && ClassStaticData.SystemParameter.ShowQQ)
             {
                 webBrowserQQ.Navigate("http://www.service.example/OnlineService-new2.htm");
             }

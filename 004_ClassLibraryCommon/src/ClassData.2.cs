@@ -51,7 +51,12 @@ namespace ClassLibraryCommon
             GZipStream zipStream = new GZipStream(instream, CompressionMode.Decompress);
             instream.Position = 0;
             //将解压后的数据读取到字节数组当中
-            zipStream.Read(decompressedBuffer, 0, iLen);
+            int offset = 0;
+            int read;
+            while (offset < iLen && (read = zipStream.Read(decompressedBuffer, offset, iLen - offset)) > 0)
+            {
+                offset += read;
+            }
             zipStream.Close();
             localDataSet = (DataSet)ClassData.Deserialize(decompressedBuffer);
             return localDataSet;

@@ -64,6 +64,7 @@ namespace ClassLibraryCommon
         {
             Boolean result = false;
             ClassProcessForm processForm = new ClassProcessForm("导出", "正在初始化供导出功能......", 0);
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
 
             try
             {
@@ -71,7 +72,7 @@ namespace ClassLibraryCommon
                 {
                     // Creates the COM class with this CLSID and casts it to the Excel Application
                     // interface. This throws into the catch below when Excel is not installed.
-                    var excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                     if (excelApp != null)
                     {
                         // The progress window is shown only after Excel starts, and the finally
@@ -139,10 +140,10 @@ namespace ClassLibraryCommon
                         processForm.SetProcess(100);
 
                         object Nothing = System.Reflection.Missing.Value;
-                        // Saves in the workbook format chosen by xlWorkbookNormal, whatever
-                        // extension fileName has.
+                        // Saves as an Open XML workbook when fileName ends in .xlsx, otherwise in
+                        // the format chosen by xlWorkbookNormal.
                         wb.SaveAs(fileName,
-                                    Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
+                                    fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook : Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
                                     Nothing,
                                     Nothing,
                                     false,
@@ -172,6 +173,17 @@ namespace ClassLibraryCommon
             catch
             {
                 errorMessage += "发生未知错误。";
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch
+                    {
+                    }
+                }
             }
             finally
             {
@@ -191,13 +203,15 @@ namespace ClassLibraryCommon
         public static List<String> getSheetNames(string FileName, ref string errorMessage)
         {
             List<string> listSheetName = new List<string>();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook wb = null;
             try
             {
-                var excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                 if (excelApp != null)
                 {
                     Microsoft.Office.Interop.Excel.Workbooks wbs = excelApp.Workbooks;
-                    Microsoft.Office.Interop.Excel.Workbook wb = wbs.Open(FileName);
+                    wb = wbs.Open(FileName);
                     // Sheets are indexed from 1, so the loop runs up to and including Count.
                     for (int i = 1; i <= wb.Sheets.Count; i++)
                     {
@@ -211,6 +225,27 @@ namespace ClassLibraryCommon
             catch (Exception ex)
             {
                 errorMessage += "错误代码：201306201700.从Excel中读取Sheet名称时发生错误。\n" + ex.ToString();
+                if (wb != null)
+                {
+                    try
+                    {
+                        wb.Close(false);
+                    }
+                    catch
+                    {
+                    }
+                }
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch
+                    {
+                    }
+                }
             }
 
             return listSheetName;
@@ -226,10 +261,12 @@ namespace ClassLibraryCommon
             try
             {
                 OleDbConnectionStringBuilder builder = new OleDbConnectionStringBuilder();
-                builder.Provider = "Microsoft.Jet.OLEDB.4.0";
+                Boolean isXlsx = FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase);
+                builder.Provider = isXlsx ? "Microsoft.ACE.OLEDB.12.0" : "Microsoft.Jet.OLEDB.4.0";
                 builder.DataSource = FileName;
-                // "Excel 8.0" selects the Excel workbook driver of the Jet provider.
-                builder["Extended Properties"] = "Excel 8.0";
+                // "Excel 8.0" selects the Excel workbook driver of the Jet provider; "Excel 12.0 Xml"
+                // selects the xlsx driver of the ACE provider.
+                builder["Extended Properties"] = isXlsx ? "Excel 12.0 Xml" : "Excel 8.0";
                 String tmpString = builder.ConnectionString;
                 OleDbConnection conn = new OleDbConnection(tmpString);
 

@@ -8,12 +8,13 @@ using System.Text;
 namespace Microsoft.Office.Interop.Excel
 {
     public enum XlWBATemplate { xlWBATWorksheet = -4167 }
-    public enum XlFileFormat { xlWorkbookNormal = -4143 }
+    public enum XlFileFormat { xlOpenXMLWorkbook = 51, xlWorkbookNormal = -4143 }
     public enum XlSaveAsAccessMode { xlNoChange = 1 }
 
     public class Application
     {
         public Workbooks Workbooks = new Workbooks();
+        public bool DisplayAlerts = true;
         public void Quit()
         {
         }

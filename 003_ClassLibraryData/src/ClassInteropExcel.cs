@@ -229,12 +229,13 @@ namespace ClassLibraryData
         public static bool ExportExcel(DataSet ds, string fileName, ref string errorMessage)
         {
             bool isExport = false;
+            EXCEL.Application application = null;
 
             try
             {
                 if (ds != null)
                 {
-                    EXCEL.Application application = new EXCEL.Application();
+                    application = new EXCEL.Application();
 
                     if (application != null)
                     { 
@@ -287,9 +288,9 @@ namespace ClassLibraryData
                         
                         object missing = System.Reflection.Missing.Value;
 
-                        // The file is saved in xlWorkbookNormal format whatever extension fileName
-                        // has.
-                        workbook.SaveAs(fileName, EXCEL.XlFileFormat.xlWorkbookNormal, missing, missing, false,
+                        // The file is saved as an Open XML workbook when fileName ends in .xlsx,
+                        // otherwise in xlWorkbookNormal format.
+                        workbook.SaveAs(fileName, fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? EXCEL.XlFileFormat.xlOpenXMLWorkbook : EXCEL.XlFileFormat.xlWorkbookNormal, missing, missing, false,
                                              false, EXCEL.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
 
                         // The workbook is closed without saving again, since SaveAs has already
@@ -313,6 +314,17 @@ namespace ClassLibraryData
             catch
             {
                 errorMessage = errorMessage + "发生未知错误。";
+                if (application != null)
+                {
+                    try
+                    {
+                        application.DisplayAlerts = false;
+                        application.Quit();
+                    }
+                    catch
+                    {
+                    }
+                }
             }
 
             return isExport;

@@ -84,6 +84,7 @@ namespace ClassLibraryOperation
                 // Clear before Merge; otherwise rows from an earlier attempt would be merged into
                 // the new result and duplicated.
                 MerchandiseBandListDS.Clear();
+                RowCount = 0;
                 MerchandiseBandListDS.Merge(SV.GetMerchandiseBand(UserInfoString, ref ErrorMessage));
 
                 #endregion

@@ -1917,6 +1917,7 @@ namespace ClassLibraryOperation
                         System.Net.ServicePointManager.Expect100Continue = false;
                         WSMI.Credentials = System.Net.CredentialCache.DefaultCredentials;
                         CategoryListDS.Clear();
+                        CategoryListRowCount = 0;
                         // Merge onto a cleared DataSet keeps the same CategoryListDS instance, so
                         // anything already holding this object sees the new rows.
                         CategoryListDS.Merge(WSMI.GetMerchandiseCategory(UserInfoString, ref ErrorMessage));

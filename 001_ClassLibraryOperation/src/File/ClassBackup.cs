@@ -47,6 +47,7 @@ namespace ClassLibraryOperation.File
                     BackupWebService.Credentials = System.Net.CredentialCache.DefaultCredentials;
 
                     TableNameListDS.Clear();
+                    RowCount = 0;
                     TableNameListDS.Merge(BackupWebService.GetTableNameList(UserInfoString, BackupMode, ref ErrorMessage));
 
                     if (ErrorMessage == "")

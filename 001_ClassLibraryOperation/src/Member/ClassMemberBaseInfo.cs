@@ -1506,6 +1506,7 @@ namespace ClassLibraryOperation.Member
                         // Clearing keeps the schema that the local select and the server merge
                         // below rely on.
                         this.MemberBaseInfoListDS.Clear();
+                        this.RowCount = 0;
                         ClassData.GetCheckSumDataSetStruct1();
                         result = this.MemberListLocalDataSet(localConnectionString, ref this.MemberBaseInfoListDS, ref errorMessage);
                         if (result)

@@ -58,6 +58,7 @@ namespace ClassLibraryOperation.Member
                     // The list is cleared before the call. If the call throws, the list stays
                     // empty and Loaded is false.
                     MemberPriceListDS.Clear();
+                    RowCount = 0;
                     MemberPriceListDS.Merge(WebServiceMemberPriceObject.GetMemberPrice(UserInfoString, merchandiseID, ref ErrorMessage));
                     if (ErrorMessage == "")
                     {

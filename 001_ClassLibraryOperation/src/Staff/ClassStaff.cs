@@ -118,6 +118,7 @@ namespace ClassLibraryOperation.Staff
                         // the new result. If the call throws, the cache is left empty and Loaded
                         // is false.
                         StaffListDS.Clear();
+                        RowCount = 0;
                         StaffListDS.Merge(WebServiceStaff1.GetStaffList(UserInfoString, ref ErrorMessage));
                         // The web method reports failure only through ErrorMessage, so an empty
                         // message is the sole success test. The caller must therefore pass in an

@@ -73,6 +73,7 @@ namespace ClassLibraryOperation.WarehouseInfo
                     // The dataset is cleared before the merge so rows from an earlier State do not
                     // remain alongside the new ones.
                     WarehouseListDS.Clear();
+                    RowCount = 0;
                     WarehouseListDS.Merge(SWS.GetWarehouseList(UserInfoString, State, ref ErrorMessage));
 
                     // Success here is judged only by the service leaving ErrorMessage empty. A

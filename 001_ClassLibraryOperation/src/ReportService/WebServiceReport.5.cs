@@ -8,31 +8,31 @@ namespace ClassLibraryOperation.ReportService {
     
     
     public partial class WebServiceReport : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        private GetSaleProfitSummaryCompletedEventHandler qy;
-        private GetSaleProfitDetailByWarehouseCompletedEventHandler qz;
-        private GetStorageChangeSumCompletedEventHandler ra;
-        private GetMemberIntegralSumCompletedEventHandler rb;
-        private GetMemberIntegralDetailCompletedEventHandler rc;
-        private GetMemberPrepaidSummaryCompletedEventHandler rd;
-        private GetMemberPrepaidDetailCompletedEventHandler re;
-        private GetMemberPresentDetailCompletedEventHandler rf;
-        private GetPOSDayBusinessSummaryCompletedEventHandler rg;
-        private GetPOSDayBusinessDetailCompletedEventHandler rh;
-        private GetSaleBillBYIDCompletedEventHandler ri;
-        private GetXSDDBYIDCompletedEventHandler rj;
-        private GetPOSSaleBillBYIDCompletedEventHandler rk;
-        private GetPresentBillBYIDCompletedEventHandler rl;
-        private GetPresentIntegralBillBYIDCompletedEventHandler rm;
-        private GetDeductIntegralBillBYIDCompletedEventHandler rn;
-        private GetYSKSKDInfoBYIDCompletedEventHandler ro;
-        private GetManageYSKSKDInfoBYIDCompletedEventHandler rp;
-        private GetJHDBYIDCompletedEventHandler rq;
-        private GetJHDDBYIDCompletedEventHandler rr;
-        private GetFKDBYIDCompletedEventHandler rs;
-        private GetMoneyJRHUJCHRDCompletedEventHandler rt;
-        private GetCustomerSaleAnalysisCompletedEventHandler ru;
-        private GetMerchandiseSaleAnalysisCompletedEventHandler rv;
-        private GetStaffAchievementSummayCompletedEventHandler rw;
+        private GetSaleProfitSummaryCompletedEventHandler GetSaleProfitSummaryCompletedHandlers;
+        private GetSaleProfitDetailByWarehouseCompletedEventHandler GetSaleProfitDetailByWarehouseCompletedHandlers;
+        private GetStorageChangeSumCompletedEventHandler GetStorageChangeSumCompletedHandlers;
+        private GetMemberIntegralSumCompletedEventHandler GetMemberIntegralSumCompletedHandlers;
+        private GetMemberIntegralDetailCompletedEventHandler GetMemberIntegralDetailCompletedHandlers;
+        private GetMemberPrepaidSummaryCompletedEventHandler GetMemberPrepaidSummaryCompletedHandlers;
+        private GetMemberPrepaidDetailCompletedEventHandler GetMemberPrepaidDetailCompletedHandlers;
+        private GetMemberPresentDetailCompletedEventHandler GetMemberPresentDetailCompletedHandlers;
+        private GetPOSDayBusinessSummaryCompletedEventHandler GetPOSDayBusinessSummaryCompletedHandlers;
+        private GetPOSDayBusinessDetailCompletedEventHandler GetPOSDayBusinessDetailCompletedHandlers;
+        private GetSaleBillBYIDCompletedEventHandler GetSaleBillBYIDCompletedHandlers;
+        private GetXSDDBYIDCompletedEventHandler GetXSDDBYIDCompletedHandlers;
+        private GetPOSSaleBillBYIDCompletedEventHandler GetPOSSaleBillBYIDCompletedHandlers;
+        private GetPresentBillBYIDCompletedEventHandler GetPresentBillBYIDCompletedHandlers;
+        private GetPresentIntegralBillBYIDCompletedEventHandler GetPresentIntegralBillBYIDCompletedHandlers;
+        private GetDeductIntegralBillBYIDCompletedEventHandler GetDeductIntegralBillBYIDCompletedHandlers;
+        private GetYSKSKDInfoBYIDCompletedEventHandler GetYSKSKDInfoBYIDCompletedHandlers;
+        private GetManageYSKSKDInfoBYIDCompletedEventHandler GetManageYSKSKDInfoBYIDCompletedHandlers;
+        private GetJHDBYIDCompletedEventHandler GetJHDBYIDCompletedHandlers;
+        private GetJHDDBYIDCompletedEventHandler GetJHDDBYIDCompletedHandlers;
+        private GetFKDBYIDCompletedEventHandler GetFKDBYIDCompletedHandlers;
+        private GetMoneyJRHUJCHRDCompletedEventHandler GetMoneyJRHUJCHRDCompletedHandlers;
+        private GetCustomerSaleAnalysisCompletedEventHandler GetCustomerSaleAnalysisCompletedHandlers;
+        private GetMerchandiseSaleAnalysisCompletedEventHandler GetMerchandiseSaleAnalysisCompletedHandlers;
+        private GetStaffAchievementSummayCompletedEventHandler GetStaffAchievementSummayCompletedHandlers;
         
         /// <summary>
         /// Lock-free add/remove for every event below: builds a new delegate from the current field
@@ -61,160 +61,160 @@ namespace ClassLibraryOperation.ReportService {
         public event GetSaleProfitSummaryCompletedEventHandler GetSaleProfitSummaryCompleted {
             // Each event maps to its own backing field; pairing an event with another event's
             // field would deliver its completion notices to the wrong subscribers.
-            add { UpdateHandler(ref qy, value, Delegate.Combine); }
+            add { UpdateHandler(ref GetSaleProfitSummaryCompletedHandlers, value, Delegate.Combine); }
             // Delegate.Remove drops the last matching occurrence only, so a handler added twice
             // must be removed twice; removing one never added leaves the field unchanged.
-            remove { UpdateHandler(ref qy, value, Delegate.Remove); }
+            remove { UpdateHandler(ref GetSaleProfitSummaryCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetSaleProfitDetailByWarehouseCompletedEventHandler GetSaleProfitDetailByWarehouseCompleted {
             // Same pattern as above; the remaining events differ only in their delegate type and
             // backing field.
-            add { UpdateHandler(ref qz, value, Delegate.Combine); }
-            remove { UpdateHandler(ref qz, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetSaleProfitDetailByWarehouseCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetSaleProfitDetailByWarehouseCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetStorageChangeSumCompletedEventHandler GetStorageChangeSumCompleted {
-            add { UpdateHandler(ref ra, value, Delegate.Combine); }
-            remove { UpdateHandler(ref ra, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetStorageChangeSumCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetStorageChangeSumCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMemberIntegralSumCompletedEventHandler GetMemberIntegralSumCompleted {
-            add { UpdateHandler(ref rb, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rb, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMemberIntegralSumCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMemberIntegralSumCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMemberIntegralDetailCompletedEventHandler GetMemberIntegralDetailCompleted {
-            add { UpdateHandler(ref rc, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rc, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMemberIntegralDetailCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMemberIntegralDetailCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMemberPrepaidSummaryCompletedEventHandler GetMemberPrepaidSummaryCompleted {
-            add { UpdateHandler(ref rd, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rd, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMemberPrepaidSummaryCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMemberPrepaidSummaryCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMemberPrepaidDetailCompletedEventHandler GetMemberPrepaidDetailCompleted {
-            add { UpdateHandler(ref re, value, Delegate.Combine); }
-            remove { UpdateHandler(ref re, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMemberPrepaidDetailCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMemberPrepaidDetailCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMemberPresentDetailCompletedEventHandler GetMemberPresentDetailCompleted {
-            add { UpdateHandler(ref rf, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rf, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMemberPresentDetailCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMemberPresentDetailCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetPOSDayBusinessSummaryCompletedEventHandler GetPOSDayBusinessSummaryCompleted {
-            add { UpdateHandler(ref rg, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rg, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetPOSDayBusinessSummaryCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetPOSDayBusinessSummaryCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetPOSDayBusinessDetailCompletedEventHandler GetPOSDayBusinessDetailCompleted {
-            add { UpdateHandler(ref rh, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rh, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetPOSDayBusinessDetailCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetPOSDayBusinessDetailCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetSaleBillBYIDCompletedEventHandler GetSaleBillBYIDCompleted {
-            add { UpdateHandler(ref ri, value, Delegate.Combine); }
-            remove { UpdateHandler(ref ri, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetSaleBillBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetSaleBillBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetXSDDBYIDCompletedEventHandler GetXSDDBYIDCompleted {
             // The add and remove accessors must name the same field, or removal would silently do
             // nothing.
-            add { UpdateHandler(ref rj, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rj, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetXSDDBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetXSDDBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetPOSSaleBillBYIDCompletedEventHandler GetPOSSaleBillBYIDCompleted {
-            add { UpdateHandler(ref rk, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rk, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetPOSSaleBillBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetPOSSaleBillBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetPresentBillBYIDCompletedEventHandler GetPresentBillBYIDCompleted {
-            add { UpdateHandler(ref rl, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rl, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetPresentBillBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetPresentBillBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetPresentIntegralBillBYIDCompletedEventHandler GetPresentIntegralBillBYIDCompleted {
-            add { UpdateHandler(ref rm, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rm, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetPresentIntegralBillBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetPresentIntegralBillBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetDeductIntegralBillBYIDCompletedEventHandler GetDeductIntegralBillBYIDCompleted {
-            add { UpdateHandler(ref rn, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rn, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetDeductIntegralBillBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetDeductIntegralBillBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetYSKSKDInfoBYIDCompletedEventHandler GetYSKSKDInfoBYIDCompleted {
-            add { UpdateHandler(ref ro, value, Delegate.Combine); }
-            remove { UpdateHandler(ref ro, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetYSKSKDInfoBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetYSKSKDInfoBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetManageYSKSKDInfoBYIDCompletedEventHandler GetManageYSKSKDInfoBYIDCompleted {
-            add { UpdateHandler(ref rp, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rp, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetManageYSKSKDInfoBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetManageYSKSKDInfoBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetJHDBYIDCompletedEventHandler GetJHDBYIDCompleted {
-            add { UpdateHandler(ref rq, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rq, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetJHDBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetJHDBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetJHDDBYIDCompletedEventHandler GetJHDDBYIDCompleted {
-            add { UpdateHandler(ref rr, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rr, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetJHDDBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetJHDDBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetFKDBYIDCompletedEventHandler GetFKDBYIDCompleted {
-            add { UpdateHandler(ref rs, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rs, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetFKDBYIDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetFKDBYIDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMoneyJRHUJCHRDCompletedEventHandler GetMoneyJRHUJCHRDCompleted {
-            add { UpdateHandler(ref rt, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rt, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMoneyJRHUJCHRDCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMoneyJRHUJCHRDCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetCustomerSaleAnalysisCompletedEventHandler GetCustomerSaleAnalysisCompleted {
-            add { UpdateHandler(ref ru, value, Delegate.Combine); }
-            remove { UpdateHandler(ref ru, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetCustomerSaleAnalysisCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetCustomerSaleAnalysisCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetMerchandiseSaleAnalysisCompletedEventHandler GetMerchandiseSaleAnalysisCompleted {
-            add { UpdateHandler(ref rv, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rv, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetMerchandiseSaleAnalysisCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetMerchandiseSaleAnalysisCompletedHandlers, value, Delegate.Remove); }
         }
         
         /// <remarks/>
         public event GetStaffAchievementSummayCompletedEventHandler GetStaffAchievementSummayCompleted {
             // The event name is spelled "Summay" and must stay as it stands, since callers
             // subscribe by this exact member name.
-            add { UpdateHandler(ref rw, value, Delegate.Combine); }
-            remove { UpdateHandler(ref rw, value, Delegate.Remove); }
+            add { UpdateHandler(ref GetStaffAchievementSummayCompletedHandlers, value, Delegate.Combine); }
+            remove { UpdateHandler(ref GetStaffAchievementSummayCompletedHandlers, value, Delegate.Remove); }
         }
     }
 }

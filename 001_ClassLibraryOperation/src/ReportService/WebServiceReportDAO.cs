@@ -5,36 +5,36 @@ namespace ClassLibraryOperation.ReportService
 {
     public partial class WebServiceReport : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
-        private GetMemberCZBillPOSBYIDCompletedEventHandler mt;
-        private GetStockBargainerSummaryCompletedEventHandler mu;
-        private GetStockBargainerDetailCompletedEventHandler mv;
-        private GetStockStaffSummaryCompletedEventHandler mw;
-        private GetStockStaffDetailCompletedEventHandler mx;
-        private GetStockYearSummaryCompletedEventHandler my;
-        private GetSaleCustomerSummaryCompletedEventHandler mz;
-        private GetSaleCustomerDetailCompletedEventHandler na;
-        private GetSaleWarehouseSummaryCompletedEventHandler nb;
-        private GetSaleWarehouseDetailCompletedEventHandler nc;
-        private GetSaleYearSummaryCompletedEventHandler nd;
-        private GetSaleProfitDetailCompletedEventHandler ne;
-        private GetStorageSummaryCompletedEventHandler nf;
-        private GetStorageDetailCompletedEventHandler ng;
-        private GetRedeploySummaryCompletedEventHandler nh;
-        private GetRedeployDetailCompletedEventHandler ni;
-        private GetPALSummaryCompletedEventHandler nj;
-        private GetPALDetailCompletedEventHandler nk;
-        private GetUsageSummaryCompletedEventHandler nl;
-        private GetUsageDetailCompletedEventHandler nm;
-        private GetTransformSummaryCompletedEventHandler nn;
-        private GetTransformDetailCompletedEventHandler no;
-        private GetMoneyBadBillByIDCompletedEventHandler np;
-        private GetStockIndentReportCompletedEventHandler nq;
-        private GetSaleIndentReportCompletedEventHandler nr;
-        private GetWLDWSFKDetailCompletedEventHandler ns;
-        private GetPOSSaleDetailInfoPlusCompletedEventHandler nt;
+        private GetMemberCZBillPOSBYIDCompletedEventHandler GetMemberCZBillPOSBYIDCompletedHandlers;
+        private GetStockBargainerSummaryCompletedEventHandler GetStockBargainerSummaryCompletedHandlers;
+        private GetStockBargainerDetailCompletedEventHandler GetStockBargainerDetailCompletedHandlers;
+        private GetStockStaffSummaryCompletedEventHandler GetStockStaffSummaryCompletedHandlers;
+        private GetStockStaffDetailCompletedEventHandler GetStockStaffDetailCompletedHandlers;
+        private GetStockYearSummaryCompletedEventHandler GetStockYearSummaryCompletedHandlers;
+        private GetSaleCustomerSummaryCompletedEventHandler GetSaleCustomerSummaryCompletedHandlers;
+        private GetSaleCustomerDetailCompletedEventHandler GetSaleCustomerDetailCompletedHandlers;
+        private GetSaleWarehouseSummaryCompletedEventHandler GetSaleWarehouseSummaryCompletedHandlers;
+        private GetSaleWarehouseDetailCompletedEventHandler GetSaleWarehouseDetailCompletedHandlers;
+        private GetSaleYearSummaryCompletedEventHandler GetSaleYearSummaryCompletedHandlers;
+        private GetSaleProfitDetailCompletedEventHandler GetSaleProfitDetailCompletedHandlers;
+        private GetStorageSummaryCompletedEventHandler GetStorageSummaryCompletedHandlers;
+        private GetStorageDetailCompletedEventHandler GetStorageDetailCompletedHandlers;
+        private GetRedeploySummaryCompletedEventHandler GetRedeploySummaryCompletedHandlers;
+        private GetRedeployDetailCompletedEventHandler GetRedeployDetailCompletedHandlers;
+        private GetPALSummaryCompletedEventHandler GetPALSummaryCompletedHandlers;
+        private GetPALDetailCompletedEventHandler GetPALDetailCompletedHandlers;
+        private GetUsageSummaryCompletedEventHandler GetUsageSummaryCompletedHandlers;
+        private GetUsageDetailCompletedEventHandler GetUsageDetailCompletedHandlers;
+        private GetTransformSummaryCompletedEventHandler GetTransformSummaryCompletedHandlers;
+        private GetTransformDetailCompletedEventHandler GetTransformDetailCompletedHandlers;
+        private GetMoneyBadBillByIDCompletedEventHandler GetMoneyBadBillByIDCompletedHandlers;
+        private GetStockIndentReportCompletedEventHandler GetStockIndentReportCompletedHandlers;
+        private GetSaleIndentReportCompletedEventHandler GetSaleIndentReportCompletedHandlers;
+        private GetWLDWSFKDetailCompletedEventHandler GetWLDWSFKDetailCompletedHandlers;
+        private GetPOSSaleDetailInfoPlusCompletedEventHandler GetPOSSaleDetailInfoPlusCompletedHandlers;
 
         /// <summary>
-        /// Each event keeps its handlers in its own backing field, here mt, so subscribing to one
+        /// Each event keeps its handlers in its own backing field, here GetMemberCZBillPOSBYIDCompletedHandlers, so subscribing to one
         /// report's completion never fires for another report.
         /// </summary>
         public event GetMemberCZBillPOSBYIDCompletedEventHandler GetMemberCZBillPOSBYIDCompleted
@@ -48,7 +48,7 @@ namespace ClassLibraryOperation.ReportService
                 // Delegate.Combine returns a new multicast delegate, and the field must be
                 // reassigned. It treats a null field as empty, so the first subscriber needs no
                 // separate null check.
-                this.mt = (GetMemberCZBillPOSBYIDCompletedEventHandler)System.Delegate.Combine(this.mt, value);
+                this.GetMemberCZBillPOSBYIDCompletedHandlers = (GetMemberCZBillPOSBYIDCompletedEventHandler)System.Delegate.Combine(this.GetMemberCZBillPOSBYIDCompletedHandlers, value);
 
             }
 
@@ -62,7 +62,7 @@ namespace ClassLibraryOperation.ReportService
                 // same handler was added twice, it stays subscribed once. Removing a handler that
                 // was never added leaves the field unchanged, and removing the only one sets the
                 // field back to null.
-                this.mt = (GetMemberCZBillPOSBYIDCompletedEventHandler)System.Delegate.Remove(this.mt, value);
+                this.GetMemberCZBillPOSBYIDCompletedHandlers = (GetMemberCZBillPOSBYIDCompletedEventHandler)System.Delegate.Remove(this.GetMemberCZBillPOSBYIDCompletedHandlers, value);
 
             }
 
@@ -70,7 +70,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern as above, backed by field mu.
+        /// Same pattern as above, backed by field GetStockBargainerSummaryCompletedHandlers.
         /// </summary>
         public event GetStockBargainerSummaryCompletedEventHandler GetStockBargainerSummaryCompleted
         {
@@ -78,14 +78,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.mu = (GetStockBargainerSummaryCompletedEventHandler)System.Delegate.Combine(this.mu, value);
+                this.GetStockBargainerSummaryCompletedHandlers = (GetStockBargainerSummaryCompletedEventHandler)System.Delegate.Combine(this.GetStockBargainerSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.mu = (GetStockBargainerSummaryCompletedEventHandler)System.Delegate.Remove(this.mu, value);
+                this.GetStockBargainerSummaryCompletedHandlers = (GetStockBargainerSummaryCompletedEventHandler)System.Delegate.Remove(this.GetStockBargainerSummaryCompletedHandlers, value);
 
             }
 
@@ -93,7 +93,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field mv.
+        /// Same pattern, backed by field GetStockBargainerDetailCompletedHandlers.
         /// </summary>
         public event GetStockBargainerDetailCompletedEventHandler GetStockBargainerDetailCompleted
         {
@@ -101,14 +101,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.mv = (GetStockBargainerDetailCompletedEventHandler)System.Delegate.Combine(this.mv, value);
+                this.GetStockBargainerDetailCompletedHandlers = (GetStockBargainerDetailCompletedEventHandler)System.Delegate.Combine(this.GetStockBargainerDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.mv = (GetStockBargainerDetailCompletedEventHandler)System.Delegate.Remove(this.mv, value);
+                this.GetStockBargainerDetailCompletedHandlers = (GetStockBargainerDetailCompletedEventHandler)System.Delegate.Remove(this.GetStockBargainerDetailCompletedHandlers, value);
 
             }
 
@@ -116,7 +116,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field mw.
+        /// Same pattern, backed by field GetStockStaffSummaryCompletedHandlers.
         /// </summary>
         public event GetStockStaffSummaryCompletedEventHandler GetStockStaffSummaryCompleted
         {
@@ -124,14 +124,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.mw = (GetStockStaffSummaryCompletedEventHandler)System.Delegate.Combine(this.mw, value);
+                this.GetStockStaffSummaryCompletedHandlers = (GetStockStaffSummaryCompletedEventHandler)System.Delegate.Combine(this.GetStockStaffSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.mw = (GetStockStaffSummaryCompletedEventHandler)System.Delegate.Remove(this.mw, value);
+                this.GetStockStaffSummaryCompletedHandlers = (GetStockStaffSummaryCompletedEventHandler)System.Delegate.Remove(this.GetStockStaffSummaryCompletedHandlers, value);
 
             }
 
@@ -139,7 +139,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field mx.
+        /// Same pattern, backed by field GetStockStaffDetailCompletedHandlers.
         /// </summary>
         public event GetStockStaffDetailCompletedEventHandler GetStockStaffDetailCompleted
         {
@@ -147,14 +147,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.mx = (GetStockStaffDetailCompletedEventHandler)System.Delegate.Combine(this.mx, value);
+                this.GetStockStaffDetailCompletedHandlers = (GetStockStaffDetailCompletedEventHandler)System.Delegate.Combine(this.GetStockStaffDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.mx = (GetStockStaffDetailCompletedEventHandler)System.Delegate.Remove(this.mx, value);
+                this.GetStockStaffDetailCompletedHandlers = (GetStockStaffDetailCompletedEventHandler)System.Delegate.Remove(this.GetStockStaffDetailCompletedHandlers, value);
 
             }
 
@@ -162,7 +162,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field my.
+        /// Same pattern, backed by field GetStockYearSummaryCompletedHandlers.
         /// </summary>
         public event GetStockYearSummaryCompletedEventHandler GetStockYearSummaryCompleted
         {
@@ -170,14 +170,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.my = (GetStockYearSummaryCompletedEventHandler)System.Delegate.Combine(this.my, value);
+                this.GetStockYearSummaryCompletedHandlers = (GetStockYearSummaryCompletedEventHandler)System.Delegate.Combine(this.GetStockYearSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.my = (GetStockYearSummaryCompletedEventHandler)System.Delegate.Remove(this.my, value);
+                this.GetStockYearSummaryCompletedHandlers = (GetStockYearSummaryCompletedEventHandler)System.Delegate.Remove(this.GetStockYearSummaryCompletedHandlers, value);
 
             }
 
@@ -185,7 +185,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field mz.
+        /// Same pattern, backed by field GetSaleCustomerSummaryCompletedHandlers.
         /// </summary>
         public event GetSaleCustomerSummaryCompletedEventHandler GetSaleCustomerSummaryCompleted
         {
@@ -193,21 +193,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.mz = (GetSaleCustomerSummaryCompletedEventHandler)System.Delegate.Combine(this.mz, value);
+                this.GetSaleCustomerSummaryCompletedHandlers = (GetSaleCustomerSummaryCompletedEventHandler)System.Delegate.Combine(this.GetSaleCustomerSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.mz = (GetSaleCustomerSummaryCompletedEventHandler)System.Delegate.Remove(this.mz, value);
+                this.GetSaleCustomerSummaryCompletedHandlers = (GetSaleCustomerSummaryCompletedEventHandler)System.Delegate.Remove(this.GetSaleCustomerSummaryCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field na.
+        /// Same pattern, backed by field GetSaleCustomerDetailCompletedHandlers.
         /// </summary>
         public event GetSaleCustomerDetailCompletedEventHandler GetSaleCustomerDetailCompleted
         {
@@ -215,14 +215,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.na = (GetSaleCustomerDetailCompletedEventHandler)System.Delegate.Combine(this.na, value);
+                this.GetSaleCustomerDetailCompletedHandlers = (GetSaleCustomerDetailCompletedEventHandler)System.Delegate.Combine(this.GetSaleCustomerDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.na = (GetSaleCustomerDetailCompletedEventHandler)System.Delegate.Remove(this.na, value);
+                this.GetSaleCustomerDetailCompletedHandlers = (GetSaleCustomerDetailCompletedEventHandler)System.Delegate.Remove(this.GetSaleCustomerDetailCompletedHandlers, value);
 
             }
 
@@ -230,7 +230,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field nb.
+        /// Same pattern, backed by field GetSaleWarehouseSummaryCompletedHandlers.
         /// </summary>
         public event GetSaleWarehouseSummaryCompletedEventHandler GetSaleWarehouseSummaryCompleted
         {
@@ -238,14 +238,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nb = (GetSaleWarehouseSummaryCompletedEventHandler)System.Delegate.Combine(this.nb, value);
+                this.GetSaleWarehouseSummaryCompletedHandlers = (GetSaleWarehouseSummaryCompletedEventHandler)System.Delegate.Combine(this.GetSaleWarehouseSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nb = (GetSaleWarehouseSummaryCompletedEventHandler)System.Delegate.Remove(this.nb, value);
+                this.GetSaleWarehouseSummaryCompletedHandlers = (GetSaleWarehouseSummaryCompletedEventHandler)System.Delegate.Remove(this.GetSaleWarehouseSummaryCompletedHandlers, value);
 
             }
 
@@ -253,7 +253,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field nc.
+        /// Same pattern, backed by field GetSaleWarehouseDetailCompletedHandlers.
         /// </summary>
         public event GetSaleWarehouseDetailCompletedEventHandler GetSaleWarehouseDetailCompleted
         {
@@ -261,14 +261,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nc = (GetSaleWarehouseDetailCompletedEventHandler)System.Delegate.Combine(this.nc, value);
+                this.GetSaleWarehouseDetailCompletedHandlers = (GetSaleWarehouseDetailCompletedEventHandler)System.Delegate.Combine(this.GetSaleWarehouseDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nc = (GetSaleWarehouseDetailCompletedEventHandler)System.Delegate.Remove(this.nc, value);
+                this.GetSaleWarehouseDetailCompletedHandlers = (GetSaleWarehouseDetailCompletedEventHandler)System.Delegate.Remove(this.GetSaleWarehouseDetailCompletedHandlers, value);
 
             }
 
@@ -276,7 +276,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field nd.
+        /// Same pattern, backed by field GetSaleYearSummaryCompletedHandlers.
         /// </summary>
         public event GetSaleYearSummaryCompletedEventHandler GetSaleYearSummaryCompleted
         {
@@ -284,14 +284,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nd = (GetSaleYearSummaryCompletedEventHandler)System.Delegate.Combine(this.nd, value);
+                this.GetSaleYearSummaryCompletedHandlers = (GetSaleYearSummaryCompletedEventHandler)System.Delegate.Combine(this.GetSaleYearSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nd = (GetSaleYearSummaryCompletedEventHandler)System.Delegate.Remove(this.nd, value);
+                this.GetSaleYearSummaryCompletedHandlers = (GetSaleYearSummaryCompletedEventHandler)System.Delegate.Remove(this.GetSaleYearSummaryCompletedHandlers, value);
 
             }
 
@@ -299,7 +299,7 @@ namespace ClassLibraryOperation.ReportService
 
  
         /// <summary>
-        /// Same pattern, backed by field ne.
+        /// Same pattern, backed by field GetSaleProfitDetailCompletedHandlers.
         /// </summary>
         public event GetSaleProfitDetailCompletedEventHandler GetSaleProfitDetailCompleted
         {
@@ -307,21 +307,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.ne = (GetSaleProfitDetailCompletedEventHandler)System.Delegate.Combine(this.ne, value);
+                this.GetSaleProfitDetailCompletedHandlers = (GetSaleProfitDetailCompletedEventHandler)System.Delegate.Combine(this.GetSaleProfitDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.ne = (GetSaleProfitDetailCompletedEventHandler)System.Delegate.Remove(this.ne, value);
+                this.GetSaleProfitDetailCompletedHandlers = (GetSaleProfitDetailCompletedEventHandler)System.Delegate.Remove(this.GetSaleProfitDetailCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field nf.
+        /// Same pattern, backed by field GetStorageSummaryCompletedHandlers.
         /// </summary>
         public event GetStorageSummaryCompletedEventHandler GetStorageSummaryCompleted
         {
@@ -329,14 +329,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nf = (GetStorageSummaryCompletedEventHandler)System.Delegate.Combine(this.nf, value);
+                this.GetStorageSummaryCompletedHandlers = (GetStorageSummaryCompletedEventHandler)System.Delegate.Combine(this.GetStorageSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nf = (GetStorageSummaryCompletedEventHandler)System.Delegate.Remove(this.nf, value);
+                this.GetStorageSummaryCompletedHandlers = (GetStorageSummaryCompletedEventHandler)System.Delegate.Remove(this.GetStorageSummaryCompletedHandlers, value);
 
             }
 
@@ -344,7 +344,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field ng.
+        /// Same pattern, backed by field GetStorageDetailCompletedHandlers.
         /// </summary>
         public event GetStorageDetailCompletedEventHandler GetStorageDetailCompleted
         {
@@ -352,14 +352,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.ng = (GetStorageDetailCompletedEventHandler)System.Delegate.Combine(this.ng, value);
+                this.GetStorageDetailCompletedHandlers = (GetStorageDetailCompletedEventHandler)System.Delegate.Combine(this.GetStorageDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.ng = (GetStorageDetailCompletedEventHandler)System.Delegate.Remove(this.ng, value);
+                this.GetStorageDetailCompletedHandlers = (GetStorageDetailCompletedEventHandler)System.Delegate.Remove(this.GetStorageDetailCompletedHandlers, value);
 
             }
 
@@ -367,7 +367,7 @@ namespace ClassLibraryOperation.ReportService
 
   
         /// <summary>
-        /// Same pattern, backed by field nh.
+        /// Same pattern, backed by field GetRedeploySummaryCompletedHandlers.
         /// </summary>
         public event GetRedeploySummaryCompletedEventHandler GetRedeploySummaryCompleted
         {
@@ -375,14 +375,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nh = (GetRedeploySummaryCompletedEventHandler)System.Delegate.Combine(this.nh, value);
+                this.GetRedeploySummaryCompletedHandlers = (GetRedeploySummaryCompletedEventHandler)System.Delegate.Combine(this.GetRedeploySummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nh = (GetRedeploySummaryCompletedEventHandler)System.Delegate.Remove(this.nh, value);
+                this.GetRedeploySummaryCompletedHandlers = (GetRedeploySummaryCompletedEventHandler)System.Delegate.Remove(this.GetRedeploySummaryCompletedHandlers, value);
 
             }
 
@@ -390,7 +390,7 @@ namespace ClassLibraryOperation.ReportService
 
      
         /// <summary>
-        /// Same pattern, backed by field ni.
+        /// Same pattern, backed by field GetRedeployDetailCompletedHandlers.
         /// </summary>
         public event GetRedeployDetailCompletedEventHandler GetRedeployDetailCompleted
         {
@@ -398,21 +398,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.ni = (GetRedeployDetailCompletedEventHandler)System.Delegate.Combine(this.ni, value);
+                this.GetRedeployDetailCompletedHandlers = (GetRedeployDetailCompletedEventHandler)System.Delegate.Combine(this.GetRedeployDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.ni = (GetRedeployDetailCompletedEventHandler)System.Delegate.Remove(this.ni, value);
+                this.GetRedeployDetailCompletedHandlers = (GetRedeployDetailCompletedEventHandler)System.Delegate.Remove(this.GetRedeployDetailCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field nj.
+        /// Same pattern, backed by field GetPALSummaryCompletedHandlers.
         /// </summary>
         public event GetPALSummaryCompletedEventHandler GetPALSummaryCompleted
         {
@@ -420,14 +420,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nj = (GetPALSummaryCompletedEventHandler)System.Delegate.Combine(this.nj, value);
+                this.GetPALSummaryCompletedHandlers = (GetPALSummaryCompletedEventHandler)System.Delegate.Combine(this.GetPALSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nj = (GetPALSummaryCompletedEventHandler)System.Delegate.Remove(this.nj, value);
+                this.GetPALSummaryCompletedHandlers = (GetPALSummaryCompletedEventHandler)System.Delegate.Remove(this.GetPALSummaryCompletedHandlers, value);
 
             }
 
@@ -435,7 +435,7 @@ namespace ClassLibraryOperation.ReportService
 
    
         /// <summary>
-        /// Same pattern, backed by field nk.
+        /// Same pattern, backed by field GetPALDetailCompletedHandlers.
         /// </summary>
         public event GetPALDetailCompletedEventHandler GetPALDetailCompleted
         {
@@ -443,21 +443,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nk = (GetPALDetailCompletedEventHandler)System.Delegate.Combine(this.nk, value);
+                this.GetPALDetailCompletedHandlers = (GetPALDetailCompletedEventHandler)System.Delegate.Combine(this.GetPALDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nk = (GetPALDetailCompletedEventHandler)System.Delegate.Remove(this.nk, value);
+                this.GetPALDetailCompletedHandlers = (GetPALDetailCompletedEventHandler)System.Delegate.Remove(this.GetPALDetailCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field nl.
+        /// Same pattern, backed by field GetUsageSummaryCompletedHandlers.
         /// </summary>
         public event GetUsageSummaryCompletedEventHandler GetUsageSummaryCompleted
         {
@@ -465,14 +465,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nl = (GetUsageSummaryCompletedEventHandler)System.Delegate.Combine(this.nl, value);
+                this.GetUsageSummaryCompletedHandlers = (GetUsageSummaryCompletedEventHandler)System.Delegate.Combine(this.GetUsageSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nl = (GetUsageSummaryCompletedEventHandler)System.Delegate.Remove(this.nl, value);
+                this.GetUsageSummaryCompletedHandlers = (GetUsageSummaryCompletedEventHandler)System.Delegate.Remove(this.GetUsageSummaryCompletedHandlers, value);
 
             }
 
@@ -480,7 +480,7 @@ namespace ClassLibraryOperation.ReportService
 
       
         /// <summary>
-        /// Same pattern, backed by field nm.
+        /// Same pattern, backed by field GetUsageDetailCompletedHandlers.
         /// </summary>
         public event GetUsageDetailCompletedEventHandler GetUsageDetailCompleted
         {
@@ -488,14 +488,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nm = (GetUsageDetailCompletedEventHandler)System.Delegate.Combine(this.nm, value);
+                this.GetUsageDetailCompletedHandlers = (GetUsageDetailCompletedEventHandler)System.Delegate.Combine(this.GetUsageDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nm = (GetUsageDetailCompletedEventHandler)System.Delegate.Remove(this.nm, value);
+                this.GetUsageDetailCompletedHandlers = (GetUsageDetailCompletedEventHandler)System.Delegate.Remove(this.GetUsageDetailCompletedHandlers, value);
 
             }
 
@@ -503,7 +503,7 @@ namespace ClassLibraryOperation.ReportService
 
    
         /// <summary>
-        /// Same pattern, backed by field nn.
+        /// Same pattern, backed by field GetTransformSummaryCompletedHandlers.
         /// </summary>
         public event GetTransformSummaryCompletedEventHandler GetTransformSummaryCompleted
         {
@@ -511,14 +511,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nn = (GetTransformSummaryCompletedEventHandler)System.Delegate.Combine(this.nn, value);
+                this.GetTransformSummaryCompletedHandlers = (GetTransformSummaryCompletedEventHandler)System.Delegate.Combine(this.GetTransformSummaryCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nn = (GetTransformSummaryCompletedEventHandler)System.Delegate.Remove(this.nn, value);
+                this.GetTransformSummaryCompletedHandlers = (GetTransformSummaryCompletedEventHandler)System.Delegate.Remove(this.GetTransformSummaryCompletedHandlers, value);
 
             }
 
@@ -526,7 +526,7 @@ namespace ClassLibraryOperation.ReportService
 
       
         /// <summary>
-        /// Same pattern, backed by field no.
+        /// Same pattern, backed by field GetTransformDetailCompletedHandlers.
         /// </summary>
         public event GetTransformDetailCompletedEventHandler GetTransformDetailCompleted
         {
@@ -534,14 +534,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.no = (GetTransformDetailCompletedEventHandler)System.Delegate.Combine(this.no, value);
+                this.GetTransformDetailCompletedHandlers = (GetTransformDetailCompletedEventHandler)System.Delegate.Combine(this.GetTransformDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.no = (GetTransformDetailCompletedEventHandler)System.Delegate.Remove(this.no, value);
+                this.GetTransformDetailCompletedHandlers = (GetTransformDetailCompletedEventHandler)System.Delegate.Remove(this.GetTransformDetailCompletedHandlers, value);
 
             }
 
@@ -549,7 +549,7 @@ namespace ClassLibraryOperation.ReportService
 
       
         /// <summary>
-        /// Same pattern, backed by field np.
+        /// Same pattern, backed by field GetMoneyBadBillByIDCompletedHandlers.
         /// </summary>
         public event GetMoneyBadBillByIDCompletedEventHandler GetMoneyBadBillByIDCompleted
         {
@@ -557,14 +557,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.np = (GetMoneyBadBillByIDCompletedEventHandler)System.Delegate.Combine(this.np, value);
+                this.GetMoneyBadBillByIDCompletedHandlers = (GetMoneyBadBillByIDCompletedEventHandler)System.Delegate.Combine(this.GetMoneyBadBillByIDCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.np = (GetMoneyBadBillByIDCompletedEventHandler)System.Delegate.Remove(this.np, value);
+                this.GetMoneyBadBillByIDCompletedHandlers = (GetMoneyBadBillByIDCompletedEventHandler)System.Delegate.Remove(this.GetMoneyBadBillByIDCompletedHandlers, value);
 
             }
 
@@ -572,7 +572,7 @@ namespace ClassLibraryOperation.ReportService
 
        
         /// <summary>
-        /// Same pattern, backed by field nq.
+        /// Same pattern, backed by field GetStockIndentReportCompletedHandlers.
         /// </summary>
         public event GetStockIndentReportCompletedEventHandler GetStockIndentReportCompleted
         {
@@ -580,14 +580,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nq = (GetStockIndentReportCompletedEventHandler)System.Delegate.Combine(this.nq, value);
+                this.GetStockIndentReportCompletedHandlers = (GetStockIndentReportCompletedEventHandler)System.Delegate.Combine(this.GetStockIndentReportCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nq = (GetStockIndentReportCompletedEventHandler)System.Delegate.Remove(this.nq, value);
+                this.GetStockIndentReportCompletedHandlers = (GetStockIndentReportCompletedEventHandler)System.Delegate.Remove(this.GetStockIndentReportCompletedHandlers, value);
 
             }
 
@@ -595,7 +595,7 @@ namespace ClassLibraryOperation.ReportService
 
        
         /// <summary>
-        /// Same pattern, backed by field nr.
+        /// Same pattern, backed by field GetSaleIndentReportCompletedHandlers.
         /// </summary>
         public event GetSaleIndentReportCompletedEventHandler GetSaleIndentReportCompleted
         {
@@ -603,21 +603,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nr = (GetSaleIndentReportCompletedEventHandler)System.Delegate.Combine(this.nr, value);
+                this.GetSaleIndentReportCompletedHandlers = (GetSaleIndentReportCompletedEventHandler)System.Delegate.Combine(this.GetSaleIndentReportCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nr = (GetSaleIndentReportCompletedEventHandler)System.Delegate.Remove(this.nr, value);
+                this.GetSaleIndentReportCompletedHandlers = (GetSaleIndentReportCompletedEventHandler)System.Delegate.Remove(this.GetSaleIndentReportCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field ns.
+        /// Same pattern, backed by field GetWLDWSFKDetailCompletedHandlers.
         /// </summary>
         public event GetWLDWSFKDetailCompletedEventHandler GetWLDWSFKDetailCompleted
         {
@@ -625,21 +625,21 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.ns = (GetWLDWSFKDetailCompletedEventHandler)System.Delegate.Combine(this.ns, value);
+                this.GetWLDWSFKDetailCompletedHandlers = (GetWLDWSFKDetailCompletedEventHandler)System.Delegate.Combine(this.GetWLDWSFKDetailCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.ns = (GetWLDWSFKDetailCompletedEventHandler)System.Delegate.Remove(this.ns, value);
+                this.GetWLDWSFKDetailCompletedHandlers = (GetWLDWSFKDetailCompletedEventHandler)System.Delegate.Remove(this.GetWLDWSFKDetailCompletedHandlers, value);
 
             }
 
         }
 
         /// <summary>
-        /// Same pattern, backed by field nt. When adding a new event, give it its own field.
+        /// Same pattern, backed by field GetPOSSaleDetailInfoPlusCompletedHandlers. When adding a new event, give it its own field.
         /// Reusing another event's field would merge the two subscriber lists.
         /// </summary>
         public event GetPOSSaleDetailInfoPlusCompletedEventHandler GetPOSSaleDetailInfoPlusCompleted
@@ -648,14 +648,14 @@ namespace ClassLibraryOperation.ReportService
             add
             {
 
-                this.nt = (GetPOSSaleDetailInfoPlusCompletedEventHandler)System.Delegate.Combine(this.nt, value);
+                this.GetPOSSaleDetailInfoPlusCompletedHandlers = (GetPOSSaleDetailInfoPlusCompletedEventHandler)System.Delegate.Combine(this.GetPOSSaleDetailInfoPlusCompletedHandlers, value);
 
             }
 
             remove
             {
 
-                this.nt = (GetPOSSaleDetailInfoPlusCompletedEventHandler)System.Delegate.Remove(this.nt, value);
+                this.GetPOSSaleDetailInfoPlusCompletedHandlers = (GetPOSSaleDetailInfoPlusCompletedEventHandler)System.Delegate.Remove(this.GetPOSSaleDetailInfoPlusCompletedHandlers, value);
 
             }
 

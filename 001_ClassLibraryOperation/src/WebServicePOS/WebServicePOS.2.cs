@@ -22,7 +22,7 @@ namespace ClassLibraryOperation.WebServicePOS
                 // This is a single snapshot of the field. The snapshot is compared against the
                 // field later rather than re-read, because delegates are immutable and a changed
                 // field always means a different reference.
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.kz;
+                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.GetWarehouseNameCompletedHandlers;
                 GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler2;
                 do
                 {
@@ -35,7 +35,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     // CompareExchange returns what the field held before the call. The new list is
                     // stored only when that value equals the snapshot. Otherwise the returned
                     // value becomes the next snapshot, and the loop runs again.
-                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.kz, value2, getWarehouseNameCompletedEventHandler2);
+                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, value2, getWarehouseNameCompletedEventHandler2);
                 }
                 while (getWarehouseNameCompletedEventHandler != getWarehouseNameCompletedEventHandler2);
             }
@@ -43,7 +43,7 @@ namespace ClassLibraryOperation.WebServicePOS
             // different threads both take effect in some order.
             remove
             {
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.kz;
+                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.GetWarehouseNameCompletedHandlers;
                 GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler2;
                 do
                 {
@@ -55,7 +55,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GetWarehouseNameCompletedEventHandler value2 = (GetWarehouseNameCompletedEventHandler)Delegate.Remove(getWarehouseNameCompletedEventHandler2, value);
                     // The loop exits once the field held exactly the snapshot at the moment of the
                     // exchange, which means this removal was applied to the latest list.
-                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.kz, value2, getWarehouseNameCompletedEventHandler2);
+                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, value2, getWarehouseNameCompletedEventHandler2);
                 }
                 while (getWarehouseNameCompletedEventHandler != getWarehouseNameCompletedEventHandler2);
             }
@@ -71,7 +71,7 @@ namespace ClassLibraryOperation.WebServicePOS
             {
                 // This is read once before the loop. Later reads come from the value
                 // CompareExchange returns, not from the field again.
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.la;
+                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.DeletePOSSellBillCompletedHandlers;
                 DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler2;
                 do
                 {
@@ -80,20 +80,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     // are called in the order they were added. For example, adding B to [A] gives
                     // [A, B].
                     DeletePOSSellBillCompletedEventHandler value2 = (DeletePOSSellBillCompletedEventHandler)Delegate.Combine(deletePOSSellBillCompletedEventHandler2, value);
-                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.la, value2, deletePOSSellBillCompletedEventHandler2);
+                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, value2, deletePOSSellBillCompletedEventHandler2);
                 }
                 while (deletePOSSellBillCompletedEventHandler != deletePOSSellBillCompletedEventHandler2);
             }
             // If the handler appears more than once, only one copy is removed per call.
             remove
             {
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.la;
+                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.DeletePOSSellBillCompletedHandlers;
                 DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler2;
                 do
                 {
                     deletePOSSellBillCompletedEventHandler2 = deletePOSSellBillCompletedEventHandler;
                     DeletePOSSellBillCompletedEventHandler value2 = (DeletePOSSellBillCompletedEventHandler)Delegate.Remove(deletePOSSellBillCompletedEventHandler2, value);
-                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.la, value2, deletePOSSellBillCompletedEventHandler2);
+                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, value2, deletePOSSellBillCompletedEventHandler2);
                 }
                 while (deletePOSSellBillCompletedEventHandler != deletePOSSellBillCompletedEventHandler2);
             }
@@ -107,7 +107,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.lb;
+                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.InsertPOSInfoCompletedHandlers;
                 InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler2;
                 do
                 {
@@ -115,7 +115,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     // The combined delegate is built from the snapshot, not from the live field,
                     // so a failed exchange throws it away and builds a new one on the next pass.
                     InsertPOSInfoCompletedEventHandler value2 = (InsertPOSInfoCompletedEventHandler)Delegate.Combine(insertPOSInfoCompletedEventHandler2, value);
-                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.lb, value2, insertPOSInfoCompletedEventHandler2);
+                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, value2, insertPOSInfoCompletedEventHandler2);
                 }
                 while (insertPOSInfoCompletedEventHandler != insertPOSInfoCompletedEventHandler2);
             }
@@ -124,13 +124,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // the next raise.
             remove
             {
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.lb;
+                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.InsertPOSInfoCompletedHandlers;
                 InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler2;
                 do
                 {
                     insertPOSInfoCompletedEventHandler2 = insertPOSInfoCompletedEventHandler;
                     InsertPOSInfoCompletedEventHandler value2 = (InsertPOSInfoCompletedEventHandler)Delegate.Remove(insertPOSInfoCompletedEventHandler2, value);
-                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.lb, value2, insertPOSInfoCompletedEventHandler2);
+                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, value2, insertPOSInfoCompletedEventHandler2);
                 }
                 while (insertPOSInfoCompletedEventHandler != insertPOSInfoCompletedEventHandler2);
             }
@@ -144,7 +144,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.lc;
+                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.GETscjkhxjyeCompletedHandlers;
                 GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler2;
                 do
                 {
@@ -152,7 +152,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     // The cast is needed because Delegate.Combine returns the base Delegate type.
                     // It cannot fail here, since both operands are of this handler type or null.
                     GETscjkhxjyeCompletedEventHandler value2 = (GETscjkhxjyeCompletedEventHandler)Delegate.Combine(gETscjkhxjyeCompletedEventHandler2, value);
-                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.lc, value2, gETscjkhxjyeCompletedEventHandler2);
+                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, value2, gETscjkhxjyeCompletedEventHandler2);
                 }
                 while (gETscjkhxjyeCompletedEventHandler != gETscjkhxjyeCompletedEventHandler2);
             }
@@ -160,13 +160,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // exchange.
             remove
             {
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.lc;
+                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.GETscjkhxjyeCompletedHandlers;
                 GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler2;
                 do
                 {
                     gETscjkhxjyeCompletedEventHandler2 = gETscjkhxjyeCompletedEventHandler;
                     GETscjkhxjyeCompletedEventHandler value2 = (GETscjkhxjyeCompletedEventHandler)Delegate.Remove(gETscjkhxjyeCompletedEventHandler2, value);
-                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.lc, value2, gETscjkhxjyeCompletedEventHandler2);
+                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, value2, gETscjkhxjyeCompletedEventHandler2);
                 }
                 while (gETscjkhxjyeCompletedEventHandler != gETscjkhxjyeCompletedEventHandler2);
             }
@@ -180,7 +180,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.ld;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
                 GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler2;
                 do
                 {
@@ -188,7 +188,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETscjkhxjyeByHandOverIDCompletedEventHandler value2 = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Combine(gETscjkhxjyeByHandOverIDCompletedEventHandler2, value);
                     // Under contention the loop can run several times. Each failed pass only
                     // repeats the Combine call, so the retries have no side effects.
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.ld, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
                 }
                 while (gETscjkhxjyeByHandOverIDCompletedEventHandler != gETscjkhxjyeByHandOverIDCompletedEventHandler2);
             }
@@ -196,13 +196,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // or nothing is stored and the pass repeats.
             remove
             {
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.ld;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
                 GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler2;
                 do
                 {
                     gETscjkhxjyeByHandOverIDCompletedEventHandler2 = gETscjkhxjyeByHandOverIDCompletedEventHandler;
                     GETscjkhxjyeByHandOverIDCompletedEventHandler value2 = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Remove(gETscjkhxjyeByHandOverIDCompletedEventHandler2, value);
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.ld, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
                 }
                 while (gETscjkhxjyeByHandOverIDCompletedEventHandler != gETscjkhxjyeByHandOverIDCompletedEventHandler2);
             }
@@ -216,7 +216,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.le;
+                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.GETxsje_jeCompletedHandlers;
                 GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler2;
                 do
                 {
@@ -224,7 +224,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     // An empty field is null, and Combine treats null as an empty list. The first
                     // subscriber needs no special case.
                     GETxsje_jeCompletedEventHandler value2 = (GETxsje_jeCompletedEventHandler)Delegate.Combine(gETxsje_jeCompletedEventHandler2, value);
-                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.le, value2, gETxsje_jeCompletedEventHandler2);
+                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, value2, gETxsje_jeCompletedEventHandler2);
                 }
                 while (gETxsje_jeCompletedEventHandler != gETxsje_jeCompletedEventHandler2);
             }
@@ -232,13 +232,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // any subscription.
             remove
             {
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.le;
+                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.GETxsje_jeCompletedHandlers;
                 GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler2;
                 do
                 {
                     gETxsje_jeCompletedEventHandler2 = gETxsje_jeCompletedEventHandler;
                     GETxsje_jeCompletedEventHandler value2 = (GETxsje_jeCompletedEventHandler)Delegate.Remove(gETxsje_jeCompletedEventHandler2, value);
-                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.le, value2, gETxsje_jeCompletedEventHandler2);
+                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, value2, gETxsje_jeCompletedEventHandler2);
                 }
                 while (gETxsje_jeCompletedEventHandler != gETxsje_jeCompletedEventHandler2);
             }
@@ -252,7 +252,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.lf;
+                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.GetLastHandOverCashDatetimeCompletedHandlers;
                 GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler2;
                 do
                 {
@@ -260,7 +260,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GetLastHandOverCashDatetimeCompletedEventHandler value2 = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Combine(getLastHandOverCashDatetimeCompletedEventHandler2, value);
                     // The exchange result is compared by reference in the loop condition. Two
                     // different delegates with equal targets still count as different here.
-                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.lf, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
+                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
                 }
                 while (getLastHandOverCashDatetimeCompletedEventHandler != getLastHandOverCashDatetimeCompletedEventHandler2);
             }
@@ -268,13 +268,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // instance method removes an earlier subscription of that method.
             remove
             {
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.lf;
+                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.GetLastHandOverCashDatetimeCompletedHandlers;
                 GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler2;
                 do
                 {
                     getLastHandOverCashDatetimeCompletedEventHandler2 = getLastHandOverCashDatetimeCompletedEventHandler;
                     GetLastHandOverCashDatetimeCompletedEventHandler value2 = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Remove(getLastHandOverCashDatetimeCompletedEventHandler2, value);
-                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.lf, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
+                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
                 }
                 while (getLastHandOverCashDatetimeCompletedEventHandler != getLastHandOverCashDatetimeCompletedEventHandler2);
             }
@@ -287,7 +287,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.lg;
+                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.GETthje_jeCompletedHandlers;
                 GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler2;
                 do
                 {
@@ -295,7 +295,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETthje_jeCompletedEventHandler value2 = (GETthje_jeCompletedEventHandler)Delegate.Combine(gETthje_jeCompletedEventHandler2, value);
                     // Retries stop when no other thread wrote the field between the read and this
                     // exchange.
-                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lg, value2, gETthje_jeCompletedEventHandler2);
+                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, value2, gETthje_jeCompletedEventHandler2);
                 }
                 while (gETthje_jeCompletedEventHandler != gETthje_jeCompletedEventHandler2);
             }
@@ -303,13 +303,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // same reference.
             remove
             {
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.lg;
+                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.GETthje_jeCompletedHandlers;
                 GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler2;
                 do
                 {
                     gETthje_jeCompletedEventHandler2 = gETthje_jeCompletedEventHandler;
                     GETthje_jeCompletedEventHandler value2 = (GETthje_jeCompletedEventHandler)Delegate.Remove(gETthje_jeCompletedEventHandler2, value);
-                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lg, value2, gETthje_jeCompletedEventHandler2);
+                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, value2, gETthje_jeCompletedEventHandler2);
                 }
                 while (gETthje_jeCompletedEventHandler != gETthje_jeCompletedEventHandler2);
             }
@@ -322,7 +322,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.lh;
+                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.GEThykczxf_jeCompletedHandlers;
                 GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler2;
                 do
                 {
@@ -330,7 +330,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     // Adding a handler that is itself a multicast delegate appends its whole
                     // invocation list in order.
                     GEThykczxf_jeCompletedEventHandler value2 = (GEThykczxf_jeCompletedEventHandler)Delegate.Combine(gEThykczxf_jeCompletedEventHandler2, value);
-                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lh, value2, gEThykczxf_jeCompletedEventHandler2);
+                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, value2, gEThykczxf_jeCompletedEventHandler2);
                 }
                 while (gEThykczxf_jeCompletedEventHandler != gEThykczxf_jeCompletedEventHandler2);
             }
@@ -339,13 +339,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // C] changes nothing.
             remove
             {
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.lh;
+                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.GEThykczxf_jeCompletedHandlers;
                 GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler2;
                 do
                 {
                     gEThykczxf_jeCompletedEventHandler2 = gEThykczxf_jeCompletedEventHandler;
                     GEThykczxf_jeCompletedEventHandler value2 = (GEThykczxf_jeCompletedEventHandler)Delegate.Remove(gEThykczxf_jeCompletedEventHandler2, value);
-                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lh, value2, gEThykczxf_jeCompletedEventHandler2);
+                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, value2, gEThykczxf_jeCompletedEventHandler2);
                 }
                 while (gEThykczxf_jeCompletedEventHandler != gEThykczxf_jeCompletedEventHandler2);
             }
@@ -358,7 +358,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.li;
+                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.GETwsshk_jeCompletedHandlers;
                 GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler2;
                 do
                 {
@@ -366,7 +366,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETwsshk_jeCompletedEventHandler value2 = (GETwsshk_jeCompletedEventHandler)Delegate.Combine(gETwsshk_jeCompletedEventHandler2, value);
                     // When this exchange fails, its result holds the other thread's newer list,
                     // and the next pass combines onto that list.
-                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.li, value2, gETwsshk_jeCompletedEventHandler2);
+                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, value2, gETwsshk_jeCompletedEventHandler2);
                 }
                 while (gETwsshk_jeCompletedEventHandler != gETwsshk_jeCompletedEventHandler2);
             }
@@ -374,13 +374,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // dropped.
             remove
             {
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.li;
+                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.GETwsshk_jeCompletedHandlers;
                 GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler2;
                 do
                 {
                     gETwsshk_jeCompletedEventHandler2 = gETwsshk_jeCompletedEventHandler;
                     GETwsshk_jeCompletedEventHandler value2 = (GETwsshk_jeCompletedEventHandler)Delegate.Remove(gETwsshk_jeCompletedEventHandler2, value);
-                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.li, value2, gETwsshk_jeCompletedEventHandler2);
+                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, value2, gETwsshk_jeCompletedEventHandler2);
                 }
                 while (gETwsshk_jeCompletedEventHandler != gETwsshk_jeCompletedEventHandler2);
             }
@@ -393,7 +393,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.lj;
+                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.GETsysk_jeCompletedHandlers;
                 GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler2;
                 do
                 {
@@ -401,7 +401,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETsysk_jeCompletedEventHandler value2 = (GETsysk_jeCompletedEventHandler)Delegate.Combine(gETsysk_jeCompletedEventHandler2, value);
                     // Only the reference is swapped. The handlers themselves are not copied or
                     // called here.
-                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lj, value2, gETsysk_jeCompletedEventHandler2);
+                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, value2, gETsysk_jeCompletedEventHandler2);
                 }
                 while (gETsysk_jeCompletedEventHandler != gETsysk_jeCompletedEventHandler2);
             }
@@ -409,13 +409,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // Combine.
             remove
             {
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.lj;
+                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.GETsysk_jeCompletedHandlers;
                 GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler2;
                 do
                 {
                     gETsysk_jeCompletedEventHandler2 = gETsysk_jeCompletedEventHandler;
                     GETsysk_jeCompletedEventHandler value2 = (GETsysk_jeCompletedEventHandler)Delegate.Remove(gETsysk_jeCompletedEventHandler2, value);
-                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lj, value2, gETsysk_jeCompletedEventHandler2);
+                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, value2, gETsysk_jeCompletedEventHandler2);
                 }
                 while (gETsysk_jeCompletedEventHandler != gETsysk_jeCompletedEventHandler2);
             }
@@ -428,14 +428,14 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.lk;
+                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.GEThyczje_jeCompletedHandlers;
                 GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler2;
                 do
                 {
                     gEThyczje_jeCompletedEventHandler2 = gEThyczje_jeCompletedEventHandler;
                     GEThyczje_jeCompletedEventHandler value2 = (GEThyczje_jeCompletedEventHandler)Delegate.Combine(gEThyczje_jeCompletedEventHandler2, value);
                     // The loop ends after one pass whenever there is no contention.
-                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lk, value2, gEThyczje_jeCompletedEventHandler2);
+                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, value2, gEThyczje_jeCompletedEventHandler2);
                 }
                 while (gEThyczje_jeCompletedEventHandler != gEThyczje_jeCompletedEventHandler2);
             }
@@ -443,13 +443,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // A], two removals leave [A].
             remove
             {
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.lk;
+                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.GEThyczje_jeCompletedHandlers;
                 GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler2;
                 do
                 {
                     gEThyczje_jeCompletedEventHandler2 = gEThyczje_jeCompletedEventHandler;
                     GEThyczje_jeCompletedEventHandler value2 = (GEThyczje_jeCompletedEventHandler)Delegate.Remove(gEThyczje_jeCompletedEventHandler2, value);
-                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lk, value2, gEThyczje_jeCompletedEventHandler2);
+                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, value2, gEThyczje_jeCompletedEventHandler2);
                 }
                 while (gEThyczje_jeCompletedEventHandler != gEThyczje_jeCompletedEventHandler2);
             }
@@ -462,7 +462,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.ll;
+                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.GETgldzcje_jeCompletedHandlers;
                 GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler2;
                 do
                 {
@@ -470,20 +470,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETgldzcje_jeCompletedEventHandler value2 = (GETgldzcje_jeCompletedEventHandler)Delegate.Combine(gETgldzcje_jeCompletedEventHandler2, value);
                     // Writing through CompareExchange keeps the field update atomic even though
                     // delegate fields are plain references.
-                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.ll, value2, gETgldzcje_jeCompletedEventHandler2);
+                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, value2, gETgldzcje_jeCompletedEventHandler2);
                 }
                 while (gETgldzcje_jeCompletedEventHandler != gETgldzcje_jeCompletedEventHandler2);
             }
             // Removal repeats until it is applied against the current list.
             remove
             {
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.ll;
+                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.GETgldzcje_jeCompletedHandlers;
                 GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler2;
                 do
                 {
                     gETgldzcje_jeCompletedEventHandler2 = gETgldzcje_jeCompletedEventHandler;
                     GETgldzcje_jeCompletedEventHandler value2 = (GETgldzcje_jeCompletedEventHandler)Delegate.Remove(gETgldzcje_jeCompletedEventHandler2, value);
-                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.ll, value2, gETgldzcje_jeCompletedEventHandler2);
+                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, value2, gETgldzcje_jeCompletedEventHandler2);
                 }
                 while (gETgldzcje_jeCompletedEventHandler != gETgldzcje_jeCompletedEventHandler2);
             }
@@ -496,7 +496,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.lm;
+                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.GETgldsrje_jeCompletedHandlers;
                 GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler2;
                 do
                 {
@@ -504,20 +504,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETgldsrje_jeCompletedEventHandler value2 = (GETgldsrje_jeCompletedEventHandler)Delegate.Combine(gETgldsrje_jeCompletedEventHandler2, value);
                     // A failed exchange leaves the field untouched, and the next pass starts from
                     // the value just returned.
-                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lm, value2, gETgldsrje_jeCompletedEventHandler2);
+                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, value2, gETgldsrje_jeCompletedEventHandler2);
                 }
                 while (gETgldsrje_jeCompletedEventHandler != gETgldsrje_jeCompletedEventHandler2);
             }
             // Remove never throws for an absent handler. The list simply stays as it was.
             remove
             {
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.lm;
+                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.GETgldsrje_jeCompletedHandlers;
                 GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler2;
                 do
                 {
                     gETgldsrje_jeCompletedEventHandler2 = gETgldsrje_jeCompletedEventHandler;
                     GETgldsrje_jeCompletedEventHandler value2 = (GETgldsrje_jeCompletedEventHandler)Delegate.Remove(gETgldsrje_jeCompletedEventHandler2, value);
-                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.lm, value2, gETgldsrje_jeCompletedEventHandler2);
+                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, value2, gETgldsrje_jeCompletedEventHandler2);
                 }
                 while (gETgldsrje_jeCompletedEventHandler != gETgldsrje_jeCompletedEventHandler2);
             }
@@ -530,7 +530,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.ln;
+                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.GETxsje_xjjeCompletedHandlers;
                 GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler2;
                 do
                 {
@@ -538,20 +538,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     GETxsje_xjjeCompletedEventHandler value2 = (GETxsje_xjjeCompletedEventHandler)Delegate.Combine(gETxsje_xjjeCompletedEventHandler2, value);
                     // The snapshot is updated from the exchange result, so each retry works on
                     // fresh data.
-                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.ln, value2, gETxsje_xjjeCompletedEventHandler2);
+                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, value2, gETxsje_xjjeCompletedEventHandler2);
                 }
                 while (gETxsje_xjjeCompletedEventHandler != gETxsje_xjjeCompletedEventHandler2);
             }
             // Removing the final subscriber sets the field to null.
             remove
             {
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.ln;
+                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.GETxsje_xjjeCompletedHandlers;
                 GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler2;
                 do
                 {
                     gETxsje_xjjeCompletedEventHandler2 = gETxsje_xjjeCompletedEventHandler;
                     GETxsje_xjjeCompletedEventHandler value2 = (GETxsje_xjjeCompletedEventHandler)Delegate.Remove(gETxsje_xjjeCompletedEventHandler2, value);
-                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.ln, value2, gETxsje_xjjeCompletedEventHandler2);
+                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, value2, gETxsje_xjjeCompletedEventHandler2);
                 }
                 while (gETxsje_xjjeCompletedEventHandler != gETxsje_xjjeCompletedEventHandler2);
             }
@@ -564,27 +564,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.lo;
+                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.GETthje_xjjeCompletedHandlers;
                 GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler2;
                 do
                 {
                     gETthje_xjjeCompletedEventHandler2 = gETthje_xjjeCompletedEventHandler;
                     GETthje_xjjeCompletedEventHandler value2 = (GETthje_xjjeCompletedEventHandler)Delegate.Combine(gETthje_xjjeCompletedEventHandler2, value);
                     // Order is kept: a new handler always goes to the end of the invocation list.
-                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lo, value2, gETthje_xjjeCompletedEventHandler2);
+                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, value2, gETthje_xjjeCompletedEventHandler2);
                 }
                 while (gETthje_xjjeCompletedEventHandler != gETthje_xjjeCompletedEventHandler2);
             }
             // When duplicates exist, only the handler's last occurrence is removed.
             remove
             {
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.lo;
+                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.GETthje_xjjeCompletedHandlers;
                 GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler2;
                 do
                 {
                     gETthje_xjjeCompletedEventHandler2 = gETthje_xjjeCompletedEventHandler;
                     GETthje_xjjeCompletedEventHandler value2 = (GETthje_xjjeCompletedEventHandler)Delegate.Remove(gETthje_xjjeCompletedEventHandler2, value);
-                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lo, value2, gETthje_xjjeCompletedEventHandler2);
+                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, value2, gETthje_xjjeCompletedEventHandler2);
                 }
                 while (gETthje_xjjeCompletedEventHandler != gETthje_xjjeCompletedEventHandler2);
             }
@@ -597,27 +597,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.lp;
+                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.GETsysk_xjjeCompletedHandlers;
                 GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler2;
                 do
                 {
                     gETsysk_xjjeCompletedEventHandler2 = gETsysk_xjjeCompletedEventHandler;
                     GETsysk_xjjeCompletedEventHandler value2 = (GETsysk_xjjeCompletedEventHandler)Delegate.Combine(gETsysk_xjjeCompletedEventHandler2, value);
                     // The exchange succeeds only against the exact list that was combined from.
-                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lp, value2, gETsysk_xjjeCompletedEventHandler2);
+                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, value2, gETsysk_xjjeCompletedEventHandler2);
                 }
                 while (gETsysk_xjjeCompletedEventHandler != gETsysk_xjjeCompletedEventHandler2);
             }
             // Removal follows the same retry rule.
             remove
             {
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.lp;
+                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.GETsysk_xjjeCompletedHandlers;
                 GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler2;
                 do
                 {
                     gETsysk_xjjeCompletedEventHandler2 = gETsysk_xjjeCompletedEventHandler;
                     GETsysk_xjjeCompletedEventHandler value2 = (GETsysk_xjjeCompletedEventHandler)Delegate.Remove(gETsysk_xjjeCompletedEventHandler2, value);
-                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lp, value2, gETsysk_xjjeCompletedEventHandler2);
+                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, value2, gETsysk_xjjeCompletedEventHandler2);
                 }
                 while (gETsysk_xjjeCompletedEventHandler != gETsysk_xjjeCompletedEventHandler2);
             }
@@ -630,7 +630,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.lq;
+                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.GEThyczje_xjjeCompletedHandlers;
                 GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler2;
                 do
                 {
@@ -638,20 +638,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     GEThyczje_xjjeCompletedEventHandler value2 = (GEThyczje_xjjeCompletedEventHandler)Delegate.Combine(gEThyczje_xjjeCompletedEventHandler2, value);
                     // A concurrent change to this field forces another pass. Changes to the other
                     // events' fields do not.
-                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lq, value2, gEThyczje_xjjeCompletedEventHandler2);
+                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, value2, gEThyczje_xjjeCompletedEventHandler2);
                 }
                 while (gEThyczje_xjjeCompletedEventHandler != gEThyczje_xjjeCompletedEventHandler2);
             }
             // Remove repeats until no other write interleaves.
             remove
             {
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.lq;
+                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.GEThyczje_xjjeCompletedHandlers;
                 GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler2;
                 do
                 {
                     gEThyczje_xjjeCompletedEventHandler2 = gEThyczje_xjjeCompletedEventHandler;
                     GEThyczje_xjjeCompletedEventHandler value2 = (GEThyczje_xjjeCompletedEventHandler)Delegate.Remove(gEThyczje_xjjeCompletedEventHandler2, value);
-                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.lq, value2, gEThyczje_xjjeCompletedEventHandler2);
+                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, value2, gEThyczje_xjjeCompletedEventHandler2);
                 }
                 while (gEThyczje_xjjeCompletedEventHandler != gEThyczje_xjjeCompletedEventHandler2);
             }
@@ -664,27 +664,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.lr;
+                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.GetAllPayMethodMoneyListCompletedHandlers;
                 GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler2;
                 do
                 {
                     getAllPayMethodMoneyListCompletedEventHandler2 = getAllPayMethodMoneyListCompletedEventHandler;
                     GetAllPayMethodMoneyListCompletedEventHandler value2 = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Combine(getAllPayMethodMoneyListCompletedEventHandler2, value);
                     // The loop stops once the stored value equals the snapshot that was read.
-                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.lr, value2, getAllPayMethodMoneyListCompletedEventHandler2);
+                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, value2, getAllPayMethodMoneyListCompletedEventHandler2);
                 }
                 while (getAllPayMethodMoneyListCompletedEventHandler != getAllPayMethodMoneyListCompletedEventHandler2);
             }
             // An unknown handler leaves the list unchanged.
             remove
             {
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.lr;
+                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.GetAllPayMethodMoneyListCompletedHandlers;
                 GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler2;
                 do
                 {
                     getAllPayMethodMoneyListCompletedEventHandler2 = getAllPayMethodMoneyListCompletedEventHandler;
                     GetAllPayMethodMoneyListCompletedEventHandler value2 = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Remove(getAllPayMethodMoneyListCompletedEventHandler2, value);
-                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.lr, value2, getAllPayMethodMoneyListCompletedEventHandler2);
+                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, value2, getAllPayMethodMoneyListCompletedEventHandler2);
                 }
                 while (getAllPayMethodMoneyListCompletedEventHandler != getAllPayMethodMoneyListCompletedEventHandler2);
             }
@@ -697,27 +697,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.ls;
+                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.GetNewHandOverIDCompletedHandlers;
                 GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler2;
                 do
                 {
                     getNewHandOverIDCompletedEventHandler2 = getNewHandOverIDCompletedEventHandler;
                     GetNewHandOverIDCompletedEventHandler value2 = (GetNewHandOverIDCompletedEventHandler)Delegate.Combine(getNewHandOverIDCompletedEventHandler2, value);
                     // Each handler added once is called once per raise, in the order it was added.
-                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.ls, value2, getNewHandOverIDCompletedEventHandler2);
+                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, value2, getNewHandOverIDCompletedEventHandler2);
                 }
                 while (getNewHandOverIDCompletedEventHandler != getNewHandOverIDCompletedEventHandler2);
             }
             // Removing the last handler empties the field back to null.
             remove
             {
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.ls;
+                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.GetNewHandOverIDCompletedHandlers;
                 GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler2;
                 do
                 {
                     getNewHandOverIDCompletedEventHandler2 = getNewHandOverIDCompletedEventHandler;
                     GetNewHandOverIDCompletedEventHandler value2 = (GetNewHandOverIDCompletedEventHandler)Delegate.Remove(getNewHandOverIDCompletedEventHandler2, value);
-                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.ls, value2, getNewHandOverIDCompletedEventHandler2);
+                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, value2, getNewHandOverIDCompletedEventHandler2);
                 }
                 while (getNewHandOverIDCompletedEventHandler != getNewHandOverIDCompletedEventHandler2);
             }
@@ -730,27 +730,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.lt;
+                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.HandOverIDExistCompletedHandlers;
                 HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler2;
                 do
                 {
                     handOverIDExistCompletedEventHandler2 = handOverIDExistCompletedEventHandler;
                     HandOverIDExistCompletedEventHandler value2 = (HandOverIDExistCompletedEventHandler)Delegate.Combine(handOverIDExistCompletedEventHandler2, value);
                     // A failed exchange discards the combined delegate without side effects.
-                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.lt, value2, handOverIDExistCompletedEventHandler2);
+                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, value2, handOverIDExistCompletedEventHandler2);
                 }
                 while (handOverIDExistCompletedEventHandler != handOverIDExistCompletedEventHandler2);
             }
             // Removal takes out only the last matching occurrence.
             remove
             {
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.lt;
+                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.HandOverIDExistCompletedHandlers;
                 HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler2;
                 do
                 {
                     handOverIDExistCompletedEventHandler2 = handOverIDExistCompletedEventHandler;
                     HandOverIDExistCompletedEventHandler value2 = (HandOverIDExistCompletedEventHandler)Delegate.Remove(handOverIDExistCompletedEventHandler2, value);
-                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.lt, value2, handOverIDExistCompletedEventHandler2);
+                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, value2, handOverIDExistCompletedEventHandler2);
                 }
                 while (handOverIDExistCompletedEventHandler != handOverIDExistCompletedEventHandler2);
             }
@@ -763,27 +763,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.lu;
+                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.HandOverCashCompletedHandlers;
                 HandOverCashCompletedEventHandler handOverCashCompletedEventHandler2;
                 do
                 {
                     handOverCashCompletedEventHandler2 = handOverCashCompletedEventHandler;
                     HandOverCashCompletedEventHandler value2 = (HandOverCashCompletedEventHandler)Delegate.Combine(handOverCashCompletedEventHandler2, value);
                     // Retries continue until this thread's combine is the one stored.
-                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.lu, value2, handOverCashCompletedEventHandler2);
+                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, value2, handOverCashCompletedEventHandler2);
                 }
                 while (handOverCashCompletedEventHandler != handOverCashCompletedEventHandler2);
             }
             // Removing a handler that was never added is a no-op.
             remove
             {
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.lu;
+                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.HandOverCashCompletedHandlers;
                 HandOverCashCompletedEventHandler handOverCashCompletedEventHandler2;
                 do
                 {
                     handOverCashCompletedEventHandler2 = handOverCashCompletedEventHandler;
                     HandOverCashCompletedEventHandler value2 = (HandOverCashCompletedEventHandler)Delegate.Remove(handOverCashCompletedEventHandler2, value);
-                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.lu, value2, handOverCashCompletedEventHandler2);
+                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, value2, handOverCashCompletedEventHandler2);
                 }
                 while (handOverCashCompletedEventHandler != handOverCashCompletedEventHandler2);
             }
@@ -796,27 +796,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.lv;
+                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.GetPOSHandOverListCompletedHandlers;
                 GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler2;
                 do
                 {
                     getPOSHandOverListCompletedEventHandler2 = getPOSHandOverListCompletedEventHandler;
                     GetPOSHandOverListCompletedEventHandler value2 = (GetPOSHandOverListCompletedEventHandler)Delegate.Combine(getPOSHandOverListCompletedEventHandler2, value);
                     // The new list is published only if the field is unchanged since the read.
-                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.lv, value2, getPOSHandOverListCompletedEventHandler2);
+                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, value2, getPOSHandOverListCompletedEventHandler2);
                 }
                 while (getPOSHandOverListCompletedEventHandler != getPOSHandOverListCompletedEventHandler2);
             }
             // Remove follows the same retry loop as add.
             remove
             {
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.lv;
+                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.GetPOSHandOverListCompletedHandlers;
                 GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler2;
                 do
                 {
                     getPOSHandOverListCompletedEventHandler2 = getPOSHandOverListCompletedEventHandler;
                     GetPOSHandOverListCompletedEventHandler value2 = (GetPOSHandOverListCompletedEventHandler)Delegate.Remove(getPOSHandOverListCompletedEventHandler2, value);
-                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.lv, value2, getPOSHandOverListCompletedEventHandler2);
+                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, value2, getPOSHandOverListCompletedEventHandler2);
                 }
                 while (getPOSHandOverListCompletedEventHandler != getPOSHandOverListCompletedEventHandler2);
             }
@@ -829,7 +829,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.lw;
+                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.HandOverAccountCompletedHandlers;
                 HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler2;
                 do
                 {
@@ -837,20 +837,20 @@ namespace ClassLibraryOperation.WebServicePOS
                     HandOverAccountCompletedEventHandler value2 = (HandOverAccountCompletedEventHandler)Delegate.Combine(handOverAccountCompletedEventHandler2, value);
                     // Under contention the loop may run more than once, but it always ends with
                     // this handler added exactly once.
-                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.lw, value2, handOverAccountCompletedEventHandler2);
+                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, value2, handOverAccountCompletedEventHandler2);
                 }
                 while (handOverAccountCompletedEventHandler != handOverAccountCompletedEventHandler2);
             }
             // Each call to remove drops one occurrence of the handler.
             remove
             {
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.lw;
+                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.HandOverAccountCompletedHandlers;
                 HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler2;
                 do
                 {
                     handOverAccountCompletedEventHandler2 = handOverAccountCompletedEventHandler;
                     HandOverAccountCompletedEventHandler value2 = (HandOverAccountCompletedEventHandler)Delegate.Remove(handOverAccountCompletedEventHandler2, value);
-                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.lw, value2, handOverAccountCompletedEventHandler2);
+                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, value2, handOverAccountCompletedEventHandler2);
                 }
                 while (handOverAccountCompletedEventHandler != handOverAccountCompletedEventHandler2);
             }
@@ -863,27 +863,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.lx;
+                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.DeletePOSInfoCompletedHandlers;
                 DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler2;
                 do
                 {
                     deletePOSInfoCompletedEventHandler2 = deletePOSInfoCompletedEventHandler;
                     DeletePOSInfoCompletedEventHandler value2 = (DeletePOSInfoCompletedEventHandler)Delegate.Combine(deletePOSInfoCompletedEventHandler2, value);
                     // The exchange compares references, so an unchanged field ends the loop.
-                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.lx, value2, deletePOSInfoCompletedEventHandler2);
+                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, value2, deletePOSInfoCompletedEventHandler2);
                 }
                 while (deletePOSInfoCompletedEventHandler != deletePOSInfoCompletedEventHandler2);
             }
             // Removing the only subscriber returns the field to null.
             remove
             {
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.lx;
+                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.DeletePOSInfoCompletedHandlers;
                 DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler2;
                 do
                 {
                     deletePOSInfoCompletedEventHandler2 = deletePOSInfoCompletedEventHandler;
                     DeletePOSInfoCompletedEventHandler value2 = (DeletePOSInfoCompletedEventHandler)Delegate.Remove(deletePOSInfoCompletedEventHandler2, value);
-                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.lx, value2, deletePOSInfoCompletedEventHandler2);
+                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, value2, deletePOSInfoCompletedEventHandler2);
                 }
                 while (deletePOSInfoCompletedEventHandler != deletePOSInfoCompletedEventHandler2);
             }
@@ -896,27 +896,27 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.ly;
+                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.CanDeletePOSInfoCompletedHandlers;
                 CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler2;
                 do
                 {
                     canDeletePOSInfoCompletedEventHandler2 = canDeletePOSInfoCompletedEventHandler;
                     CanDeletePOSInfoCompletedEventHandler value2 = (CanDeletePOSInfoCompletedEventHandler)Delegate.Combine(canDeletePOSInfoCompletedEventHandler2, value);
                     // On failure, the returned value replaces the snapshot for the next try.
-                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.ly, value2, canDeletePOSInfoCompletedEventHandler2);
+                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, value2, canDeletePOSInfoCompletedEventHandler2);
                 }
                 while (canDeletePOSInfoCompletedEventHandler != canDeletePOSInfoCompletedEventHandler2);
             }
             // An absent handler leaves the list as it is.
             remove
             {
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.ly;
+                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.CanDeletePOSInfoCompletedHandlers;
                 CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler2;
                 do
                 {
                     canDeletePOSInfoCompletedEventHandler2 = canDeletePOSInfoCompletedEventHandler;
                     CanDeletePOSInfoCompletedEventHandler value2 = (CanDeletePOSInfoCompletedEventHandler)Delegate.Remove(canDeletePOSInfoCompletedEventHandler2, value);
-                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.ly, value2, canDeletePOSInfoCompletedEventHandler2);
+                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, value2, canDeletePOSInfoCompletedEventHandler2);
                 }
                 while (canDeletePOSInfoCompletedEventHandler != canDeletePOSInfoCompletedEventHandler2);
             }
@@ -929,7 +929,7 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.lz;
+                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.UploadLocalDataAndAccountingCompletedHandlers;
                 UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler2;
                 do
                 {
@@ -937,7 +937,7 @@ namespace ClassLibraryOperation.WebServicePOS
                     UploadLocalDataAndAccountingCompletedEventHandler value2 = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Combine(uploadLocalDataAndAccountingCompletedEventHandler2, value);
                     // The loop ends once this exchange stores the list combined from the current
                     // value.
-                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.lz, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
+                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
                 }
                 while (uploadLocalDataAndAccountingCompletedEventHandler != uploadLocalDataAndAccountingCompletedEventHandler2);
             }
@@ -945,13 +945,13 @@ namespace ClassLibraryOperation.WebServicePOS
             // subscription is lost.
             remove
             {
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.lz;
+                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.UploadLocalDataAndAccountingCompletedHandlers;
                 UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler2;
                 do
                 {
                     uploadLocalDataAndAccountingCompletedEventHandler2 = uploadLocalDataAndAccountingCompletedEventHandler;
                     UploadLocalDataAndAccountingCompletedEventHandler value2 = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Remove(uploadLocalDataAndAccountingCompletedEventHandler2, value);
-                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.lz, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
+                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
                 }
                 while (uploadLocalDataAndAccountingCompletedEventHandler != uploadLocalDataAndAccountingCompletedEventHandler2);
             }

@@ -12,7 +12,7 @@ namespace ClassLibraryOperation.WebServicePOS {
             add {
                 // This is the starting snapshot for the retry loop. It is refreshed from the
                 // CompareExchange result on each pass, not re-read from the field.
-                NotifyDownloadBaseInfoCompletedEventHandler inumerableDelegate = this.ma;
+                NotifyDownloadBaseInfoCompletedEventHandler inumerableDelegate = this.NotifyDownloadBaseInfoCompletedHandlers;
                 NotifyDownloadBaseInfoCompletedEventHandler lastDelegate;
                 NotifyDownloadBaseInfoCompletedEventHandler comparandDelegate;
                 do {
@@ -28,12 +28,12 @@ namespace ClassLibraryOperation.WebServicePOS {
                     // moment of the call. If another thread subscribed or unsubscribed in between,
                     // the returned value differs from the comparand, so the loop retries with that
                     // newer list and no handler is lost.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<NotifyDownloadBaseInfoCompletedEventHandler>(ref this.ma, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<NotifyDownloadBaseInfoCompletedEventHandler>(ref this.NotifyDownloadBaseInfoCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
             remove {
-                NotifyDownloadBaseInfoCompletedEventHandler inumerableDelegate = this.ma;
+                NotifyDownloadBaseInfoCompletedEventHandler inumerableDelegate = this.NotifyDownloadBaseInfoCompletedHandlers;
                 NotifyDownloadBaseInfoCompletedEventHandler lastDelegate;
                 NotifyDownloadBaseInfoCompletedEventHandler comparandDelegate;
                 do {
@@ -45,7 +45,7 @@ namespace ClassLibraryOperation.WebServicePOS {
                     comparandDelegate = inumerableDelegate;
                     // This uses the same compare-and-retry rule as the add accessor. A concurrent
                     // add and remove can never overwrite each other's result.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<NotifyDownloadBaseInfoCompletedEventHandler>(ref this.ma, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<NotifyDownloadBaseInfoCompletedEventHandler>(ref this.NotifyDownloadBaseInfoCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
@@ -53,7 +53,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         public event UpdateBaseInfoDownloadTimeCompletedEventHandler UpdateBaseInfoDownloadTimeCompleted {
             add {
-                UpdateBaseInfoDownloadTimeCompletedEventHandler inumerableDelegate = this.mb;
+                UpdateBaseInfoDownloadTimeCompletedEventHandler inumerableDelegate = this.UpdateBaseInfoDownloadTimeCompletedHandlers;
                 UpdateBaseInfoDownloadTimeCompletedEventHandler lastDelegate;
                 UpdateBaseInfoDownloadTimeCompletedEventHandler comparandDelegate;
                 do {
@@ -62,19 +62,19 @@ namespace ClassLibraryOperation.WebServicePOS {
                     comparandDelegate = inumerableDelegate;
                     // This has the same lock-free retry as the other events. The loop ends only
                     // when the exchange saw the exact list it was built from.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdateBaseInfoDownloadTimeCompletedEventHandler>(ref this.mb, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdateBaseInfoDownloadTimeCompletedEventHandler>(ref this.UpdateBaseInfoDownloadTimeCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
             remove {
-                UpdateBaseInfoDownloadTimeCompletedEventHandler inumerableDelegate = this.mb;
+                UpdateBaseInfoDownloadTimeCompletedEventHandler inumerableDelegate = this.UpdateBaseInfoDownloadTimeCompletedHandlers;
                 UpdateBaseInfoDownloadTimeCompletedEventHandler lastDelegate;
                 UpdateBaseInfoDownloadTimeCompletedEventHandler comparandDelegate;
                 do {
                     lastDelegate = inumerableDelegate;
                     UpdateBaseInfoDownloadTimeCompletedEventHandler newDelegate = ((UpdateBaseInfoDownloadTimeCompletedEventHandler)(System.Delegate.Remove(lastDelegate, value)));
                     comparandDelegate = inumerableDelegate;
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdateBaseInfoDownloadTimeCompletedEventHandler>(ref this.mb, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdateBaseInfoDownloadTimeCompletedEventHandler>(ref this.UpdateBaseInfoDownloadTimeCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
@@ -82,7 +82,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         public event CheckBaseInfoDownloadNoticeCompletedEventHandler CheckBaseInfoDownloadNoticeCompleted {
             add {
-                CheckBaseInfoDownloadNoticeCompletedEventHandler inumerableDelegate = this.mc;
+                CheckBaseInfoDownloadNoticeCompletedEventHandler inumerableDelegate = this.CheckBaseInfoDownloadNoticeCompletedHandlers;
                 CheckBaseInfoDownloadNoticeCompletedEventHandler lastDelegate;
                 CheckBaseInfoDownloadNoticeCompletedEventHandler comparandDelegate;
                 do {
@@ -91,19 +91,19 @@ namespace ClassLibraryOperation.WebServicePOS {
                     comparandDelegate = inumerableDelegate;
                     // This has the same lock-free retry as the other events. The loop ends only
                     // when the exchange saw the exact list it was built from.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<CheckBaseInfoDownloadNoticeCompletedEventHandler>(ref this.mc, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<CheckBaseInfoDownloadNoticeCompletedEventHandler>(ref this.CheckBaseInfoDownloadNoticeCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
             remove {
-                CheckBaseInfoDownloadNoticeCompletedEventHandler inumerableDelegate = this.mc;
+                CheckBaseInfoDownloadNoticeCompletedEventHandler inumerableDelegate = this.CheckBaseInfoDownloadNoticeCompletedHandlers;
                 CheckBaseInfoDownloadNoticeCompletedEventHandler lastDelegate;
                 CheckBaseInfoDownloadNoticeCompletedEventHandler comparandDelegate;
                 do {
                     lastDelegate = inumerableDelegate;
                     CheckBaseInfoDownloadNoticeCompletedEventHandler newDelegate = ((CheckBaseInfoDownloadNoticeCompletedEventHandler)(System.Delegate.Remove(lastDelegate, value)));
                     comparandDelegate = inumerableDelegate;
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<CheckBaseInfoDownloadNoticeCompletedEventHandler>(ref this.mc, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<CheckBaseInfoDownloadNoticeCompletedEventHandler>(ref this.CheckBaseInfoDownloadNoticeCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
@@ -111,7 +111,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         public event UpdatePOSSalerCompletedEventHandler UpdatePOSSalerCompleted {
             add {
-                UpdatePOSSalerCompletedEventHandler inumerableDelegate = this.md;
+                UpdatePOSSalerCompletedEventHandler inumerableDelegate = this.UpdatePOSSalerCompletedHandlers;
                 UpdatePOSSalerCompletedEventHandler lastDelegate;
                 UpdatePOSSalerCompletedEventHandler comparandDelegate;
                 do {
@@ -120,19 +120,19 @@ namespace ClassLibraryOperation.WebServicePOS {
                     comparandDelegate = inumerableDelegate;
                     // This has the same lock-free retry as the other events. The loop ends only
                     // when the exchange saw the exact list it was built from.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdatePOSSalerCompletedEventHandler>(ref this.md, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdatePOSSalerCompletedEventHandler>(ref this.UpdatePOSSalerCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
             remove {
-                UpdatePOSSalerCompletedEventHandler inumerableDelegate = this.md;
+                UpdatePOSSalerCompletedEventHandler inumerableDelegate = this.UpdatePOSSalerCompletedHandlers;
                 UpdatePOSSalerCompletedEventHandler lastDelegate;
                 UpdatePOSSalerCompletedEventHandler comparandDelegate;
                 do {
                     lastDelegate = inumerableDelegate;
                     UpdatePOSSalerCompletedEventHandler newDelegate = ((UpdatePOSSalerCompletedEventHandler)(System.Delegate.Remove(lastDelegate, value)));
                     comparandDelegate = inumerableDelegate;
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdatePOSSalerCompletedEventHandler>(ref this.md, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<UpdatePOSSalerCompletedEventHandler>(ref this.UpdatePOSSalerCompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
@@ -140,7 +140,7 @@ namespace ClassLibraryOperation.WebServicePOS {
         
         public event GetPOSID2012CompletedEventHandler GetPOSID2012Completed {
             add {
-                GetPOSID2012CompletedEventHandler inumerableDelegate = this.me;
+                GetPOSID2012CompletedEventHandler inumerableDelegate = this.GetPOSID2012CompletedHandlers;
                 GetPOSID2012CompletedEventHandler lastDelegate;
                 GetPOSID2012CompletedEventHandler comparandDelegate;
                 do {
@@ -149,19 +149,19 @@ namespace ClassLibraryOperation.WebServicePOS {
                     comparandDelegate = inumerableDelegate;
                     // This has the same lock-free retry as the other events. The loop ends only
                     // when the exchange saw the exact list it was built from.
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<GetPOSID2012CompletedEventHandler>(ref this.me, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<GetPOSID2012CompletedEventHandler>(ref this.GetPOSID2012CompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }
             remove {
-                GetPOSID2012CompletedEventHandler inumerableDelegate = this.me;
+                GetPOSID2012CompletedEventHandler inumerableDelegate = this.GetPOSID2012CompletedHandlers;
                 GetPOSID2012CompletedEventHandler lastDelegate;
                 GetPOSID2012CompletedEventHandler comparandDelegate;
                 do {
                     lastDelegate = inumerableDelegate;
                     GetPOSID2012CompletedEventHandler newDelegate = ((GetPOSID2012CompletedEventHandler)(System.Delegate.Remove(lastDelegate, value)));
                     comparandDelegate = inumerableDelegate;
-                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<GetPOSID2012CompletedEventHandler>(ref this.me, newDelegate, comparandDelegate);
+                    inumerableDelegate = System.Threading.Interlocked.CompareExchange<GetPOSID2012CompletedEventHandler>(ref this.GetPOSID2012CompletedHandlers, newDelegate, comparandDelegate);
                 }
                     while ((object.ReferenceEquals(inumerableDelegate, comparandDelegate) == false));
             }

@@ -533,9 +533,9 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnGetWarehouseNameOperationCompleted(object arg) {
-            if ((this.kz != null)) {
+            if ((this.GetWarehouseNameCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kz(this, new GetWarehouseNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetWarehouseNameCompletedHandlers(this, new GetWarehouseNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -568,10 +568,10 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnDeletePOSSellBillOperationCompleted(object arg) {
-            // When la is null, the outcome of an async delete is lost, including any error.
-            if ((this.la != null)) {
+            // When DeletePOSSellBillCompletedHandlers is null, the outcome of an async delete is lost, including any error.
+            if ((this.DeletePOSSellBillCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.la(this, new DeletePOSSellBillCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeletePOSSellBillCompletedHandlers(this, new DeletePOSSellBillCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

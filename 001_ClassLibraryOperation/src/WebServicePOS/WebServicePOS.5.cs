@@ -92,10 +92,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnInsertPOSInfoOperationCompleted(object arg)
         {
-            if ((this.lb != null))
+            if ((this.InsertPOSInfoCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lb(this, new InsertPOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertPOSInfoCompletedHandlers(this, new InsertPOSInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -129,10 +129,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETscjkhxjyeOperationCompleted(object arg)
         {
-            if ((this.lc != null))
+            if ((this.GETscjkhxjyeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lc(this, new GETscjkhxjyeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETscjkhxjyeCompletedHandlers(this, new GETscjkhxjyeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -168,10 +168,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETscjkhxjyeByHandOverIDOperationCompleted(object arg)
         {
-            if ((this.ld != null))
+            if ((this.GETscjkhxjyeByHandOverIDCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ld(this, new GETscjkhxjyeByHandOverIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETscjkhxjyeByHandOverIDCompletedHandlers(this, new GETscjkhxjyeByHandOverIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -209,10 +209,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETxsje_jeOperationCompleted(object arg)
         {
-            if ((this.le != null))
+            if ((this.GETxsje_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.le(this, new GETxsje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETxsje_jeCompletedHandlers(this, new GETxsje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -246,10 +246,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGetLastHandOverCashDatetimeOperationCompleted(object arg)
         {
-            if ((this.lf != null))
+            if ((this.GetLastHandOverCashDatetimeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lf(this, new GetLastHandOverCashDatetimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetLastHandOverCashDatetimeCompletedHandlers(this, new GetLastHandOverCashDatetimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -287,10 +287,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETthje_jeOperationCompleted(object arg)
         {
-            if ((this.lg != null))
+            if ((this.GETthje_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lg(this, new GETthje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETthje_jeCompletedHandlers(this, new GETthje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -328,10 +328,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGEThykczxf_jeOperationCompleted(object arg)
         {
-            if ((this.lh != null))
+            if ((this.GEThykczxf_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lh(this, new GEThykczxf_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GEThykczxf_jeCompletedHandlers(this, new GEThykczxf_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -369,10 +369,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETwsshk_jeOperationCompleted(object arg)
         {
-            if ((this.li != null))
+            if ((this.GETwsshk_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.li(this, new GETwsshk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETwsshk_jeCompletedHandlers(this, new GETwsshk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -410,10 +410,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETsysk_jeOperationCompleted(object arg)
         {
-            if ((this.lj != null))
+            if ((this.GETsysk_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lj(this, new GETsysk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETsysk_jeCompletedHandlers(this, new GETsysk_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -451,10 +451,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGEThyczje_jeOperationCompleted(object arg)
         {
-            if ((this.lk != null))
+            if ((this.GEThyczje_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lk(this, new GEThyczje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GEThyczje_jeCompletedHandlers(this, new GEThyczje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -492,10 +492,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETgldzcje_jeOperationCompleted(object arg)
         {
-            if ((this.ll != null))
+            if ((this.GETgldzcje_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ll(this, new GETgldzcje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETgldzcje_jeCompletedHandlers(this, new GETgldzcje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -533,10 +533,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETgldsrje_jeOperationCompleted(object arg)
         {
-            if ((this.lm != null))
+            if ((this.GETgldsrje_jeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.lm(this, new GETgldsrje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETgldsrje_jeCompletedHandlers(this, new GETgldsrje_jeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -574,10 +574,10 @@ namespace ClassLibraryOperation.WebServicePOS
 
         private void OnGETxsje_xjjeOperationCompleted(object arg)
         {
-            if ((this.ln != null))
+            if ((this.GETxsje_xjjeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ln(this, new GETxsje_xjjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GETxsje_xjjeCompletedHandlers(this, new GETxsje_xjjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -22,42 +22,42 @@ namespace ClassLibraryOperation.WebServicePOS
                 // This is a single snapshot of the field. The snapshot is compared against the
                 // field later rather than re-read, because delegates are immutable and a changed
                 // field always means a different reference.
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.GetWarehouseNameCompletedHandlers;
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler2;
+                GetWarehouseNameCompletedEventHandler current = this.GetWarehouseNameCompletedHandlers;
+                GetWarehouseNameCompletedEventHandler snapshot;
                 do
                 {
-                    getWarehouseNameCompletedEventHandler2 = getWarehouseNameCompletedEventHandler;
+                    snapshot = current;
                     // Delegate.Combine returns a new delegate and never changes the snapshot. When
                     // the snapshot is null, the result is just the added handler. When the added
                     // handler is null, the snapshot comes back unchanged, and the exchange below
                     // writes the same reference it read.
-                    GetWarehouseNameCompletedEventHandler value2 = (GetWarehouseNameCompletedEventHandler)Delegate.Combine(getWarehouseNameCompletedEventHandler2, value);
+                    GetWarehouseNameCompletedEventHandler updated = (GetWarehouseNameCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // CompareExchange returns what the field held before the call. The new list is
                     // stored only when that value equals the snapshot. Otherwise the returned
                     // value becomes the next snapshot, and the loop runs again.
-                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, value2, getWarehouseNameCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, updated, snapshot);
                 }
-                while (getWarehouseNameCompletedEventHandler != getWarehouseNameCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal uses the same retry loop as adding, so an add and a remove that race on
             // different threads both take effect in some order.
             remove
             {
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler = this.GetWarehouseNameCompletedHandlers;
-                GetWarehouseNameCompletedEventHandler getWarehouseNameCompletedEventHandler2;
+                GetWarehouseNameCompletedEventHandler current = this.GetWarehouseNameCompletedHandlers;
+                GetWarehouseNameCompletedEventHandler snapshot;
                 do
                 {
-                    getWarehouseNameCompletedEventHandler2 = getWarehouseNameCompletedEventHandler;
+                    snapshot = current;
                     // Delegate.Remove takes out the last occurrence of the handler's invocation
                     // list. For subscribers [A, B, A], removing A leaves [A, B]. Removing a
                     // handler that was never added returns the snapshot unchanged. Removing the
                     // only handler yields null, so the field goes back to empty.
-                    GetWarehouseNameCompletedEventHandler value2 = (GetWarehouseNameCompletedEventHandler)Delegate.Remove(getWarehouseNameCompletedEventHandler2, value);
+                    GetWarehouseNameCompletedEventHandler updated = (GetWarehouseNameCompletedEventHandler)Delegate.Remove(snapshot, value);
                     // The loop exits once the field held exactly the snapshot at the moment of the
                     // exchange, which means this removal was applied to the latest list.
-                    getWarehouseNameCompletedEventHandler = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, value2, getWarehouseNameCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetWarehouseNameCompletedHandlers, updated, snapshot);
                 }
-                while (getWarehouseNameCompletedEventHandler != getWarehouseNameCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -71,31 +71,31 @@ namespace ClassLibraryOperation.WebServicePOS
             {
                 // This is read once before the loop. Later reads come from the value
                 // CompareExchange returns, not from the field again.
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.DeletePOSSellBillCompletedHandlers;
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler2;
+                DeletePOSSellBillCompletedEventHandler current = this.DeletePOSSellBillCompletedHandlers;
+                DeletePOSSellBillCompletedEventHandler snapshot;
                 do
                 {
-                    deletePOSSellBillCompletedEventHandler2 = deletePOSSellBillCompletedEventHandler;
+                    snapshot = current;
                     // Subscribing the same handler twice is allowed and adds it twice. Handlers
                     // are called in the order they were added. For example, adding B to [A] gives
                     // [A, B].
-                    DeletePOSSellBillCompletedEventHandler value2 = (DeletePOSSellBillCompletedEventHandler)Delegate.Combine(deletePOSSellBillCompletedEventHandler2, value);
-                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, value2, deletePOSSellBillCompletedEventHandler2);
+                    DeletePOSSellBillCompletedEventHandler updated = (DeletePOSSellBillCompletedEventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, updated, snapshot);
                 }
-                while (deletePOSSellBillCompletedEventHandler != deletePOSSellBillCompletedEventHandler2);
+                while (current != snapshot);
             }
             // If the handler appears more than once, only one copy is removed per call.
             remove
             {
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler = this.DeletePOSSellBillCompletedHandlers;
-                DeletePOSSellBillCompletedEventHandler deletePOSSellBillCompletedEventHandler2;
+                DeletePOSSellBillCompletedEventHandler current = this.DeletePOSSellBillCompletedHandlers;
+                DeletePOSSellBillCompletedEventHandler snapshot;
                 do
                 {
-                    deletePOSSellBillCompletedEventHandler2 = deletePOSSellBillCompletedEventHandler;
-                    DeletePOSSellBillCompletedEventHandler value2 = (DeletePOSSellBillCompletedEventHandler)Delegate.Remove(deletePOSSellBillCompletedEventHandler2, value);
-                    deletePOSSellBillCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, value2, deletePOSSellBillCompletedEventHandler2);
+                    snapshot = current;
+                    DeletePOSSellBillCompletedEventHandler updated = (DeletePOSSellBillCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.DeletePOSSellBillCompletedHandlers, updated, snapshot);
                 }
-                while (deletePOSSellBillCompletedEventHandler != deletePOSSellBillCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -107,32 +107,32 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.InsertPOSInfoCompletedHandlers;
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler2;
+                InsertPOSInfoCompletedEventHandler current = this.InsertPOSInfoCompletedHandlers;
+                InsertPOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    insertPOSInfoCompletedEventHandler2 = insertPOSInfoCompletedEventHandler;
+                    snapshot = current;
                     // The combined delegate is built from the snapshot, not from the live field,
                     // so a failed exchange throws it away and builds a new one on the next pass.
-                    InsertPOSInfoCompletedEventHandler value2 = (InsertPOSInfoCompletedEventHandler)Delegate.Combine(insertPOSInfoCompletedEventHandler2, value);
-                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, value2, insertPOSInfoCompletedEventHandler2);
+                    InsertPOSInfoCompletedEventHandler updated = (InsertPOSInfoCompletedEventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (insertPOSInfoCompletedEventHandler != insertPOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Unsubscribing inside a handler while the event is being raised is safe here. The
             // list being invoked is an earlier immutable delegate, so the change applies only from
             // the next raise.
             remove
             {
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler = this.InsertPOSInfoCompletedHandlers;
-                InsertPOSInfoCompletedEventHandler insertPOSInfoCompletedEventHandler2;
+                InsertPOSInfoCompletedEventHandler current = this.InsertPOSInfoCompletedHandlers;
+                InsertPOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    insertPOSInfoCompletedEventHandler2 = insertPOSInfoCompletedEventHandler;
-                    InsertPOSInfoCompletedEventHandler value2 = (InsertPOSInfoCompletedEventHandler)Delegate.Remove(insertPOSInfoCompletedEventHandler2, value);
-                    insertPOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, value2, insertPOSInfoCompletedEventHandler2);
+                    snapshot = current;
+                    InsertPOSInfoCompletedEventHandler updated = (InsertPOSInfoCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.InsertPOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (insertPOSInfoCompletedEventHandler != insertPOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -144,31 +144,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.GETscjkhxjyeCompletedHandlers;
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler2;
+                GETscjkhxjyeCompletedEventHandler current = this.GETscjkhxjyeCompletedHandlers;
+                GETscjkhxjyeCompletedEventHandler snapshot;
                 do
                 {
-                    gETscjkhxjyeCompletedEventHandler2 = gETscjkhxjyeCompletedEventHandler;
+                    snapshot = current;
                     // The cast is needed because Delegate.Combine returns the base Delegate type.
                     // It cannot fail here, since both operands are of this handler type or null.
-                    GETscjkhxjyeCompletedEventHandler value2 = (GETscjkhxjyeCompletedEventHandler)Delegate.Combine(gETscjkhxjyeCompletedEventHandler2, value);
-                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, value2, gETscjkhxjyeCompletedEventHandler2);
+                    GETscjkhxjyeCompletedEventHandler updated = (GETscjkhxjyeCompletedEventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, updated, snapshot);
                 }
-                while (gETscjkhxjyeCompletedEventHandler != gETscjkhxjyeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Passing null to remove leaves the list as it was, and the loop still ends after one
             // exchange.
             remove
             {
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler = this.GETscjkhxjyeCompletedHandlers;
-                GETscjkhxjyeCompletedEventHandler gETscjkhxjyeCompletedEventHandler2;
+                GETscjkhxjyeCompletedEventHandler current = this.GETscjkhxjyeCompletedHandlers;
+                GETscjkhxjyeCompletedEventHandler snapshot;
                 do
                 {
-                    gETscjkhxjyeCompletedEventHandler2 = gETscjkhxjyeCompletedEventHandler;
-                    GETscjkhxjyeCompletedEventHandler value2 = (GETscjkhxjyeCompletedEventHandler)Delegate.Remove(gETscjkhxjyeCompletedEventHandler2, value);
-                    gETscjkhxjyeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, value2, gETscjkhxjyeCompletedEventHandler2);
+                    snapshot = current;
+                    GETscjkhxjyeCompletedEventHandler updated = (GETscjkhxjyeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETscjkhxjyeCompletedHandlers, updated, snapshot);
                 }
-                while (gETscjkhxjyeCompletedEventHandler != gETscjkhxjyeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -180,31 +180,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler2;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler current = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler snapshot;
                 do
                 {
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler2 = gETscjkhxjyeByHandOverIDCompletedEventHandler;
-                    GETscjkhxjyeByHandOverIDCompletedEventHandler value2 = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Combine(gETscjkhxjyeByHandOverIDCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETscjkhxjyeByHandOverIDCompletedEventHandler updated = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Under contention the loop can run several times. Each failed pass only
                     // repeats the Combine call, so the retries have no side effects.
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, updated, snapshot);
                 }
-                while (gETscjkhxjyeByHandOverIDCompletedEventHandler != gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal cannot leave a half-updated list. Either the whole new delegate is stored,
             // or nothing is stored and the pass repeats.
             remove
             {
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
-                GETscjkhxjyeByHandOverIDCompletedEventHandler gETscjkhxjyeByHandOverIDCompletedEventHandler2;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler current = this.GETscjkhxjyeByHandOverIDCompletedHandlers;
+                GETscjkhxjyeByHandOverIDCompletedEventHandler snapshot;
                 do
                 {
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler2 = gETscjkhxjyeByHandOverIDCompletedEventHandler;
-                    GETscjkhxjyeByHandOverIDCompletedEventHandler value2 = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Remove(gETscjkhxjyeByHandOverIDCompletedEventHandler2, value);
-                    gETscjkhxjyeByHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, value2, gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                    snapshot = current;
+                    GETscjkhxjyeByHandOverIDCompletedEventHandler updated = (GETscjkhxjyeByHandOverIDCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETscjkhxjyeByHandOverIDCompletedHandlers, updated, snapshot);
                 }
-                while (gETscjkhxjyeByHandOverIDCompletedEventHandler != gETscjkhxjyeByHandOverIDCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -216,31 +216,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.GETxsje_jeCompletedHandlers;
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler2;
+                GETxsje_jeCompletedEventHandler current = this.GETxsje_jeCompletedHandlers;
+                GETxsje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETxsje_jeCompletedEventHandler2 = gETxsje_jeCompletedEventHandler;
+                    snapshot = current;
                     // An empty field is null, and Combine treats null as an empty list. The first
                     // subscriber needs no special case.
-                    GETxsje_jeCompletedEventHandler value2 = (GETxsje_jeCompletedEventHandler)Delegate.Combine(gETxsje_jeCompletedEventHandler2, value);
-                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, value2, gETxsje_jeCompletedEventHandler2);
+                    GETxsje_jeCompletedEventHandler updated = (GETxsje_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETxsje_jeCompletedEventHandler != gETxsje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // After the last handler is removed the field becomes null again, exactly as before
             // any subscription.
             remove
             {
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler = this.GETxsje_jeCompletedHandlers;
-                GETxsje_jeCompletedEventHandler gETxsje_jeCompletedEventHandler2;
+                GETxsje_jeCompletedEventHandler current = this.GETxsje_jeCompletedHandlers;
+                GETxsje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETxsje_jeCompletedEventHandler2 = gETxsje_jeCompletedEventHandler;
-                    GETxsje_jeCompletedEventHandler value2 = (GETxsje_jeCompletedEventHandler)Delegate.Remove(gETxsje_jeCompletedEventHandler2, value);
-                    gETxsje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, value2, gETxsje_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETxsje_jeCompletedEventHandler updated = (GETxsje_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETxsje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETxsje_jeCompletedEventHandler != gETxsje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -252,31 +252,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.GetLastHandOverCashDatetimeCompletedHandlers;
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler2;
+                GetLastHandOverCashDatetimeCompletedEventHandler current = this.GetLastHandOverCashDatetimeCompletedHandlers;
+                GetLastHandOverCashDatetimeCompletedEventHandler snapshot;
                 do
                 {
-                    getLastHandOverCashDatetimeCompletedEventHandler2 = getLastHandOverCashDatetimeCompletedEventHandler;
-                    GetLastHandOverCashDatetimeCompletedEventHandler value2 = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Combine(getLastHandOverCashDatetimeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GetLastHandOverCashDatetimeCompletedEventHandler updated = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The exchange result is compared by reference in the loop condition. Two
                     // different delegates with equal targets still count as different here.
-                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, updated, snapshot);
                 }
-                while (getLastHandOverCashDatetimeCompletedEventHandler != getLastHandOverCashDatetimeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Remove matches handlers by target and method. A new delegate built from the same
             // instance method removes an earlier subscription of that method.
             remove
             {
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler = this.GetLastHandOverCashDatetimeCompletedHandlers;
-                GetLastHandOverCashDatetimeCompletedEventHandler getLastHandOverCashDatetimeCompletedEventHandler2;
+                GetLastHandOverCashDatetimeCompletedEventHandler current = this.GetLastHandOverCashDatetimeCompletedHandlers;
+                GetLastHandOverCashDatetimeCompletedEventHandler snapshot;
                 do
                 {
-                    getLastHandOverCashDatetimeCompletedEventHandler2 = getLastHandOverCashDatetimeCompletedEventHandler;
-                    GetLastHandOverCashDatetimeCompletedEventHandler value2 = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Remove(getLastHandOverCashDatetimeCompletedEventHandler2, value);
-                    getLastHandOverCashDatetimeCompletedEventHandler = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, value2, getLastHandOverCashDatetimeCompletedEventHandler2);
+                    snapshot = current;
+                    GetLastHandOverCashDatetimeCompletedEventHandler updated = (GetLastHandOverCashDatetimeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GetLastHandOverCashDatetimeCompletedHandlers, updated, snapshot);
                 }
-                while (getLastHandOverCashDatetimeCompletedEventHandler != getLastHandOverCashDatetimeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -287,31 +287,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.GETthje_jeCompletedHandlers;
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler2;
+                GETthje_jeCompletedEventHandler current = this.GETthje_jeCompletedHandlers;
+                GETthje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETthje_jeCompletedEventHandler2 = gETthje_jeCompletedEventHandler;
-                    GETthje_jeCompletedEventHandler value2 = (GETthje_jeCompletedEventHandler)Delegate.Combine(gETthje_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETthje_jeCompletedEventHandler updated = (GETthje_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Retries stop when no other thread wrote the field between the read and this
                     // exchange.
-                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, value2, gETthje_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETthje_jeCompletedEventHandler != gETthje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing a handler that is not present still performs an exchange, writing back the
             // same reference.
             remove
             {
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler = this.GETthje_jeCompletedHandlers;
-                GETthje_jeCompletedEventHandler gETthje_jeCompletedEventHandler2;
+                GETthje_jeCompletedEventHandler current = this.GETthje_jeCompletedHandlers;
+                GETthje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETthje_jeCompletedEventHandler2 = gETthje_jeCompletedEventHandler;
-                    GETthje_jeCompletedEventHandler value2 = (GETthje_jeCompletedEventHandler)Delegate.Remove(gETthje_jeCompletedEventHandler2, value);
-                    gETthje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, value2, gETthje_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETthje_jeCompletedEventHandler updated = (GETthje_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETthje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETthje_jeCompletedEventHandler != gETthje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -322,32 +322,32 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.GEThykczxf_jeCompletedHandlers;
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler2;
+                GEThykczxf_jeCompletedEventHandler current = this.GEThykczxf_jeCompletedHandlers;
+                GEThykczxf_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThykczxf_jeCompletedEventHandler2 = gEThykczxf_jeCompletedEventHandler;
+                    snapshot = current;
                     // Adding a handler that is itself a multicast delegate appends its whole
                     // invocation list in order.
-                    GEThykczxf_jeCompletedEventHandler value2 = (GEThykczxf_jeCompletedEventHandler)Delegate.Combine(gEThykczxf_jeCompletedEventHandler2, value);
-                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, value2, gEThykczxf_jeCompletedEventHandler2);
+                    GEThykczxf_jeCompletedEventHandler updated = (GEThykczxf_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThykczxf_jeCompletedEventHandler != gEThykczxf_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing a multicast delegate takes out its invocation list only where that list
             // appears contiguously in the current one. For example, with [A, B, C], removing [A,
             // C] changes nothing.
             remove
             {
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler = this.GEThykczxf_jeCompletedHandlers;
-                GEThykczxf_jeCompletedEventHandler gEThykczxf_jeCompletedEventHandler2;
+                GEThykczxf_jeCompletedEventHandler current = this.GEThykczxf_jeCompletedHandlers;
+                GEThykczxf_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThykczxf_jeCompletedEventHandler2 = gEThykczxf_jeCompletedEventHandler;
-                    GEThykczxf_jeCompletedEventHandler value2 = (GEThykczxf_jeCompletedEventHandler)Delegate.Remove(gEThykczxf_jeCompletedEventHandler2, value);
-                    gEThykczxf_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, value2, gEThykczxf_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GEThykczxf_jeCompletedEventHandler updated = (GEThykczxf_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GEThykczxf_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThykczxf_jeCompletedEventHandler != gEThykczxf_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -358,31 +358,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.GETwsshk_jeCompletedHandlers;
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler2;
+                GETwsshk_jeCompletedEventHandler current = this.GETwsshk_jeCompletedHandlers;
+                GETwsshk_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETwsshk_jeCompletedEventHandler2 = gETwsshk_jeCompletedEventHandler;
-                    GETwsshk_jeCompletedEventHandler value2 = (GETwsshk_jeCompletedEventHandler)Delegate.Combine(gETwsshk_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETwsshk_jeCompletedEventHandler updated = (GETwsshk_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // When this exchange fails, its result holds the other thread's newer list,
                     // and the next pass combines onto that list.
-                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, value2, gETwsshk_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETwsshk_jeCompletedEventHandler != gETwsshk_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal applies to the latest list, so no handler added by a concurrent thread is
             // dropped.
             remove
             {
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler = this.GETwsshk_jeCompletedHandlers;
-                GETwsshk_jeCompletedEventHandler gETwsshk_jeCompletedEventHandler2;
+                GETwsshk_jeCompletedEventHandler current = this.GETwsshk_jeCompletedHandlers;
+                GETwsshk_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETwsshk_jeCompletedEventHandler2 = gETwsshk_jeCompletedEventHandler;
-                    GETwsshk_jeCompletedEventHandler value2 = (GETwsshk_jeCompletedEventHandler)Delegate.Remove(gETwsshk_jeCompletedEventHandler2, value);
-                    gETwsshk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, value2, gETwsshk_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETwsshk_jeCompletedEventHandler updated = (GETwsshk_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETwsshk_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETwsshk_jeCompletedEventHandler != gETwsshk_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -393,31 +393,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.GETsysk_jeCompletedHandlers;
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler2;
+                GETsysk_jeCompletedEventHandler current = this.GETsysk_jeCompletedHandlers;
+                GETsysk_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETsysk_jeCompletedEventHandler2 = gETsysk_jeCompletedEventHandler;
-                    GETsysk_jeCompletedEventHandler value2 = (GETsysk_jeCompletedEventHandler)Delegate.Combine(gETsysk_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETsysk_jeCompletedEventHandler updated = (GETsysk_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Only the reference is swapped. The handlers themselves are not copied or
                     // called here.
-                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, value2, gETsysk_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETsysk_jeCompletedEventHandler != gETsysk_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // The remove accessor mirrors the add accessor, with Delegate.Remove in place of
             // Combine.
             remove
             {
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler = this.GETsysk_jeCompletedHandlers;
-                GETsysk_jeCompletedEventHandler gETsysk_jeCompletedEventHandler2;
+                GETsysk_jeCompletedEventHandler current = this.GETsysk_jeCompletedHandlers;
+                GETsysk_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETsysk_jeCompletedEventHandler2 = gETsysk_jeCompletedEventHandler;
-                    GETsysk_jeCompletedEventHandler value2 = (GETsysk_jeCompletedEventHandler)Delegate.Remove(gETsysk_jeCompletedEventHandler2, value);
-                    gETsysk_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, value2, gETsysk_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETsysk_jeCompletedEventHandler updated = (GETsysk_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETsysk_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETsysk_jeCompletedEventHandler != gETsysk_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -428,30 +428,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.GEThyczje_jeCompletedHandlers;
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler2;
+                GEThyczje_jeCompletedEventHandler current = this.GEThyczje_jeCompletedHandlers;
+                GEThyczje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThyczje_jeCompletedEventHandler2 = gEThyczje_jeCompletedEventHandler;
-                    GEThyczje_jeCompletedEventHandler value2 = (GEThyczje_jeCompletedEventHandler)Delegate.Combine(gEThyczje_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GEThyczje_jeCompletedEventHandler updated = (GEThyczje_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The loop ends after one pass whenever there is no contention.
-                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, value2, gEThyczje_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThyczje_jeCompletedEventHandler != gEThyczje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // After several identical subscriptions, each remove takes away one copy. With [A, A,
             // A], two removals leave [A].
             remove
             {
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler = this.GEThyczje_jeCompletedHandlers;
-                GEThyczje_jeCompletedEventHandler gEThyczje_jeCompletedEventHandler2;
+                GEThyczje_jeCompletedEventHandler current = this.GEThyczje_jeCompletedHandlers;
+                GEThyczje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThyczje_jeCompletedEventHandler2 = gEThyczje_jeCompletedEventHandler;
-                    GEThyczje_jeCompletedEventHandler value2 = (GEThyczje_jeCompletedEventHandler)Delegate.Remove(gEThyczje_jeCompletedEventHandler2, value);
-                    gEThyczje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, value2, gEThyczje_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GEThyczje_jeCompletedEventHandler updated = (GEThyczje_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GEThyczje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThyczje_jeCompletedEventHandler != gEThyczje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -462,30 +462,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.GETgldzcje_jeCompletedHandlers;
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler2;
+                GETgldzcje_jeCompletedEventHandler current = this.GETgldzcje_jeCompletedHandlers;
+                GETgldzcje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETgldzcje_jeCompletedEventHandler2 = gETgldzcje_jeCompletedEventHandler;
-                    GETgldzcje_jeCompletedEventHandler value2 = (GETgldzcje_jeCompletedEventHandler)Delegate.Combine(gETgldzcje_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETgldzcje_jeCompletedEventHandler updated = (GETgldzcje_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Writing through CompareExchange keeps the field update atomic even though
                     // delegate fields are plain references.
-                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, value2, gETgldzcje_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETgldzcje_jeCompletedEventHandler != gETgldzcje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal repeats until it is applied against the current list.
             remove
             {
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler = this.GETgldzcje_jeCompletedHandlers;
-                GETgldzcje_jeCompletedEventHandler gETgldzcje_jeCompletedEventHandler2;
+                GETgldzcje_jeCompletedEventHandler current = this.GETgldzcje_jeCompletedHandlers;
+                GETgldzcje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETgldzcje_jeCompletedEventHandler2 = gETgldzcje_jeCompletedEventHandler;
-                    GETgldzcje_jeCompletedEventHandler value2 = (GETgldzcje_jeCompletedEventHandler)Delegate.Remove(gETgldzcje_jeCompletedEventHandler2, value);
-                    gETgldzcje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, value2, gETgldzcje_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETgldzcje_jeCompletedEventHandler updated = (GETgldzcje_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETgldzcje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETgldzcje_jeCompletedEventHandler != gETgldzcje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -496,30 +496,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.GETgldsrje_jeCompletedHandlers;
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler2;
+                GETgldsrje_jeCompletedEventHandler current = this.GETgldsrje_jeCompletedHandlers;
+                GETgldsrje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETgldsrje_jeCompletedEventHandler2 = gETgldsrje_jeCompletedEventHandler;
-                    GETgldsrje_jeCompletedEventHandler value2 = (GETgldsrje_jeCompletedEventHandler)Delegate.Combine(gETgldsrje_jeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETgldsrje_jeCompletedEventHandler updated = (GETgldsrje_jeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // A failed exchange leaves the field untouched, and the next pass starts from
                     // the value just returned.
-                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, value2, gETgldsrje_jeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETgldsrje_jeCompletedEventHandler != gETgldsrje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Remove never throws for an absent handler. The list simply stays as it was.
             remove
             {
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler = this.GETgldsrje_jeCompletedHandlers;
-                GETgldsrje_jeCompletedEventHandler gETgldsrje_jeCompletedEventHandler2;
+                GETgldsrje_jeCompletedEventHandler current = this.GETgldsrje_jeCompletedHandlers;
+                GETgldsrje_jeCompletedEventHandler snapshot;
                 do
                 {
-                    gETgldsrje_jeCompletedEventHandler2 = gETgldsrje_jeCompletedEventHandler;
-                    GETgldsrje_jeCompletedEventHandler value2 = (GETgldsrje_jeCompletedEventHandler)Delegate.Remove(gETgldsrje_jeCompletedEventHandler2, value);
-                    gETgldsrje_jeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, value2, gETgldsrje_jeCompletedEventHandler2);
+                    snapshot = current;
+                    GETgldsrje_jeCompletedEventHandler updated = (GETgldsrje_jeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETgldsrje_jeCompletedHandlers, updated, snapshot);
                 }
-                while (gETgldsrje_jeCompletedEventHandler != gETgldsrje_jeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -530,30 +530,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.GETxsje_xjjeCompletedHandlers;
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler2;
+                GETxsje_xjjeCompletedEventHandler current = this.GETxsje_xjjeCompletedHandlers;
+                GETxsje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETxsje_xjjeCompletedEventHandler2 = gETxsje_xjjeCompletedEventHandler;
-                    GETxsje_xjjeCompletedEventHandler value2 = (GETxsje_xjjeCompletedEventHandler)Delegate.Combine(gETxsje_xjjeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETxsje_xjjeCompletedEventHandler updated = (GETxsje_xjjeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The snapshot is updated from the exchange result, so each retry works on
                     // fresh data.
-                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, value2, gETxsje_xjjeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETxsje_xjjeCompletedEventHandler != gETxsje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing the final subscriber sets the field to null.
             remove
             {
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler = this.GETxsje_xjjeCompletedHandlers;
-                GETxsje_xjjeCompletedEventHandler gETxsje_xjjeCompletedEventHandler2;
+                GETxsje_xjjeCompletedEventHandler current = this.GETxsje_xjjeCompletedHandlers;
+                GETxsje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETxsje_xjjeCompletedEventHandler2 = gETxsje_xjjeCompletedEventHandler;
-                    GETxsje_xjjeCompletedEventHandler value2 = (GETxsje_xjjeCompletedEventHandler)Delegate.Remove(gETxsje_xjjeCompletedEventHandler2, value);
-                    gETxsje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, value2, gETxsje_xjjeCompletedEventHandler2);
+                    snapshot = current;
+                    GETxsje_xjjeCompletedEventHandler updated = (GETxsje_xjjeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETxsje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETxsje_xjjeCompletedEventHandler != gETxsje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -564,29 +564,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.GETthje_xjjeCompletedHandlers;
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler2;
+                GETthje_xjjeCompletedEventHandler current = this.GETthje_xjjeCompletedHandlers;
+                GETthje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETthje_xjjeCompletedEventHandler2 = gETthje_xjjeCompletedEventHandler;
-                    GETthje_xjjeCompletedEventHandler value2 = (GETthje_xjjeCompletedEventHandler)Delegate.Combine(gETthje_xjjeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETthje_xjjeCompletedEventHandler updated = (GETthje_xjjeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Order is kept: a new handler always goes to the end of the invocation list.
-                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, value2, gETthje_xjjeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETthje_xjjeCompletedEventHandler != gETthje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // When duplicates exist, only the handler's last occurrence is removed.
             remove
             {
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler = this.GETthje_xjjeCompletedHandlers;
-                GETthje_xjjeCompletedEventHandler gETthje_xjjeCompletedEventHandler2;
+                GETthje_xjjeCompletedEventHandler current = this.GETthje_xjjeCompletedHandlers;
+                GETthje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETthje_xjjeCompletedEventHandler2 = gETthje_xjjeCompletedEventHandler;
-                    GETthje_xjjeCompletedEventHandler value2 = (GETthje_xjjeCompletedEventHandler)Delegate.Remove(gETthje_xjjeCompletedEventHandler2, value);
-                    gETthje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, value2, gETthje_xjjeCompletedEventHandler2);
+                    snapshot = current;
+                    GETthje_xjjeCompletedEventHandler updated = (GETthje_xjjeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETthje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETthje_xjjeCompletedEventHandler != gETthje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -597,29 +597,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.GETsysk_xjjeCompletedHandlers;
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler2;
+                GETsysk_xjjeCompletedEventHandler current = this.GETsysk_xjjeCompletedHandlers;
+                GETsysk_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETsysk_xjjeCompletedEventHandler2 = gETsysk_xjjeCompletedEventHandler;
-                    GETsysk_xjjeCompletedEventHandler value2 = (GETsysk_xjjeCompletedEventHandler)Delegate.Combine(gETsysk_xjjeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GETsysk_xjjeCompletedEventHandler updated = (GETsysk_xjjeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The exchange succeeds only against the exact list that was combined from.
-                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, value2, gETsysk_xjjeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETsysk_xjjeCompletedEventHandler != gETsysk_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal follows the same retry rule.
             remove
             {
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler = this.GETsysk_xjjeCompletedHandlers;
-                GETsysk_xjjeCompletedEventHandler gETsysk_xjjeCompletedEventHandler2;
+                GETsysk_xjjeCompletedEventHandler current = this.GETsysk_xjjeCompletedHandlers;
+                GETsysk_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gETsysk_xjjeCompletedEventHandler2 = gETsysk_xjjeCompletedEventHandler;
-                    GETsysk_xjjeCompletedEventHandler value2 = (GETsysk_xjjeCompletedEventHandler)Delegate.Remove(gETsysk_xjjeCompletedEventHandler2, value);
-                    gETsysk_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, value2, gETsysk_xjjeCompletedEventHandler2);
+                    snapshot = current;
+                    GETsysk_xjjeCompletedEventHandler updated = (GETsysk_xjjeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GETsysk_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gETsysk_xjjeCompletedEventHandler != gETsysk_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -630,30 +630,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.GEThyczje_xjjeCompletedHandlers;
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler2;
+                GEThyczje_xjjeCompletedEventHandler current = this.GEThyczje_xjjeCompletedHandlers;
+                GEThyczje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThyczje_xjjeCompletedEventHandler2 = gEThyczje_xjjeCompletedEventHandler;
-                    GEThyczje_xjjeCompletedEventHandler value2 = (GEThyczje_xjjeCompletedEventHandler)Delegate.Combine(gEThyczje_xjjeCompletedEventHandler2, value);
+                    snapshot = current;
+                    GEThyczje_xjjeCompletedEventHandler updated = (GEThyczje_xjjeCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // A concurrent change to this field forces another pass. Changes to the other
                     // events' fields do not.
-                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, value2, gEThyczje_xjjeCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThyczje_xjjeCompletedEventHandler != gEThyczje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Remove repeats until no other write interleaves.
             remove
             {
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler = this.GEThyczje_xjjeCompletedHandlers;
-                GEThyczje_xjjeCompletedEventHandler gEThyczje_xjjeCompletedEventHandler2;
+                GEThyczje_xjjeCompletedEventHandler current = this.GEThyczje_xjjeCompletedHandlers;
+                GEThyczje_xjjeCompletedEventHandler snapshot;
                 do
                 {
-                    gEThyczje_xjjeCompletedEventHandler2 = gEThyczje_xjjeCompletedEventHandler;
-                    GEThyczje_xjjeCompletedEventHandler value2 = (GEThyczje_xjjeCompletedEventHandler)Delegate.Remove(gEThyczje_xjjeCompletedEventHandler2, value);
-                    gEThyczje_xjjeCompletedEventHandler = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, value2, gEThyczje_xjjeCompletedEventHandler2);
+                    snapshot = current;
+                    GEThyczje_xjjeCompletedEventHandler updated = (GEThyczje_xjjeCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GEThyczje_xjjeCompletedHandlers, updated, snapshot);
                 }
-                while (gEThyczje_xjjeCompletedEventHandler != gEThyczje_xjjeCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -664,29 +664,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.GetAllPayMethodMoneyListCompletedHandlers;
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler2;
+                GetAllPayMethodMoneyListCompletedEventHandler current = this.GetAllPayMethodMoneyListCompletedHandlers;
+                GetAllPayMethodMoneyListCompletedEventHandler snapshot;
                 do
                 {
-                    getAllPayMethodMoneyListCompletedEventHandler2 = getAllPayMethodMoneyListCompletedEventHandler;
-                    GetAllPayMethodMoneyListCompletedEventHandler value2 = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Combine(getAllPayMethodMoneyListCompletedEventHandler2, value);
+                    snapshot = current;
+                    GetAllPayMethodMoneyListCompletedEventHandler updated = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The loop stops once the stored value equals the snapshot that was read.
-                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, value2, getAllPayMethodMoneyListCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, updated, snapshot);
                 }
-                while (getAllPayMethodMoneyListCompletedEventHandler != getAllPayMethodMoneyListCompletedEventHandler2);
+                while (current != snapshot);
             }
             // An unknown handler leaves the list unchanged.
             remove
             {
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler = this.GetAllPayMethodMoneyListCompletedHandlers;
-                GetAllPayMethodMoneyListCompletedEventHandler getAllPayMethodMoneyListCompletedEventHandler2;
+                GetAllPayMethodMoneyListCompletedEventHandler current = this.GetAllPayMethodMoneyListCompletedHandlers;
+                GetAllPayMethodMoneyListCompletedEventHandler snapshot;
                 do
                 {
-                    getAllPayMethodMoneyListCompletedEventHandler2 = getAllPayMethodMoneyListCompletedEventHandler;
-                    GetAllPayMethodMoneyListCompletedEventHandler value2 = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Remove(getAllPayMethodMoneyListCompletedEventHandler2, value);
-                    getAllPayMethodMoneyListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, value2, getAllPayMethodMoneyListCompletedEventHandler2);
+                    snapshot = current;
+                    GetAllPayMethodMoneyListCompletedEventHandler updated = (GetAllPayMethodMoneyListCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GetAllPayMethodMoneyListCompletedHandlers, updated, snapshot);
                 }
-                while (getAllPayMethodMoneyListCompletedEventHandler != getAllPayMethodMoneyListCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -697,29 +697,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.GetNewHandOverIDCompletedHandlers;
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler2;
+                GetNewHandOverIDCompletedEventHandler current = this.GetNewHandOverIDCompletedHandlers;
+                GetNewHandOverIDCompletedEventHandler snapshot;
                 do
                 {
-                    getNewHandOverIDCompletedEventHandler2 = getNewHandOverIDCompletedEventHandler;
-                    GetNewHandOverIDCompletedEventHandler value2 = (GetNewHandOverIDCompletedEventHandler)Delegate.Combine(getNewHandOverIDCompletedEventHandler2, value);
+                    snapshot = current;
+                    GetNewHandOverIDCompletedEventHandler updated = (GetNewHandOverIDCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Each handler added once is called once per raise, in the order it was added.
-                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, value2, getNewHandOverIDCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, updated, snapshot);
                 }
-                while (getNewHandOverIDCompletedEventHandler != getNewHandOverIDCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing the last handler empties the field back to null.
             remove
             {
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler = this.GetNewHandOverIDCompletedHandlers;
-                GetNewHandOverIDCompletedEventHandler getNewHandOverIDCompletedEventHandler2;
+                GetNewHandOverIDCompletedEventHandler current = this.GetNewHandOverIDCompletedHandlers;
+                GetNewHandOverIDCompletedEventHandler snapshot;
                 do
                 {
-                    getNewHandOverIDCompletedEventHandler2 = getNewHandOverIDCompletedEventHandler;
-                    GetNewHandOverIDCompletedEventHandler value2 = (GetNewHandOverIDCompletedEventHandler)Delegate.Remove(getNewHandOverIDCompletedEventHandler2, value);
-                    getNewHandOverIDCompletedEventHandler = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, value2, getNewHandOverIDCompletedEventHandler2);
+                    snapshot = current;
+                    GetNewHandOverIDCompletedEventHandler updated = (GetNewHandOverIDCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GetNewHandOverIDCompletedHandlers, updated, snapshot);
                 }
-                while (getNewHandOverIDCompletedEventHandler != getNewHandOverIDCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -730,29 +730,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.HandOverIDExistCompletedHandlers;
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler2;
+                HandOverIDExistCompletedEventHandler current = this.HandOverIDExistCompletedHandlers;
+                HandOverIDExistCompletedEventHandler snapshot;
                 do
                 {
-                    handOverIDExistCompletedEventHandler2 = handOverIDExistCompletedEventHandler;
-                    HandOverIDExistCompletedEventHandler value2 = (HandOverIDExistCompletedEventHandler)Delegate.Combine(handOverIDExistCompletedEventHandler2, value);
+                    snapshot = current;
+                    HandOverIDExistCompletedEventHandler updated = (HandOverIDExistCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // A failed exchange discards the combined delegate without side effects.
-                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, value2, handOverIDExistCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, updated, snapshot);
                 }
-                while (handOverIDExistCompletedEventHandler != handOverIDExistCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal takes out only the last matching occurrence.
             remove
             {
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler = this.HandOverIDExistCompletedHandlers;
-                HandOverIDExistCompletedEventHandler handOverIDExistCompletedEventHandler2;
+                HandOverIDExistCompletedEventHandler current = this.HandOverIDExistCompletedHandlers;
+                HandOverIDExistCompletedEventHandler snapshot;
                 do
                 {
-                    handOverIDExistCompletedEventHandler2 = handOverIDExistCompletedEventHandler;
-                    HandOverIDExistCompletedEventHandler value2 = (HandOverIDExistCompletedEventHandler)Delegate.Remove(handOverIDExistCompletedEventHandler2, value);
-                    handOverIDExistCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, value2, handOverIDExistCompletedEventHandler2);
+                    snapshot = current;
+                    HandOverIDExistCompletedEventHandler updated = (HandOverIDExistCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.HandOverIDExistCompletedHandlers, updated, snapshot);
                 }
-                while (handOverIDExistCompletedEventHandler != handOverIDExistCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -763,29 +763,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.HandOverCashCompletedHandlers;
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler2;
+                HandOverCashCompletedEventHandler current = this.HandOverCashCompletedHandlers;
+                HandOverCashCompletedEventHandler snapshot;
                 do
                 {
-                    handOverCashCompletedEventHandler2 = handOverCashCompletedEventHandler;
-                    HandOverCashCompletedEventHandler value2 = (HandOverCashCompletedEventHandler)Delegate.Combine(handOverCashCompletedEventHandler2, value);
+                    snapshot = current;
+                    HandOverCashCompletedEventHandler updated = (HandOverCashCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Retries continue until this thread's combine is the one stored.
-                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, value2, handOverCashCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, updated, snapshot);
                 }
-                while (handOverCashCompletedEventHandler != handOverCashCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing a handler that was never added is a no-op.
             remove
             {
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler = this.HandOverCashCompletedHandlers;
-                HandOverCashCompletedEventHandler handOverCashCompletedEventHandler2;
+                HandOverCashCompletedEventHandler current = this.HandOverCashCompletedHandlers;
+                HandOverCashCompletedEventHandler snapshot;
                 do
                 {
-                    handOverCashCompletedEventHandler2 = handOverCashCompletedEventHandler;
-                    HandOverCashCompletedEventHandler value2 = (HandOverCashCompletedEventHandler)Delegate.Remove(handOverCashCompletedEventHandler2, value);
-                    handOverCashCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, value2, handOverCashCompletedEventHandler2);
+                    snapshot = current;
+                    HandOverCashCompletedEventHandler updated = (HandOverCashCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.HandOverCashCompletedHandlers, updated, snapshot);
                 }
-                while (handOverCashCompletedEventHandler != handOverCashCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -796,29 +796,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.GetPOSHandOverListCompletedHandlers;
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler2;
+                GetPOSHandOverListCompletedEventHandler current = this.GetPOSHandOverListCompletedHandlers;
+                GetPOSHandOverListCompletedEventHandler snapshot;
                 do
                 {
-                    getPOSHandOverListCompletedEventHandler2 = getPOSHandOverListCompletedEventHandler;
-                    GetPOSHandOverListCompletedEventHandler value2 = (GetPOSHandOverListCompletedEventHandler)Delegate.Combine(getPOSHandOverListCompletedEventHandler2, value);
+                    snapshot = current;
+                    GetPOSHandOverListCompletedEventHandler updated = (GetPOSHandOverListCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The new list is published only if the field is unchanged since the read.
-                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, value2, getPOSHandOverListCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, updated, snapshot);
                 }
-                while (getPOSHandOverListCompletedEventHandler != getPOSHandOverListCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Remove follows the same retry loop as add.
             remove
             {
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler = this.GetPOSHandOverListCompletedHandlers;
-                GetPOSHandOverListCompletedEventHandler getPOSHandOverListCompletedEventHandler2;
+                GetPOSHandOverListCompletedEventHandler current = this.GetPOSHandOverListCompletedHandlers;
+                GetPOSHandOverListCompletedEventHandler snapshot;
                 do
                 {
-                    getPOSHandOverListCompletedEventHandler2 = getPOSHandOverListCompletedEventHandler;
-                    GetPOSHandOverListCompletedEventHandler value2 = (GetPOSHandOverListCompletedEventHandler)Delegate.Remove(getPOSHandOverListCompletedEventHandler2, value);
-                    getPOSHandOverListCompletedEventHandler = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, value2, getPOSHandOverListCompletedEventHandler2);
+                    snapshot = current;
+                    GetPOSHandOverListCompletedEventHandler updated = (GetPOSHandOverListCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.GetPOSHandOverListCompletedHandlers, updated, snapshot);
                 }
-                while (getPOSHandOverListCompletedEventHandler != getPOSHandOverListCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -829,30 +829,30 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.HandOverAccountCompletedHandlers;
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler2;
+                HandOverAccountCompletedEventHandler current = this.HandOverAccountCompletedHandlers;
+                HandOverAccountCompletedEventHandler snapshot;
                 do
                 {
-                    handOverAccountCompletedEventHandler2 = handOverAccountCompletedEventHandler;
-                    HandOverAccountCompletedEventHandler value2 = (HandOverAccountCompletedEventHandler)Delegate.Combine(handOverAccountCompletedEventHandler2, value);
+                    snapshot = current;
+                    HandOverAccountCompletedEventHandler updated = (HandOverAccountCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // Under contention the loop may run more than once, but it always ends with
                     // this handler added exactly once.
-                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, value2, handOverAccountCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, updated, snapshot);
                 }
-                while (handOverAccountCompletedEventHandler != handOverAccountCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Each call to remove drops one occurrence of the handler.
             remove
             {
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler = this.HandOverAccountCompletedHandlers;
-                HandOverAccountCompletedEventHandler handOverAccountCompletedEventHandler2;
+                HandOverAccountCompletedEventHandler current = this.HandOverAccountCompletedHandlers;
+                HandOverAccountCompletedEventHandler snapshot;
                 do
                 {
-                    handOverAccountCompletedEventHandler2 = handOverAccountCompletedEventHandler;
-                    HandOverAccountCompletedEventHandler value2 = (HandOverAccountCompletedEventHandler)Delegate.Remove(handOverAccountCompletedEventHandler2, value);
-                    handOverAccountCompletedEventHandler = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, value2, handOverAccountCompletedEventHandler2);
+                    snapshot = current;
+                    HandOverAccountCompletedEventHandler updated = (HandOverAccountCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.HandOverAccountCompletedHandlers, updated, snapshot);
                 }
-                while (handOverAccountCompletedEventHandler != handOverAccountCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -863,29 +863,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.DeletePOSInfoCompletedHandlers;
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler2;
+                DeletePOSInfoCompletedEventHandler current = this.DeletePOSInfoCompletedHandlers;
+                DeletePOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    deletePOSInfoCompletedEventHandler2 = deletePOSInfoCompletedEventHandler;
-                    DeletePOSInfoCompletedEventHandler value2 = (DeletePOSInfoCompletedEventHandler)Delegate.Combine(deletePOSInfoCompletedEventHandler2, value);
+                    snapshot = current;
+                    DeletePOSInfoCompletedEventHandler updated = (DeletePOSInfoCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The exchange compares references, so an unchanged field ends the loop.
-                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, value2, deletePOSInfoCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (deletePOSInfoCompletedEventHandler != deletePOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removing the only subscriber returns the field to null.
             remove
             {
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler = this.DeletePOSInfoCompletedHandlers;
-                DeletePOSInfoCompletedEventHandler deletePOSInfoCompletedEventHandler2;
+                DeletePOSInfoCompletedEventHandler current = this.DeletePOSInfoCompletedHandlers;
+                DeletePOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    deletePOSInfoCompletedEventHandler2 = deletePOSInfoCompletedEventHandler;
-                    DeletePOSInfoCompletedEventHandler value2 = (DeletePOSInfoCompletedEventHandler)Delegate.Remove(deletePOSInfoCompletedEventHandler2, value);
-                    deletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, value2, deletePOSInfoCompletedEventHandler2);
+                    snapshot = current;
+                    DeletePOSInfoCompletedEventHandler updated = (DeletePOSInfoCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.DeletePOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (deletePOSInfoCompletedEventHandler != deletePOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -896,29 +896,29 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.CanDeletePOSInfoCompletedHandlers;
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler2;
+                CanDeletePOSInfoCompletedEventHandler current = this.CanDeletePOSInfoCompletedHandlers;
+                CanDeletePOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    canDeletePOSInfoCompletedEventHandler2 = canDeletePOSInfoCompletedEventHandler;
-                    CanDeletePOSInfoCompletedEventHandler value2 = (CanDeletePOSInfoCompletedEventHandler)Delegate.Combine(canDeletePOSInfoCompletedEventHandler2, value);
+                    snapshot = current;
+                    CanDeletePOSInfoCompletedEventHandler updated = (CanDeletePOSInfoCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // On failure, the returned value replaces the snapshot for the next try.
-                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, value2, canDeletePOSInfoCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (canDeletePOSInfoCompletedEventHandler != canDeletePOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
             // An absent handler leaves the list as it is.
             remove
             {
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler = this.CanDeletePOSInfoCompletedHandlers;
-                CanDeletePOSInfoCompletedEventHandler canDeletePOSInfoCompletedEventHandler2;
+                CanDeletePOSInfoCompletedEventHandler current = this.CanDeletePOSInfoCompletedHandlers;
+                CanDeletePOSInfoCompletedEventHandler snapshot;
                 do
                 {
-                    canDeletePOSInfoCompletedEventHandler2 = canDeletePOSInfoCompletedEventHandler;
-                    CanDeletePOSInfoCompletedEventHandler value2 = (CanDeletePOSInfoCompletedEventHandler)Delegate.Remove(canDeletePOSInfoCompletedEventHandler2, value);
-                    canDeletePOSInfoCompletedEventHandler = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, value2, canDeletePOSInfoCompletedEventHandler2);
+                    snapshot = current;
+                    CanDeletePOSInfoCompletedEventHandler updated = (CanDeletePOSInfoCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.CanDeletePOSInfoCompletedHandlers, updated, snapshot);
                 }
-                while (canDeletePOSInfoCompletedEventHandler != canDeletePOSInfoCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
 
@@ -929,31 +929,31 @@ namespace ClassLibraryOperation.WebServicePOS
         {
             add
             {
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.UploadLocalDataAndAccountingCompletedHandlers;
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler2;
+                UploadLocalDataAndAccountingCompletedEventHandler current = this.UploadLocalDataAndAccountingCompletedHandlers;
+                UploadLocalDataAndAccountingCompletedEventHandler snapshot;
                 do
                 {
-                    uploadLocalDataAndAccountingCompletedEventHandler2 = uploadLocalDataAndAccountingCompletedEventHandler;
-                    UploadLocalDataAndAccountingCompletedEventHandler value2 = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Combine(uploadLocalDataAndAccountingCompletedEventHandler2, value);
+                    snapshot = current;
+                    UploadLocalDataAndAccountingCompletedEventHandler updated = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Combine(snapshot, value);
                     // The loop ends once this exchange stores the list combined from the current
                     // value.
-                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
+                    current = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, updated, snapshot);
                 }
-                while (uploadLocalDataAndAccountingCompletedEventHandler != uploadLocalDataAndAccountingCompletedEventHandler2);
+                while (current != snapshot);
             }
             // Removal repeats until it is applied to the newest list, so no concurrent
             // subscription is lost.
             remove
             {
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler = this.UploadLocalDataAndAccountingCompletedHandlers;
-                UploadLocalDataAndAccountingCompletedEventHandler uploadLocalDataAndAccountingCompletedEventHandler2;
+                UploadLocalDataAndAccountingCompletedEventHandler current = this.UploadLocalDataAndAccountingCompletedHandlers;
+                UploadLocalDataAndAccountingCompletedEventHandler snapshot;
                 do
                 {
-                    uploadLocalDataAndAccountingCompletedEventHandler2 = uploadLocalDataAndAccountingCompletedEventHandler;
-                    UploadLocalDataAndAccountingCompletedEventHandler value2 = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Remove(uploadLocalDataAndAccountingCompletedEventHandler2, value);
-                    uploadLocalDataAndAccountingCompletedEventHandler = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, value2, uploadLocalDataAndAccountingCompletedEventHandler2);
+                    snapshot = current;
+                    UploadLocalDataAndAccountingCompletedEventHandler updated = (UploadLocalDataAndAccountingCompletedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref this.UploadLocalDataAndAccountingCompletedHandlers, updated, snapshot);
                 }
-                while (uploadLocalDataAndAccountingCompletedEventHandler != uploadLocalDataAndAccountingCompletedEventHandler2);
+                while (current != snapshot);
             }
         }
     }

@@ -78,10 +78,10 @@ namespace ClassLibraryHelp.Help
             string str = "";
             for (int i = 0; i < this.DS.Tables[0].Rows.Count; i++)
             {
-                string str2 = this.DS.Tables[0].Rows[i]["帮助文件"].ToString();
+                string rowHelpFile = this.DS.Tables[0].Rows[i]["帮助文件"].ToString();
                 // This match ignores case. The one in GetURL does not, so a name differing only in
                 // case gets a memo but no address.
-                if (helpFileName.Trim().ToUpper() == str2.Trim().ToUpper())
+                if (helpFileName.Trim().ToUpper() == rowHelpFile.Trim().ToUpper())
                 {
                     str = this.DS.Tables[0].Rows[i]["说明"].ToString();
                     break;
@@ -118,8 +118,8 @@ namespace ClassLibraryHelp.Help
             string str = "";
             for (int i = 0; i < this.DS.Tables[0].Rows.Count; i++)
             {
-                string str2 = this.DS.Tables[0].Rows[i]["帮助文件"].ToString();
-                if (helpFile.Trim() == str2.Trim())
+                string rowHelpFile = this.DS.Tables[0].Rows[i]["帮助文件"].ToString();
+                if (helpFile.Trim() == rowHelpFile.Trim())
                 {
                     str = this.DS.Tables[0].Rows[i]["网络文件全称"].ToString().Trim();
                     break;

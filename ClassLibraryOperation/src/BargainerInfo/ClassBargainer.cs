@@ -977,11 +977,6 @@ namespace ClassLibraryOperation.BargainerInfo
                     System.Net.ServicePointManager.Expect100Continue = false;
                     if (Operation.DeleteBargainerInfo(UserInfoString, BargainerName, ref ErrorMessage))
                     {
-                        string b1 = this.BargainerListDS.Tables[0].Rows[rowNumber]["是否为供货商"].ToString();
-                        string b2 = this.BargainerListDS.Tables[0].Rows[rowNumber]["是否为顾客"].ToString();
-                        string b3 = this.BargainerListDS.Tables[0].Rows[rowNumber]["是否有资金往来"].ToString();
-                        string b4 = this.BargainerListDS.Tables[0].Rows[rowNumber]["是否有商品往来"].ToString();
-
                         // The row is removed from the filtered list only after the server has
                         // accepted the delete. In the full list the row is kept and marked 有效 = 否,
                         // so a later re-filter with state "否" or "%" still shows it.
@@ -2582,15 +2577,15 @@ namespace ClassLibraryOperation.BargainerInfo
         {
             bool Succeed = false;
 
-            byte[] b1 = ClassData.Serialize(localDataCheckSum);
+            byte[] checkSumBytes = ClassData.Serialize(localDataCheckSum);
 
-            MemoryStream ms1 = new MemoryStream();
-            // leaveOpen is true so ms1 is still usable after Close. Close must come before
-            // serialising, because it writes the last compressed block and the gzip footer.
-            GZipStream gzipStream1 = new GZipStream(ms1, CompressionMode.Compress, true);
-            gzipStream1.Write(b1, 0, b1.Length);
-            gzipStream1.Close();
-            byte[] b2 = ClassData.Serialize(ms1);
+            MemoryStream compressedStream = new MemoryStream();
+            // leaveOpen is true so compressedStream is still usable after Close. Close must come
+            // before serialising, because it writes the last compressed block and the gzip footer.
+            GZipStream gzipStream = new GZipStream(compressedStream, CompressionMode.Compress, true);
+            gzipStream.Write(checkSumBytes, 0, checkSumBytes.Length);
+            gzipStream.Close();
+            byte[] compressedCheckSum = ClassData.Serialize(compressedStream);
 
             try
             {
@@ -2601,12 +2596,12 @@ namespace ClassLibraryOperation.BargainerInfo
                 System.Net.ServicePointManager.Expect100Continue = false;
                 Operation.Credentials = System.Net.CredentialCache.DefaultCredentials;
 
-                byte[] b4 = Operation.GetBargainListIncremental(UserInfoString, b2, ref deleteCommand, ref Succeed, ref errorMessage);
+                byte[] incrementalBytes = Operation.GetBargainListIncremental(UserInfoString, compressedCheckSum, ref deleteCommand, ref Succeed, ref errorMessage);
                 if (Succeed == true)
                 {
                     // The reply is decompressed only when the server reports success; otherwise
                     // addServerDataDS keeps its old value.
-                    addServerDataDS = ClassData.DecompressDataSet(b4);
+                    addServerDataDS = ClassData.DecompressDataSet(incrementalBytes);
                 }
             }
             catch (Exception e)

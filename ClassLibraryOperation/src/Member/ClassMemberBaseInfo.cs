@@ -358,13 +358,13 @@ namespace ClassLibraryOperation.Member
         public bool Delete(string ShortName, ref string ErrorMessage)
         {
             bool result = false;
-            int num = -1;
+            int foundIndex = -1;
             bool flag = false;
             for (int i = 0; i < this.RowCount; i++)
             {
                 if (this.MemberBaseInfoListDS.Tables[0].Rows[i]["往来单位名称"].ToString() == ShortName)
                 {
-                    num = i;
+                    foundIndex = i;
                     flag = true;
                     break;
                 }
@@ -382,7 +382,7 @@ namespace ClassLibraryOperation.Member
                     {
                         // The row index found before the server call is reused. This relies on no
                         // other code changing table 0 during the call.
-                        this.MemberBaseInfoListDS.Tables[0].Rows.RemoveAt(num);
+                        this.MemberBaseInfoListDS.Tables[0].Rows.RemoveAt(foundIndex);
                         this.RowCount = this.MemberBaseInfoListDS.Tables[0].Rows.Count;
                         result = true;
                     }
@@ -413,12 +413,12 @@ namespace ClassLibraryOperation.Member
         {
             bool result = false;
             bool flag = false;
-            int num = -1;
+            int foundIndex = -1;
             for (int i = 0; i < this.RowCount; i++)
             {
                 if (this.MemberBaseInfoListDS.Tables[0].Rows[i]["往来单位名称"].ToString().ToUpper() == MID.ToUpper())
                 {
-                    num = i;
+                    foundIndex = i;
                     flag = true;
                     break;
                 }
@@ -434,24 +434,24 @@ namespace ClassLibraryOperation.Member
                     ServicePointManager.Expect100Continue = false;
                     if (webServiceMemberBaseInfo.UpdateMemberBaseInfo(this.UserInfoString, MID, MemberName, Password, ID, Sex, Title, JoinDate, Birthday, Email, QQ, MSN, Tel, MobTel, PostCode, Address, MemberLevel, Memo, aidCode, validDate, ref ErrorMessage))
                     {
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["姓名"] = MemberName;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["密码"] = Password;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["身份证号"] = ID;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["性别"] = Sex;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["称谓"] = Title;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["入会日期"] = JoinDate;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["生日"] = Birthday;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["email"] = Email;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["QQ"] = QQ;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["MSN"] = MSN;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["联系电话"] = Tel;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["手机电话"] = MobTel;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["邮政编码"] = PostCode;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["邮政地址"] = Address;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["当前等级"] = MemberLevel;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["说明"] = Memo;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["往来单位助记码"] = aidCode;
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["有效期"] = validDate;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["姓名"] = MemberName;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["密码"] = Password;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["身份证号"] = ID;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["性别"] = Sex;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["称谓"] = Title;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["入会日期"] = JoinDate;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["生日"] = Birthday;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["email"] = Email;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["QQ"] = QQ;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["MSN"] = MSN;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["联系电话"] = Tel;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["手机电话"] = MobTel;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["邮政编码"] = PostCode;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["邮政地址"] = Address;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["当前等级"] = MemberLevel;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["说明"] = Memo;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["往来单位助记码"] = aidCode;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["有效期"] = validDate;
                         result = true;
                     }
                     else
@@ -912,12 +912,12 @@ namespace ClassLibraryOperation.Member
         {
             bool result = false;
             bool flag = false;
-            int num = -1;
+            int foundIndex = -1;
             for (int i = 0; i < this.RowCount; i++)
             {
                 if (this.MemberBaseInfoListDS.Tables[0].Rows[i]["往来单位名称"].ToString().ToUpper() == OldMemberID.ToUpper())
                 {
-                    num = i;
+                    foundIndex = i;
                     flag = true;
                     break;
                 }
@@ -933,7 +933,7 @@ namespace ClassLibraryOperation.Member
                     ServicePointManager.Expect100Continue = false;
                     if (webServiceMemberBaseInfo.UpdateMemberID(this.UserInfoString, OldMemberID, NewMemberID, ref ErrorMessage))
                     {
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["往来单位名称"] = NewMemberID;
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["往来单位名称"] = NewMemberID;
                         result = true;
                     }
                     else
@@ -1098,18 +1098,18 @@ namespace ClassLibraryOperation.Member
         public bool ClearPassword(string MID, ref string ErrorMessage)
         {
             bool flag = false;
-            bool flag2 = false;
-            int num = -1;
+            bool found = false;
+            int foundIndex = -1;
             for (int i = 0; i < this.RowCount; i++)
             {
                 if (this.MemberBaseInfoListDS.Tables[0].Rows[i]["往来单位名称"].ToString().ToUpper() == MID.ToUpper())
                 {
-                    num = i;
-                    flag2 = true;
+                    foundIndex = i;
+                    found = true;
                     break;
                 }
             }
-            if (flag2)
+            if (found)
             {
                 try
                 {
@@ -1120,7 +1120,7 @@ namespace ClassLibraryOperation.Member
                     ServicePointManager.Expect100Continue = false;
                     if (webServiceMemberBaseInfo.ClearPassword(this.UserInfoString, MID, ref ErrorMessage))
                     {
-                        this.MemberBaseInfoListDS.Tables[0].Rows[num]["密码"] = "";
+                        this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["密码"] = "";
                         flag = true;
                     }
                     else
@@ -1158,13 +1158,13 @@ namespace ClassLibraryOperation.Member
                 ServicePointManager.Expect100Continue = false;
                 if (webServiceMemberBaseInfo.ChangePassword(this.UserInfoString, MID, oldPassword, newPassword, ref ErrorMessage))
                 {
-                    int num = -1;
+                    int foundIndex = -1;
                     for (int i = 0; i < this.RowCount; i++)
                     {
                         if (this.MemberBaseInfoListDS.Tables[0].Rows[i]["往来单位名称"].ToString().ToUpper() == MID.ToUpper())
                         {
-                            num = i;
-                            this.MemberBaseInfoListDS.Tables[0].Rows[num]["密码"] = newPassword;
+                            foundIndex = i;
+                            this.MemberBaseInfoListDS.Tables[0].Rows[foundIndex]["密码"] = newPassword;
                             break;
                         }
                     }
@@ -1524,29 +1524,29 @@ namespace ClassLibraryOperation.Member
                             }
                             else
                             {
-                                DataSet dataSet2 = this.MemberListCheckDataLoad(ref result, ref errorMessage);
+                                DataSet serverCheckDataSet = this.MemberListCheckDataLoad(ref result, ref errorMessage);
                                 if (result)
                                 {
-                                    ArrayList arrayList = new ArrayList();
-                                    ArrayList arrayList2 = new ArrayList();
+                                    ArrayList deleteIDs = new ArrayList();
+                                    ArrayList loadIDs = new ArrayList();
                                     // Compares local and server checksums per member number.
-                                    // arrayList gets the numbers to remove; arrayList2 gets the
+                                    // deleteIDs gets the numbers to remove; loadIDs gets the
                                     // numbers to fetch.
-                                    this.GetSynchronizeCommand(this.MemberBaseInfoListDS, dataSet2, ref arrayList, ref arrayList2);
-                                    DataSet dataSet3 = new DataSet();
+                                    this.GetSynchronizeCommand(this.MemberBaseInfoListDS, serverCheckDataSet, ref deleteIDs, ref loadIDs);
+                                    DataSet incrementalDataSet = new DataSet();
                                     // When nothing changed, nothing is fetched, and result stays
                                     // true from the checksum step.
-                                    if (arrayList2.Count > 0)
+                                    if (loadIDs.Count > 0)
                                     {
-                                        result = this.MemberListLoadIncremental(arrayList2, ref dataSet3, ref errorMessage);
+                                        result = this.MemberListLoadIncremental(loadIDs, ref incrementalDataSet, ref errorMessage);
                                     }
                                     if (result)
                                     {
-                                        ClassData.AdjustmentLocalListDS(arrayList, "往来单位名称", dataSet3, ref this.MemberBaseInfoListDS);
+                                        ClassData.AdjustmentLocalListDS(deleteIDs, "往来单位名称", incrementalDataSet, ref this.MemberBaseInfoListDS);
                                         // The in-memory list is adjusted first, synchronously. The
                                         // local database copy is then updated on a background
                                         // thread, so the caller does not wait for disk writes.
-                                        this.AdjustmentMemberListLocalDatabase(localConnectionString, arrayList, dataSet3);
+                                        this.AdjustmentMemberListLocalDatabase(localConnectionString, deleteIDs, incrementalDataSet);
                                     }
                                 }
                             }

@@ -94,9 +94,7 @@ namespace ClassLibraryOperation.MobileMessage
             catch (Exception exception)
             {
                 flag = false;
-                string text1 = "";
-                text1 = text1 + "错误代码：070227527。连接服务器失败。\n";
-                MessageBox.Show("错误代码：0703061827。\n" + (text1 + exception.Message) + errorStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("错误代码：0703061827。\n" + "错误代码：070227527。连接服务器失败。\n" + exception.Message + errorStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return flag;
         }
@@ -252,11 +250,11 @@ namespace ClassLibraryOperation.MobileMessage
         /// </summary>
         private int getUseableCount(decimal useableMoney, decimal price)
         {
-            int num = 0;
+            int useableCount = 0;
             // A balance equal to -9999 is treated as zero messages, not as a real amount.
             if (useableMoney == Convert.ToDecimal(-9999))
             {
-                return num;
+                return useableCount;
             }
             // A price of -1 also yields zero. A price of 0 falls through to return 0, which avoids
             // division by zero.
@@ -268,7 +266,7 @@ namespace ClassLibraryOperation.MobileMessage
             {
                 return (int)(useableMoney / price);
             }
-            return num;
+            return useableCount;
         }
 
         /// <summary>
@@ -539,11 +537,11 @@ namespace ClassLibraryOperation.MobileMessage
         public bool sendMemberMessage(string LocalConnectionString, DataSet messageDS, string messageContent, string filterStr, ref string errStr)
         {
             bool flag = false;
-            decimal num = Convert.ToDecimal((short)0);
-            decimal num2 = Convert.ToDecimal((short)0);
-            // num receives the usable balance and num2 the unit price reported by the server. Both
-            // are used below, for the charge or for the shortage message.
-            if (checkMessageCanSend(messageDS.Tables[0].Rows.Count, ref num, ref num2, ref errStr))
+            decimal useableMoney = 0M;
+            decimal price = 0M;
+            // useableMoney receives the usable balance and price the unit price reported by the
+            // server. Both are used below, for the charge or for the shortage message.
+            if (checkMessageCanSend(messageDS.Tables[0].Rows.Count, ref useableMoney, ref price, ref errStr))
             {
                 try
                 {
@@ -555,7 +553,7 @@ namespace ClassLibraryOperation.MobileMessage
                     webServiceMobileMessage.Credentials = CredentialCache.DefaultCredentials;
                     // 0x3e8 is 1000. Every member message is stored with this grade.
                     int messageGrade = 0x3e8;
-                    if (webServiceMobileMessage.MinusMoblileMessageUsageMoney(UserInfoString, num2, messageDS.Tables[0].Rows.Count, ref errStr))
+                    if (webServiceMobileMessage.MinusMoblileMessageUsageMoney(UserInfoString, price, messageDS.Tables[0].Rows.Count, ref errStr))
                     {
                         ClassUserInfo info1 = new ClassUserInfo(UserInfoString);
                         string[] messageIDS = new string[messageDS.Tables[0].Rows.Count];
@@ -564,12 +562,12 @@ namespace ClassLibraryOperation.MobileMessage
                         // base + "00001", base + "00002". IDs stay unique within one batch of up
                         // to 99999 rows. Two batches started in the same millisecond would
                         // collide.
-                        string str3 = DateTime.Now.ToString("yyyyMMddHHmmss") + DateTime.Now.Millisecond.ToString("000");
+                        string idPrefix = DateTime.Now.ToString("yyyyMMddHHmmss") + DateTime.Now.Millisecond.ToString("000");
                         for (int i = 1; i <= messageIDS.Length; i++)
                         {
-                            messageIDS[i - 1] = str3 + i.ToString("00000");
+                            messageIDS[i - 1] = idPrefix + i.ToString("00000");
                         }
-                        flag = this.InsertMemberMessageIntoDatabase(LocalConnectionString, info1.UserID, info1.StaffName, "会员群发短信", messageDS, messageIDS, num2, messageGrade, ref errStr);
+                        flag = this.InsertMemberMessageIntoDatabase(LocalConnectionString, info1.UserID, info1.StaffName, "会员群发短信", messageDS, messageIDS, price, messageGrade, ref errStr);
                     }
                 }
                 catch (Exception exception)
@@ -581,15 +579,15 @@ namespace ClassLibraryOperation.MobileMessage
             else if (errStr == "")
             {
                 int count = messageDS.Tables[0].Rows.Count;
-                int num4 = this.getUseableCount(num, num2);
-                if (num4 == 0)
+                int useableCount = this.getUseableCount(useableMoney, price);
+                if (useableCount == 0)
                 {
-                    string[] textArray1 = new string[] { "预发送短信条数：", Convert.ToString(count), "；\n当前可发送短信条数：", Convert.ToString(num4), "\n可用余额不足,此次会员群发短信无法发送!\n请提醒相关负责人给账户充值" };
+                    string[] textArray1 = new string[] { "预发送短信条数：", Convert.ToString(count), "；\n当前可发送短信条数：", Convert.ToString(useableCount), "\n可用余额不足,此次会员群发短信无法发送!\n请提醒相关负责人给账户充值" };
                     MessageBox.Show(string.Concat(textArray1), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (num4 > 0)
+                else if (useableCount > 0)
                 {
-                    string[] textArray2 = new string[] { "当前可用余额为：", Convert.ToDecimal(num).ToString("0.00"), "元；\n当前单条资费为：", Convert.ToDecimal(num2).ToString("0.00"), "元；\n当前可发送短信条数：", Convert.ToString(num4), "条；\n此次提交短信条数为：", Convert.ToString(count), "条，当前可用余额不足,此次会员群发短信无法发送!\n请提醒相关负责人给账户充值" };
+                    string[] textArray2 = new string[] { "当前可用余额为：", Convert.ToDecimal(useableMoney).ToString("0.00"), "元；\n当前单条资费为：", Convert.ToDecimal(price).ToString("0.00"), "元；\n当前可发送短信条数：", Convert.ToString(useableCount), "条；\n此次提交短信条数为：", Convert.ToString(count), "条，当前可用余额不足,此次会员群发短信无法发送!\n请提醒相关负责人给账户充值" };
                     MessageBox.Show(string.Concat(textArray2), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -616,8 +614,8 @@ namespace ClassLibraryOperation.MobileMessage
             string errorStr = "";
             bool flag = false;
             bool kQMessageState = false;
-            bool flag3 = false;
-            bool flag4 = false;
+            bool isKQStaff = false;
+            bool alreadySent = false;
             ClassUserInfo info1 = new ClassUserInfo(UserInfoString);
             kQMessageState = mobileMessageParameter.KQMessageState;
             if (kQMessageState && mobileMessageParameter.KQBindThisComputer)
@@ -634,7 +632,7 @@ namespace ClassLibraryOperation.MobileMessage
                     DataRow[] rowArray = mobileMessageParameter.KQStaffDS.Tables[0].Select("员工姓名 = '" + info1.StaffName + "'");
                     if (rowArray.Length > 0)
                     {
-                        flag3 = true;
+                        isKQStaff = true;
                     }
                 }
                 else
@@ -642,11 +640,11 @@ namespace ClassLibraryOperation.MobileMessage
                     MessageBox.Show("错误代码：0703081148。检查员工是否被考失败\n" + errorStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            if (flag3)
+            if (isKQStaff)
             {
                 errorStr = "";
-                flag4 = this.checkLoginKQMessage(kaoqinType, ref errorStr);
-                if (!flag4)
+                alreadySent = this.checkLoginKQMessage(kaoqinType, ref errorStr);
+                if (!alreadySent)
                 {
                     // Month, day, hour and minute are not zero-padded, for example 2024年3月5日9时7分.
                     string messageSendTime = string.Concat(new object[] { DateTime.Now.Year, "年", DateTime.Now.Month, "月", DateTime.Now.Day, "日", DateTime.Now.Hour, "时", DateTime.Now.Minute, "分" });
@@ -676,14 +674,14 @@ namespace ClassLibraryOperation.MobileMessage
                     }
                     // The attendance phone field may hold several numbers separated by '^'. Empty
                     // pieces are dropped, so a field holding only separators sends nothing.
-                    string[] strArray3 = target.Split(this.splitChar, StringSplitOptions.RemoveEmptyEntries);
-                    if (strArray3.Length > 0)
+                    string[] phoneNumbers = target.Split(this.splitChar, StringSplitOptions.RemoveEmptyEntries);
+                    if (phoneNumbers.Length > 0)
                     {
                         decimal price = new decimal();
                         decimal useableMoney = new decimal();
                         // The cost check counts chunks × recipients. Example: 2 chunks to 3 phones
                         // checks 6 messages.
-                        if (this.checkMessageCanSend(messageContentS.Length * strArray3.Length, ref useableMoney, ref price, ref errorStr))
+                        if (this.checkMessageCanSend(messageContentS.Length * phoneNumbers.Length, ref useableMoney, ref price, ref errorStr))
                         {
                             if (!this.upLoadMessage("考勤短信", kaoqinType, warehouseName, messageContentS, price, ref errorStr))
                             {
@@ -695,16 +693,16 @@ namespace ClassLibraryOperation.MobileMessage
                             // When showAlertInfo is false, a shortage is silently ignored.
                             if (showAlertInfo)
                             {
-                                int num4 = messageContentS.Length * strArray3.Length;
-                                int num5 = this.getUseableCount(useableMoney, price);
-                                if (num5 == 0)
+                                int sendCount = messageContentS.Length * phoneNumbers.Length;
+                                int useableCount = this.getUseableCount(useableMoney, price);
+                                if (useableCount == 0)
                                 {
-                                    string[] textArray2 = new string[] { "预发送短信条数：", Convert.ToString(num4), "；\n当前可发送短信条数：", Convert.ToString(num5), "\n可用余额不足，此次考勤短信无法发送！\n请提醒相关负责人给账户充值" };
+                                    string[] textArray2 = new string[] { "预发送短信条数：", Convert.ToString(sendCount), "；\n当前可发送短信条数：", Convert.ToString(useableCount), "\n可用余额不足，此次考勤短信无法发送！\n请提醒相关负责人给账户充值" };
                                     MessageBox.Show(string.Concat(textArray2), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                                 else
                                 {
-                                    string[] textArray3 = new string[] { "当前可用余额为：", Convert.ToDecimal(useableMoney).ToString("0.00"), "元；\n当前单条资费为：", Convert.ToDecimal(price).ToString("0.00"), "元；\n当前可发送短信条数：", Convert.ToString(num5), "条；\n此次提交短信条数为：", Convert.ToString(num4), "条，当前可用余额不足，此次考勤短信无法发送！\n请提醒相关负责人给账户充值。" };
+                                    string[] textArray3 = new string[] { "当前可用余额为：", Convert.ToDecimal(useableMoney).ToString("0.00"), "元；\n当前单条资费为：", Convert.ToDecimal(price).ToString("0.00"), "元；\n当前可发送短信条数：", Convert.ToString(useableCount), "条；\n此次提交短信条数为：", Convert.ToString(sendCount), "条，当前可用余额不足，此次考勤短信无法发送！\n请提醒相关负责人给账户充值。" };
                                     MessageBox.Show(string.Concat(textArray3), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
@@ -722,8 +720,8 @@ namespace ClassLibraryOperation.MobileMessage
         public bool SendConfirmMessage(string ConfirmMessage, ref string errString)
         {
             bool flag = false;
-            decimal useableMoney = Convert.ToDecimal((short)0);
-            decimal price = Convert.ToDecimal((short)0);
+            decimal useableMoney = 0M;
+            decimal price = 0M;
             // Only one message is checked, even when splitMessage produces several chunks.
             if (this.checkMessageCanSend(1, ref useableMoney, ref price, ref errString))
             {
@@ -739,7 +737,7 @@ namespace ClassLibraryOperation.MobileMessage
                 int useableCount = this.getUseableCount(useableMoney, price);
                 if (useableMoney == Convert.ToDecimal(-9999))
                 {
-                    useableMoney = Convert.ToDecimal((short)0);
+                    useableMoney = 0M;
                 }
                 errString = errString + "当前可用余额为：" + Convert.ToDecimal(useableMoney).ToString("0.00") + "元；\n当前单条资费为：" + Convert.ToDecimal(price).ToString("0.00") + "元；\n当前可用余额不足，此时将不能提供登录认证短信！\n请提醒相关负责人尽快给账户充值。";
             }
@@ -752,8 +750,8 @@ namespace ClassLibraryOperation.MobileMessage
         public bool SendConfirmMessage(string mobilePhone, string ConfirmMessage, ref string errString)
         {
             bool flag = false;
-            decimal useableMoney = Convert.ToDecimal((short)0);
-            decimal price = Convert.ToDecimal((short)0);
+            decimal useableMoney = 0M;
+            decimal price = 0M;
             if (this.checkMessageCanSend(1, ref useableMoney, ref price, ref errString))
             {
                 string[] messageContentS = splitMessage(ConfirmMessage);
@@ -768,7 +766,7 @@ namespace ClassLibraryOperation.MobileMessage
                 int useableCount = this.getUseableCount(useableMoney, price);
                 if (useableMoney == Convert.ToDecimal(-9999))
                 {
-                    useableMoney = Convert.ToDecimal((short)0);
+                    useableMoney = 0M;
                 }
                 errString = errString + "当前可用余额为：" + Convert.ToDecimal(useableMoney).ToString("0.00") + "元；\n当前单条资费为：" + Convert.ToDecimal(price).ToString("0.00") + "元；\n当前可用余额不足，此时将不能提供登录认证短信！\n请提醒相关负责人尽快给账户充值。";
             }
@@ -843,10 +841,10 @@ namespace ClassLibraryOperation.MobileMessage
         /// </summary>
         public static string[] splitMessage(string mobileMessage)
         {
-            int num3;
-            int num2 = 62;
+            int index;
+            int pieceLength = 62;
             ArrayList list = new ArrayList();
-            int num = 0;
+            int pieceCount = 0;
             mobileMessage = mobileMessage.Trim();
             // The shared appendString is added only if it fits without creating an extra chunk.
             // The first test checks that the chunk count is the same with and without it. The
@@ -854,33 +852,33 @@ namespace ClassLibraryOperation.MobileMessage
             // 5-character suffix: a 57-character text becomes 62 characters, so it is appended. A
             // 60-character text would reach 65 characters and spill into a second chunk, so it is
             // not appended.
-            if ((((mobileMessage.Length - 1) / num2) == ((mobileMessage.Length + appendString.Length) / num2)) || (((float)((mobileMessage.Length + appendString.Length) / num2)) == (((float)(mobileMessage.Length + appendString.Length)) / ((float)num2))))
+            if ((((mobileMessage.Length - 1) / pieceLength) == ((mobileMessage.Length + appendString.Length) / pieceLength)) || (((float)((mobileMessage.Length + appendString.Length) / pieceLength)) == (((float)(mobileMessage.Length + appendString.Length)) / ((float)pieceLength))))
             {
                 mobileMessage = mobileMessage + appendString;
             }
             // This rounds the chunk count up. Example: 100 characters gives 100/62 = 1 with a
             // remainder, so there are 2 chunks of 62 and 38 characters.
-            if ((mobileMessage.Length / num2) < (((float)mobileMessage.Length) / ((float)num2)))
+            if ((mobileMessage.Length / pieceLength) < (((float)mobileMessage.Length) / ((float)pieceLength)))
             {
-                num = (mobileMessage.Length / num2) + 1;
+                pieceCount = (mobileMessage.Length / pieceLength) + 1;
             }
             else
             {
-                num = mobileMessage.Length / num2;
+                pieceCount = mobileMessage.Length / pieceLength;
             }
-            for (num3 = 0; num3 < (num - 1); num3++)
+            for (index = 0; index < (pieceCount - 1); index++)
             {
-                list.Add(mobileMessage.Substring(num3 * num2, num2));
+                list.Add(mobileMessage.Substring(index * pieceLength, pieceLength));
             }
             // The final chunk takes whatever is left after the full 62-character chunks, so it can
             // be shorter than 62.
-            list.Add(mobileMessage.Substring((num - 1) * num2, mobileMessage.Length - ((num - 1) * num2)));
+            list.Add(mobileMessage.Substring((pieceCount - 1) * pieceLength, mobileMessage.Length - ((pieceCount - 1) * pieceLength)));
             string[] strArray = new string[list.Count];
-            for (num3 = 0; num3 < list.Count; num3++)
+            for (index = 0; index < list.Count; index++)
             {
                 // This fills the result in reverse. For the 100-character example, the result is
                 // [38-char tail, 62-char head].
-                strArray[num3] = list[(list.Count - num3) - 1].ToString();
+                strArray[index] = list[(list.Count - index) - 1].ToString();
             }
             return strArray;
         }

@@ -3618,35 +3618,35 @@ namespace ClassLibraryOperation.Report
             byte[] storageEndListPlus = reportRef.GetStorageEndListPlus(UserInfoString, BeginDate, EndDate, Warehouse, out ErrorMessage);
             if (ErrorMessage == "")
             {
-              DataSet dataSet1 = ClassData.DecompressDataSet(storageEndListPlus);
+              DataSet endList = ClassData.DecompressDataSet(storageEndListPlus);
               // The loop is driven by the closing set, so a product that has movements but no
               // closing row gets no opening line here.
-              for (int index1 = 0; index1 < dataSet1.Tables[0].Rows.Count; ++index1)
+              for (int index = 0; index < endList.Tables[0].Rows.Count; ++index)
               {
                 // The loop checks DS rather than beginList for the name, so a product name that
                 // appears twice in the closing set still produces only one opening row.
-                DataRow[] dataRowArray1 = DS.Tables[0].Select("商品名称='" + dataSet1.Tables[0].Rows[index1]["商品名称"].ToString().Replace("'", "''") + "'");
-                if (dataRowArray1.Length <= 0)
+                DataRow[] matchingRows = DS.Tables[0].Select("商品名称='" + endList.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
+                if (matchingRows.Length <= 0)
                 {
                   // The array is reused to look up the product's opening row. Quotes are doubled,
                   // as in the DS lookup, so names containing an apostrophe still form a valid
                   // filter.
-                  dataRowArray1 = beginList.Tables[0].Select("商品名称='" + dataSet1.Tables[0].Rows[index1]["商品名称"].ToString().Replace("'", "''") + "'");
+                  matchingRows = beginList.Tables[0].Select("商品名称='" + endList.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
                   DataRow row = DS.Tables[0].NewRow();
-                  if (dataRowArray1.Length > 0)
+                  if (matchingRows.Length > 0)
                   {
                     // Column mapping from the opening set to the ledger layout: 0→0, 1→1, 3→2,
                     // 2→5, 4→6, 5→7, 6→8. Columns 3, 4 and 9 are left null. Changing either
                     // schema's column order breaks this mapping silently.
-                    row[0] = dataRowArray1[0][0];
-                    row[1] = dataRowArray1[0][1];
-                    row[2] = dataRowArray1[0][3];
+                    row[0] = matchingRows[0][0];
+                    row[1] = matchingRows[0][1];
+                    row[2] = matchingRows[0][3];
                     row[3] = DBNull.Value;
                     row[4] = DBNull.Value;
-                    row[5] = dataRowArray1[0][2];
-                    row[6] = dataRowArray1[0][4];
-                    row[7] = dataRowArray1[0][5];
-                    row[8] = dataRowArray1[0][6];
+                    row[5] = matchingRows[0][2];
+                    row[6] = matchingRows[0][4];
+                    row[7] = matchingRows[0][5];
+                    row[8] = matchingRows[0][6];
                     row[9] = DBNull.Value;
                     DS.Tables[0].Rows.Add(row);
                   }
@@ -3655,12 +3655,12 @@ namespace ClassLibraryOperation.Report
                     // With no opening row, a zero opening line labelled "期初结存" (opening balance)
                     // is built from the closing row's category, name and unit. Its quantity and
                     // amount columns are 0.
-                    row[0] = dataSet1.Tables[0].Rows[index1]["商品类别"];
-                    row[1] = dataSet1.Tables[0].Rows[index1]["商品名称"];
+                    row[0] = endList.Tables[0].Rows[index]["商品类别"];
+                    row[1] = endList.Tables[0].Rows[index]["商品名称"];
                     row[2] = (object) "期初结存";
                     row[3] = DBNull.Value;
                     row[4] = DBNull.Value;
-                    row[5] = dataSet1.Tables[0].Rows[index1]["计量单位"];
+                    row[5] = endList.Tables[0].Rows[index]["计量单位"];
                     row[6] = (object) 0;
                     row[7] = (object) 0;
                     row[8] = (object) 0;
@@ -3669,27 +3669,27 @@ namespace ClassLibraryOperation.Report
                   }
                 }
               }
-              for (int index1 = 0; index1 < dataSet.Tables[0].Rows.Count; ++index1)
+              for (int index = 0; index < dataSet.Tables[0].Rows.Count; ++index)
               {
                 DataRow row = DS.Tables[0].NewRow();
                 for (int index2 = 0; index2 < dataSet.Tables[0].Columns.Count; ++index2)
-                  row[dataSet.Tables[0].Columns[index2].ColumnName] = dataSet.Tables[0].Rows[index1][index2];
+                  row[dataSet.Tables[0].Columns[index2].ColumnName] = dataSet.Tables[0].Rows[index][index2];
                 DS.Tables[0].Rows.Add(row);
               }
-              for (int index1 = 0; index1 < dataSet1.Tables[0].Rows.Count; ++index1)
+              for (int index = 0; index < endList.Tables[0].Rows.Count; ++index)
               {
                 DataRow row = DS.Tables[0].NewRow();
                 // Closing rows use the same positional mapping as the opening rows above, so both
                 // sets must share that column order.
-                row[0] = dataSet1.Tables[0].Rows[index1][0];
-                row[1] = dataSet1.Tables[0].Rows[index1][1];
-                row[2] = dataSet1.Tables[0].Rows[index1][3];
+                row[0] = endList.Tables[0].Rows[index][0];
+                row[1] = endList.Tables[0].Rows[index][1];
+                row[2] = endList.Tables[0].Rows[index][3];
                 row[3] = DBNull.Value;
                 row[4] = DBNull.Value;
-                row[5] = dataSet1.Tables[0].Rows[index1][2];
-                row[6] = dataSet1.Tables[0].Rows[index1][4];
-                row[7] = dataSet1.Tables[0].Rows[index1][5];
-                row[8] = dataSet1.Tables[0].Rows[index1][6];
+                row[5] = endList.Tables[0].Rows[index][2];
+                row[6] = endList.Tables[0].Rows[index][4];
+                row[7] = endList.Tables[0].Rows[index][5];
+                row[8] = endList.Tables[0].Rows[index][6];
                 row[9] = DBNull.Value;
                 DS.Tables[0].Rows.Add(row);
               }
@@ -3732,31 +3732,31 @@ namespace ClassLibraryOperation.Report
         byte[] storageBeginListPlus = reportRef.GetStorageBeginListPlus(UserInfoString, BeginDate, EndDate, Warehouse, out ErrorMessage);
         if (ErrorMessage == "")
         {
-          DataSet dataSet1 = ClassData.DecompressDataSet(storageBeginListPlus);
+          DataSet beginList = ClassData.DecompressDataSet(storageBeginListPlus);
           byte[] storageChangeSumPlus = reportRef.GetStorageChangeSumPlus(UserInfoString, BeginDate, EndDate, Warehouse, out ErrorMessage);
           if (ErrorMessage == "")
           {
-            DataSet dataSet2 = ClassData.DecompressDataSet(storageChangeSumPlus);
+            DataSet changeSum = ClassData.DecompressDataSet(storageChangeSumPlus);
             byte[] storageEndListPlus = reportRef.GetStorageEndListPlus(UserInfoString, BeginDate, EndDate, Warehouse, out ErrorMessage);
             if (ErrorMessage == "")
             {
-              DataSet dataSet3 = ClassData.DecompressDataSet(storageEndListPlus);
+              DataSet endList = ClassData.DecompressDataSet(storageEndListPlus);
               // flag is set before the join loop. If the loop throws, the catch block still runs,
               // but the method returns true with a partially filled DS and the error text.
               flag = true;
               // The three merges exist only to give DS the union of all three schemas. Clear then
               // drops their rows, so the loop below starts from an empty table that has every
               // named column.
-              DS.Merge(dataSet1);
-              DS.Merge(dataSet2);
-              DS.Merge(dataSet3);
+              DS.Merge(beginList);
+              DS.Merge(changeSum);
+              DS.Merge(endList);
               DS.Clear();
-              for (int index = 0; index < dataSet3.Tables[0].Rows.Count; ++index)
+              for (int index = 0; index < endList.Tables[0].Rows.Count; ++index)
               {
                 DataRow row = DS.Tables[0].NewRow();
                 // Only the first opening row with a matching name is used. Duplicate names in the
                 // opening set are ignored after the first.
-                DataRow[] dataRowArray = dataSet1.Tables[0].Select("商品名称='" + dataSet3.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
+                DataRow[] dataRowArray = beginList.Tables[0].Select("商品名称='" + endList.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
                 if (dataRowArray.Length > 0)
                 {
                   row["商品类别"] = dataRowArray[0]["商品类别"];
@@ -3773,18 +3773,18 @@ namespace ClassLibraryOperation.Report
                   // A product with no opening row gets zero opening figures and the "期初结存"
                   // (opening balance) label. Name and unit are taken positionally from closing
                   // columns 1 and 2.
-                  row["商品类别"] = dataSet3.Tables[0].Rows[index]["商品类别"];
-                  row["商品名称"] = dataSet3.Tables[0].Rows[index][1];
-                  row["计量单位"] = dataSet3.Tables[0].Rows[index][2];
+                  row["商品类别"] = endList.Tables[0].Rows[index]["商品类别"];
+                  row["商品名称"] = endList.Tables[0].Rows[index][1];
+                  row["计量单位"] = endList.Tables[0].Rows[index][2];
                   row["业务分类"] = (object) "期初结存";
                   row["期初数量"] = (object) 0;
                   row["期初金额"] = (object) 0;
                   row["成本价"] = (object) 0;
-                  row["商品类别编号"] = dataSet3.Tables[0].Rows[index]["商品类别编号"];
+                  row["商品类别编号"] = endList.Tables[0].Rows[index]["商品类别编号"];
                 }
                 // Products with no movement row get zero receipts and issues, so every product
                 // appears even if it had no activity in the period.
-                dataRowArray = dataSet2.Tables[0].Select("商品名称='" + dataSet3.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
+                dataRowArray = changeSum.Tables[0].Select("商品名称='" + endList.Tables[0].Rows[index]["商品名称"].ToString().Replace("'", "''") + "'");
                 if (dataRowArray.Length > 0)
                 {
                   row["本期收入数量"] = dataRowArray[0]["本期收入数量"];
@@ -3801,8 +3801,8 @@ namespace ClassLibraryOperation.Report
                 }
                 // Closing figures always come from the closing set itself, not from opening plus
                 // movement. The columns are not recomputed or cross-checked.
-                row["期末数量"] = dataSet3.Tables[0].Rows[index]["期末数量"];
-                row["期末金额"] = dataSet3.Tables[0].Rows[index]["期末金额"];
+                row["期末数量"] = endList.Tables[0].Rows[index]["期末数量"];
+                row["期末金额"] = endList.Tables[0].Rows[index]["期末金额"];
                 DS.Tables[0].Rows.Add(row);
               }
             }

@@ -553,7 +553,7 @@ namespace ClassLibraryOperation.Report
                   // dropped. Both values must parse as Decimal: a DBNull becomes "" and throws,
                   // which lands in the catch block. Example: back-office 1200.50 plus POS 300
                   // gives 1500.50.
-                  DS.Tables[0].Rows[index2][2] = (object) (Decimal.Parse(DS.Tables[0].Rows[index2][2].ToString()) + Decimal.Parse(dataSet.Tables[0].Rows[index1][2].ToString()));
+                  DS.Tables[0].Rows[index2][2] = Decimal.Parse(DS.Tables[0].Rows[index2][2].ToString()) + Decimal.Parse(dataSet.Tables[0].Rows[index1][2].ToString());
                   modified = true;
                   // Stops at the first match, so if DS already holds duplicate keys, only the
                   // first one receives the POS amount.
@@ -734,7 +734,7 @@ namespace ClassLibraryOperation.Report
               // convention of the back-office rows. Example: -3 becomes 3. Zero and positive
               // values are left unchanged.
               if (Decimal.Parse(row["销售数量"].ToString()) < new Decimal(0))
-                row["销售数量"] = (object) (Decimal.Parse(row["销售数量"].ToString()) * new Decimal(-1));
+                row["销售数量"] = Decimal.Parse(row["销售数量"].ToString()) * new Decimal(-1);
               DS.Tables[0].Rows.Add(row);
             }
             flag = true;
@@ -1582,10 +1582,10 @@ namespace ClassLibraryOperation.Report
                   // The synthesized row is labelled with the same business-category text as real
                   // opening rows, "期初结存" (opening balance), so it groups with them. Columns 4 to 6
                   // are zeroed as the opening quantities and amounts.
-                  row[3] = (object) "期初结存";
-                  row[4] = (object) 0;
-                  row[5] = (object) 0;
-                  row[6] = (object) 0;
+                  row[3] = "期初结存";
+                  row[4] = 0;
+                  row[5] = 0;
+                  row[6] = 0;
                   row["商品类别编号"] = storageChangeList.Tables[0].Rows[index1]["商品类别编号"];
                   DS.Tables[0].Rows.Add(row);
                 }
@@ -1598,7 +1598,7 @@ namespace ClassLibraryOperation.Report
                 row1[5] = storageChangeList.Tables[0].Rows[index1][5];
                 // Column 6 of a movement row is forced to 0 instead of being copied, while columns
                 // 3 to 5 come from the movement data.
-                row1[6] = (object) 0;
+                row1[6] = 0;
                 row1["商品类别编号"] = storageChangeList.Tables[0].Rows[index1]["商品类别编号"];
                 DS.Tables[0].Rows.Add(row1);
               }
@@ -3657,13 +3657,13 @@ namespace ClassLibraryOperation.Report
                     // amount columns are 0.
                     row[0] = endList.Tables[0].Rows[index]["商品类别"];
                     row[1] = endList.Tables[0].Rows[index]["商品名称"];
-                    row[2] = (object) "期初结存";
+                    row[2] = "期初结存";
                     row[3] = DBNull.Value;
                     row[4] = DBNull.Value;
                     row[5] = endList.Tables[0].Rows[index]["计量单位"];
-                    row[6] = (object) 0;
-                    row[7] = (object) 0;
-                    row[8] = (object) 0;
+                    row[6] = 0;
+                    row[7] = 0;
+                    row[8] = 0;
                     row[9] = DBNull.Value;
                     DS.Tables[0].Rows.Add(row);
                   }
@@ -3776,10 +3776,10 @@ namespace ClassLibraryOperation.Report
                   row["商品类别"] = endList.Tables[0].Rows[index]["商品类别"];
                   row["商品名称"] = endList.Tables[0].Rows[index][1];
                   row["计量单位"] = endList.Tables[0].Rows[index][2];
-                  row["业务分类"] = (object) "期初结存";
-                  row["期初数量"] = (object) 0;
-                  row["期初金额"] = (object) 0;
-                  row["成本价"] = (object) 0;
+                  row["业务分类"] = "期初结存";
+                  row["期初数量"] = 0;
+                  row["期初金额"] = 0;
+                  row["成本价"] = 0;
                   row["商品类别编号"] = endList.Tables[0].Rows[index]["商品类别编号"];
                 }
                 // Products with no movement row get zero receipts and issues, so every product
@@ -3794,10 +3794,10 @@ namespace ClassLibraryOperation.Report
                 }
                 else
                 {
-                  row["本期收入数量"] = (object) 0;
-                  row["本期发出数量"] = (object) 0;
-                  row["本期收入金额"] = (object) 0;
-                  row["本期发出金额"] = (object) 0;
+                  row["本期收入数量"] = 0;
+                  row["本期发出数量"] = 0;
+                  row["本期收入金额"] = 0;
+                  row["本期发出金额"] = 0;
                 }
                 // Closing figures always come from the closing set itself, not from opening plus
                 // movement. The columns are not recomputed or cross-checked.

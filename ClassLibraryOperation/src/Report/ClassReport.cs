@@ -733,8 +733,8 @@ namespace ClassLibraryOperation.Report
               // value. A negative POS quantity is flipped to positive, so POS rows match the sign
               // convention of the back-office rows. Example: -3 becomes 3. Zero and positive
               // values are left unchanged.
-              if (Decimal.Parse(row["销售数量"].ToString()) < new Decimal(0))
-                row["销售数量"] = Decimal.Parse(row["销售数量"].ToString()) * new Decimal(-1);
+              if (Decimal.Parse(row["销售数量"].ToString()) < 0M)
+                row["销售数量"] = Decimal.Parse(row["销售数量"].ToString()) * -1M;
               DS.Tables[0].Rows.Add(row);
             }
             flag = true;

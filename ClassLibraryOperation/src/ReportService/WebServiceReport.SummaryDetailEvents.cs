@@ -34,8 +34,9 @@ namespace ClassLibraryOperation.ReportService
         private GetPOSSaleDetailInfoPlusCompletedEventHandler GetPOSSaleDetailInfoPlusCompletedHandlers;
 
         /// <summary>
-        /// Each event keeps its handlers in its own backing field, here GetMemberCZBillPOSBYIDCompletedHandlers, so subscribing to one
-        /// report's completion never fires for another report.
+        /// Each event keeps its handlers in its own backing field, here
+        /// GetMemberCZBillPOSBYIDCompletedHandlers, so subscribing to one report's completion never
+        /// fires for another report.
         /// </summary>
         public event GetMemberCZBillPOSBYIDCompletedEventHandler GetMemberCZBillPOSBYIDCompleted
         {
@@ -639,7 +640,8 @@ namespace ClassLibraryOperation.ReportService
         }
 
         /// <summary>
-        /// Same pattern, backed by field GetPOSSaleDetailInfoPlusCompletedHandlers. When adding a new event, give it its own field.
+        /// Same pattern, backed by field GetPOSSaleDetailInfoPlusCompletedHandlers. When adding a
+        /// new event, give it its own field.
         /// Reusing another event's field would merge the two subscriber lists.
         /// </summary>
         public event GetPOSSaleDetailInfoPlusCompletedEventHandler GetPOSSaleDetailInfoPlusCompleted

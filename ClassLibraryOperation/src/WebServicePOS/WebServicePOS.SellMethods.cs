@@ -568,7 +568,8 @@ namespace ClassLibraryOperation.WebServicePOS {
         }
         
         private void OnDeletePOSSellBillOperationCompleted(object arg) {
-            // When DeletePOSSellBillCompletedHandlers is null, the outcome of an async delete is lost, including any error.
+            // When DeletePOSSellBillCompletedHandlers is null, the outcome of an async delete is lost,
+            // including any error.
             if ((this.DeletePOSSellBillCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DeletePOSSellBillCompletedHandlers(this, new DeletePOSSellBillCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

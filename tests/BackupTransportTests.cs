@@ -239,12 +239,16 @@ namespace Tests
             Store(user, Goods("商品表", 2));
             Store(never, Goods("商品表", 2));
             ClassBackup backup = Backup(user);
-            backup.SystemBackup();
+            Assert.True(backup.SystemBackup());
             Store(user, Goods("商品表", 3, 3));
-            backup.SystemRestore();
+            Assert.True(backup.SystemRestore());
             Assert.Equal(Ids(1, 2), Column(Stored(user, "商品表"), "内码"));
+            // A server that can't be reached is reported, not taken for a done backup or restore.
+            backup.SetServerAddress(ServerFixture.ClosedAddress());
+            Assert.False(backup.SystemBackup());
+            Assert.False(backup.SystemRestore());
 
-            // A book that was never backed up stays as it is (errors are swallowed).
+            // A book that was never backed up stays as it is.
             Backup(never).SystemRestore();
             Assert.Equal(Ids(1, 2), Column(Stored(never, "商品表"), "内码"));
         }

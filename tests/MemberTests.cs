@@ -36,15 +36,6 @@ namespace Tests
             return parameter;
         }
 
-        private static string ClosedAddress()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return "127.0.0.1:" + port;
-        }
-
         #region 会员基本信息
 
         private static bool AddMember(ClassMemberBaseInfo member, string id, string name, string password, DateTime validDate, ref string error)
@@ -298,7 +289,7 @@ namespace Tests
             DateTime begin = new DateTime(2024, 3, 1), end = new DateTime(2024, 3, 31);
             Assert.True(member.GetMemberIntegralBook("70000001", begin, end, ref error), error);
 
-            member.SetServerAddress(ClosedAddress());
+            member.SetServerAddress(ServerFixture.ClosedAddress());
             Assert.False(member.GetMemberIntegralBook("70000001", begin, end.AddDays(1), ref error));
             Assert.Contains("0703241129", error);
             Assert.True(member.Loaded);
@@ -434,6 +425,11 @@ namespace Tests
             Assert.Equal(3, price.RowCount);
             Assert.Equal(expected, Prices(price.AllMemberPriceListDS, "M001"));
             Assert.Equal(expected, Prices(LoadedPrices(parameter, "M001").MemberPriceListDS, "M001"));
+
+            // A batch for another merchandise reaches the full list but not the loaded M001 list.
+            Assert.True(price.Update("M002", "雪碧", LevelPrices("金卡", 2.6m), ref error), error);
+            Assert.Equal(new[] { 3, 3 }, new[] { price.RowCount, price.MemberPriceListDS.Tables[0].Rows.Count });
+            Assert.Equal(new[] { "金卡=2.6" }, Prices(price.AllMemberPriceListDS, "M002"));
         }
 
         #endregion

@@ -20,6 +20,16 @@ namespace Tests
         // "127.0.0.1:<port>", for ClassData.SetUrl and ClassSystemParameter.ServerAddress.
         public string ServerAddress { get; private set; }
 
+        // A loopback address where nothing listens, for a server that can't be reached.
+        public static string ClosedAddress()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return "127.0.0.1:" + port;
+        }
+
         public ServerFixture()
         {
             // Mono reads <system.net> from this assembly's .config only until the first SOAP call hands

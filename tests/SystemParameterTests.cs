@@ -61,15 +61,6 @@ namespace Tests
             return new StandInClient(fixture.ServerAddress).GetStoredTable(parameter.UserInfoString, tableName).Tables[0];
         }
 
-        private static string ClosedAddress()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return "127.0.0.1:" + port;
-        }
-
         [Fact]
         public void SavedSettingsAreReadOnceThroughTheTypedGetters()
         {
@@ -207,7 +198,7 @@ namespace Tests
         public void WithoutTheServerEveryStepFallsBack()
         {
             ClassSystemParameter parameter = Parameter("NoServer");
-            parameter.ServerAddress = ClosedAddress();
+            parameter.ServerAddress = ServerFixture.ClosedAddress();
             parameter.MerchandiseDeadlineAlertDays = 7;
             parameter.StorageCodeLength = 5;
             parameter.MemberFunctionState = "开启";

@@ -509,8 +509,9 @@ namespace ClassLibraryOperation.File
             return success;
         }
 
-        public void SystemBackup()
+        public bool SystemBackup()
         {
+            bool success = false;
             try
             {
                 ClassLibraryOperation.WebServiceBackup.WebServiceBackup BackupWebService = new ClassLibraryOperation.WebServiceBackup.WebServiceBackup();
@@ -520,14 +521,17 @@ namespace ClassLibraryOperation.File
                 System.Net.ServicePointManager.Expect100Continue = false;
 
                 BackupWebService.SystemBackup(UserInfoString);
+                success = true;
             }
             catch
             {
             }
+            return success;
         }
 
-        public void SystemRestore()
+        public bool SystemRestore()
         {
+            bool success = false;
             try
             {
                 ClassLibraryOperation.WebServiceBackup.WebServiceBackup BackupWebService = new ClassLibraryOperation.WebServiceBackup.WebServiceBackup();
@@ -537,10 +541,12 @@ namespace ClassLibraryOperation.File
                 System.Net.ServicePointManager.Expect100Continue = false;
 
                 BackupWebService.SystemRestore(UserInfoString);
+                success = true;
             }
             catch
             {
             }
+            return success;
         }
 
         public bool SetBackupVersion(string LocalConnectionString, string UserID, string backupVersion)

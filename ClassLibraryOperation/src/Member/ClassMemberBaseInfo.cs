@@ -1507,6 +1507,7 @@ namespace ClassLibraryOperation.Member
                         // below rely on.
                         this.MemberBaseInfoListDS.Clear();
                         this.RowCount = 0;
+                        this.Loaded = false;
                         ClassData.GetCheckSumDataSetStruct1();
                         result = this.MemberListLocalDataSet(localConnectionString, ref this.MemberBaseInfoListDS, ref errorMessage);
                         if (result)

@@ -296,9 +296,9 @@ namespace ClassLibraryOperation.Member
                         // below then reports a connection failure, and the local lists keep only
                         // the rows handled so far.
                         memberPriceValue = decimal.Parse(MerchandiseMemberPriceDS.Tables[0].Rows[i]["会员价"].ToString());
-                        // The per-merchandise list is searched without checking which merchandise
-                        // it holds, so the merchandise code is part of the match.
-                        if (MemberPriceListDS.Tables.Count > 0)
+                        // The per-merchandise list is changed only when it holds the same
+                        // merchandise, compared case-insensitively as in Add.
+                        if (merchandiseID.ToUpper() == loadedMerchandiseID.ToUpper() && MemberPriceListDS.Tables.Count > 0)
                         {
                             for (int j = 0; j < MemberPriceListDS.Tables[0].Rows.Count; j++)
                             {

@@ -210,6 +210,11 @@ namespace Tests
             Assert.True(merchandise.MerchandiseIDExist(greenTea));
             Assert.Equal(4m, merchandise.GetPrice(greenTea));
             Assert.Equal("瓶", merchandise.GetUnit(greenTea));
+            // An ID that the list does not hold gives no price and no unit.
+            decimal cost = 1m, price = 1m, minPrice = 1m;
+            merchandise.GetPrice("不存在", ref cost, ref price, ref minPrice);
+            Assert.Equal(new[] { 0m, 0m, 0m, 0m, 0m }, new[] { cost, price, minPrice, merchandise.GetPrice("不存在"), merchandise.GetRefCost("不存在") });
+            Assert.Equal("", merchandise.GetUnit("不存在"));
             Assert.Equal("000002 - 绿茶 [ 500ml ]", merchandise.GetMerchandiseShowName(greenTea));
 
             ClassMerchandiseInfo reader = new ClassMerchandiseInfo(parameter);
@@ -352,6 +357,7 @@ namespace Tests
             ClassMerchandiseInfo writer = WithTwoProducts(parameter);
             string error = "";
             Assert.True(Add(writer, "乌龙茶", "000003", "P0001", 6m, "WLC", "暂不销售", ref error), error);
+            Assert.True(Add(writer, "O'Tea", "000004", "P0001", 6m, "OT", "正在销售", ref error), error);
             ClassMerchandiseInfo merchandise = Loaded(parameter);
 
             Assert.Equal("绿茶", merchandise.MerchandiseListDecode("690000002")["商品名称"]);
@@ -366,6 +372,13 @@ namespace Tests
             Assert.NotNull(Row(merchandise.MerchandiseListDS, "乌龙茶"));
             Assert.Null(merchandise.MerchandiseListDecode("690000003"));
             Assert.Null(merchandise.MerchandiseListDecode("000003 - 乌龙茶 [ 500ml ]"));
+            // A quote in the typed text is matched as text.
+            DataRow oTea = merchandise.MerchandiseListDecode("O'Tea");
+            Assert.Equal("000004", oTea["商品编号"]);
+            Assert.Same(oTea, merchandise.MerchandiseListDecode("o' tea", false));
+            Assert.Equal(oTea["商品内码"], merchandise.MerchandiseListDecodeDeleted(merchandise.MerchandiseListDS, "o'"));
+            merchandise.GetMerchandiseListDSByFilter("%", "'");
+            Assert.Equal(new[] { "O'Tea" }, Names(merchandise.MerchandiseListDSByFilter));
         }
 
         [Fact]

@@ -1099,6 +1099,8 @@ namespace ClassLibraryOperation
             // tried first, so a value picked from a list resolves to one row without a dialog.
             if (!DecodeByShowName(Code,ref DR))
             {
+                // Quotes are doubled so the code can sit inside the quoted literals below.
+                Code = Code.Replace("'", "''");
                 string temp = Code;
                 // "[" is escaped first; escaping it after "%" and "*" would also change the
                 // brackets those two replacements add. Example: "50%" becomes "50[%]" for LIKE.
@@ -1194,6 +1196,7 @@ namespace ClassLibraryOperation
             temp = temp.Replace("[", "[[]");
             temp = temp.Replace("%", "[%]");
             temp = temp.Replace("*", "[*]");
+            temp = temp.Replace("'", "''");
             string filterString = "";
             string[] tempArray;
             int i = 0;
@@ -1333,12 +1336,14 @@ namespace ClassLibraryOperation
             string filterString = "";
             filterString = "商品内码='" + merchandiseID + "'";
             tempDR = MerchandiseListDS.Tables[0].Select(filterString);
-            // Throws IndexOutOfRangeException when no row has this ID, because tempDR[0] is read
-            // without a length check.
-            string tempString = tempDR[0]["零售价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
+            // An ID that no row has gives 0.
+            if (tempDR.Length > 0)
             {
-                Price = decimal.Parse(tempString);
+                string tempString = tempDR[0]["零售价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    Price = decimal.Parse(tempString);
+                }
             }
             return Price;
         }
@@ -1370,15 +1375,18 @@ namespace ClassLibraryOperation
             string filterString = "";
             filterString = "商品内码='" + merchandiseID + "'";
             tempDR = MerchandiseListDS.Tables[0].Select(filterString);
-            string tempString = tempDR[0]["零售价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
+            if (tempDR.Length > 0)
             {
-                Price = decimal.Parse(tempString);
-            }
-            tempString = tempDR[0]["最低售价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
-            {
-                MinPrice = decimal.Parse(tempString);
+                string tempString = tempDR[0]["零售价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    Price = decimal.Parse(tempString);
+                }
+                tempString = tempDR[0]["最低售价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    MinPrice = decimal.Parse(tempString);
+                }
             }
         }
 
@@ -1392,20 +1400,23 @@ namespace ClassLibraryOperation
             string filterString = "";
             filterString = "商品内码='" + merchandiseID + "'";
             tempDR = MerchandiseListDS.Tables[0].Select(filterString);
-            string tempString = tempDR[0]["参考进价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
+            if (tempDR.Length > 0)
             {
-                REFCost = decimal.Parse(tempString);
-            }
-            tempString = tempDR[0]["零售价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
-            {
-                Price = decimal.Parse(tempString);
-            }
-            tempString = tempDR[0]["最低售价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
-            {
-                MinPrice = decimal.Parse(tempString);
+                string tempString = tempDR[0]["参考进价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    REFCost = decimal.Parse(tempString);
+                }
+                tempString = tempDR[0]["零售价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    Price = decimal.Parse(tempString);
+                }
+                tempString = tempDR[0]["最低售价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    MinPrice = decimal.Parse(tempString);
+                }
             }
         }
 
@@ -1418,6 +1429,7 @@ namespace ClassLibraryOperation
             KeyWord = KeyWord.Replace("[", "[[]");
             KeyWord = KeyWord.Replace("%", "[%]");
             KeyWord = KeyWord.Replace("*", "[*]");
+            KeyWord = KeyWord.Replace("'", "''");
 
             DataRow[] tempDR;
 			string FilterString="";
@@ -2460,16 +2472,19 @@ namespace ClassLibraryOperation
 
         public decimal GetRefCost(string merchandiseID)
         {
-            // The same lookup as GetPrice: it throws when no row has this ID.
+            // The same lookup as GetPrice: an ID that no row has gives 0.
             decimal REFCost = new decimal(00);
             System.Data.DataRow[] tempDR;
             string filterString = "";
             filterString = "商品内码='" + merchandiseID + "'";
             tempDR = MerchandiseListDS.Tables[0].Select(filterString);
-            string tempString = tempDR[0]["参考进价"].ToString();
-            if (ClassData.IsValidNumber(tempString))
+            if (tempDR.Length > 0)
             {
-                REFCost = decimal.Parse(tempString);
+                string tempString = tempDR[0]["参考进价"].ToString();
+                if (ClassData.IsValidNumber(tempString))
+                {
+                    REFCost = decimal.Parse(tempString);
+                }
             }
             return REFCost;
         }
@@ -2481,7 +2496,10 @@ namespace ClassLibraryOperation
             string filterString = "";
             filterString = "商品内码='" + merchandiseID + "'";
             tempDR = MerchandiseListDS.Tables[0].Select(filterString);
-            unit = tempDR[0]["计量单位"].ToString();
+            if (tempDR.Length > 0)
+            {
+                unit = tempDR[0]["计量单位"].ToString();
+            }
             return unit;
         }
 

@@ -116,6 +116,11 @@ namespace Tests
             Assert.Contains("0503111826", error);
             error = "";
             Assert.Equal(new[] { "旗舰店" }, Column(LoadedWarehouse(parameter, "是").WarehouseListDS, "仓库简称"));
+
+            // A change of category moves the row from the shops to the warehouses.
+            Assert.True(writer.Update("旗舰店", "仓库", "第一店铺", "020-2", "王五", "新地址", "新说明", ref error), error);
+            Assert.Equal(new[] { "总仓", "旗舰店" }, Column(writer.WListDS, "仓库简称"));
+            Assert.Equal(new[] { 2, 0 }, new[] { writer.RowCountW, writer.RowCountS });
         }
 
         [Fact]

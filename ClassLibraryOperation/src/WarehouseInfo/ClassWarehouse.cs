@@ -363,6 +363,7 @@ namespace ClassLibraryOperation.WarehouseInfo
                     {
                         // The short name itself is not changed here; renaming goes through
                         // UpdateWarehouseName.
+                        string OldCategory = WarehouseListDS.Tables[0].Rows[Row]["类别"].ToString();
                         WarehouseListDS.Tables[0].Rows[Row]["类别"] = Category;
                         WarehouseListDS.Tables[0].Rows[Row]["仓库全称"] = FullName;
                         WarehouseListDS.Tables[0].Rows[Row]["联系电话"] = TelNo;
@@ -370,9 +371,9 @@ namespace ClassLibraryOperation.WarehouseInfo
                         WarehouseListDS.Tables[0].Rows[Row]["负责人"] = Staff;
                         WarehouseListDS.Tables[0].Rows[Row]["说明"] = Memo;
 
-                        // The subset to update is picked from the Category argument, not from the
-                        // row's previous category. If the category changed, the matching row is
-                        // looked up in the subset for the new category.
+                        // The subset to update is picked from the Category argument. If the
+                        // category changed, both subsets are rebuilt below, so the row moves
+                        // from one to the other.
                         if (Category == "仓库")
                         {
                             for (int Row2 = 0; Row2 < RowCountW; Row2++)
@@ -404,6 +405,13 @@ namespace ClassLibraryOperation.WarehouseInfo
                                     break;
                                 }
                             }
+                        }
+                        if (OldCategory != Category)
+                        {
+                            FillDS("仓库", ref WListDS);
+                            RowCountW = WListDS.Tables[0].Rows.Count;
+                            FillDS("店铺", ref SListDS);
+                            RowCountS = SListDS.Tables[0].Rows.Count;
                         }
 
                         Success = true;

@@ -159,11 +159,11 @@ namespace Tests
             Assert.Empty(delete);
             Assert.Empty(load);
 
-            // The string form deletes the keys named in the command text.
-            DataSet local2 = List("7", "梨", "8", "桃");
-            ClassData.AdjustmentLocalListDS("'8'", "内码", new DataSet(), ref local2);
+            // The string form deletes the keys named in the backslash-separated command text, whole keys only.
+            DataSet local2 = List("1", "梨", "8", "桃");
+            ClassData.AdjustmentLocalListDS("12\\8\\", "内码", new DataSet(), ref local2);
             Assert.Single(local2.Tables[0].Rows);
-            Assert.Equal("7", local2.Tables[0].Rows[0]["内码"]);
+            Assert.Equal("1", local2.Tables[0].Rows[0]["内码"]);
         }
 
         [Fact]

@@ -1381,7 +1381,7 @@ namespace ClassLibraryCommon
         /// <summary>
         /// 调整目的集中数据，目的集尽可能地与源集一致。
         /// </summary>
-        /// <param name="deleteCommand">待删除内码。</param>
+        /// <param name="deleteCommand">待删除内码，以反斜杠分隔。</param>
         /// <param name="keyColumnName">内码列名。</param>
         /// <param name="addDS">新增的数据集。</param>
         /// <param name="localListDS">待调整目的集。</param>
@@ -1395,7 +1395,7 @@ namespace ClassLibraryCommon
                 while (i < tmpDataSet.Tables[0].Rows.Count)
                 {
                     string keyID = tmpDataSet.Tables[0].Rows[i][keyColumnName].ToString();
-                    if (deleteCommand.IndexOf(keyID) >= 0)
+                    if (Array.IndexOf(deleteCommand.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries), keyID) >= 0)
                     {
                         tmpDataSet.Tables[0].Rows.RemoveAt(i);
                     }

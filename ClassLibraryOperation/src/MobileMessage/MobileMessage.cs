@@ -149,16 +149,20 @@ namespace ClassLibraryOperation.MobileMessage
                 ClassUserInfo info1 = new ClassUserInfo(UserInfoString);
                 connection.Open();
                 OleDbCommand command = connection.CreateCommand();
+                command.Transaction = connection.BeginTransaction();
                 command.CommandText = "delete from 短信待发信息 where 短信编号=? and (是否提取='等待发送' or 是否提取='发送失败') ";
                 command.Parameters.AddWithValue("@messageID", messageID ?? "");
                 // The refund happens only when exactly one row was deleted. Because of this, a
-                // repeated call or an unknown ID never credits the account twice. The return value
-                // of the refund call is not checked, so flag is true even if the credit call
-                // reports an error.
+                // repeated call or an unknown ID never credits the account twice. The delete is
+                // committed only after the refund succeeds; otherwise closing the connection rolls
+                // it back, so the message stays.
                 if (command.ExecuteNonQuery() == 1)
                 {
-                    flag = true;
-                    webServiceMobileMessage.AddMoblileMessageUsageMoney(UserInfoString, price, 1, ref errorMessage);
+                    flag = webServiceMobileMessage.AddMoblileMessageUsageMoney(UserInfoString, price, 1, ref errorMessage);
+                    if (flag)
+                    {
+                        command.Transaction.Commit();
+                    }
                 }
                 else
                 {
@@ -173,6 +177,11 @@ namespace ClassLibraryOperation.MobileMessage
                     errorMessage = errorMessage + "Index #" + i + "\nMessage: " + exception.Errors[i].Message + "\nSource: " + exception.Errors[i].Source + "\n";
                 }
                 errorMessage = errorMessage + "错误代码：1207171901。本地数据库操作失败。\n";
+            }
+            catch (Exception exception)
+            {
+                errorMessage = errorMessage + exception.Message;
+                errorMessage = errorMessage + "错误代码：2612180001。连接服务器失败。\n";
             }
             finally
             {

@@ -23,11 +23,16 @@ namespace Tests
         // A loopback address where nothing listens, for a server that can't be reached.
         public static string ClosedAddress()
         {
+            return "127.0.0.1:" + FreePort();
+        }
+
+        private static int FreePort()
+        {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            return "127.0.0.1:" + port;
+            return port;
         }
 
         public ServerFixture()
@@ -35,10 +40,7 @@ namespace Tests
             // Mono reads <system.net> from this assembly's .config only until the first SOAP call hands
             // configuration to System.Web, so the default proxy (the SMS gateway stand-in) is read first.
             WebRequest.DefaultWebProxy.GetProxy(new Uri("http://127.0.0.1/"));
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
 
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + FindServer() + "\" " + port);
             start.UseShellExecute = false;
